@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public class UpgradeModel : MonoBehaviour
+{
+	public Renderer model;
+	public Transform animComp;
+	
+	public UpgradeModel()
+	{
+	}
+	
+	public override void Main()
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace MelbeTix.Steam.Leaderboards {
+/// <summary>
+/// Receives the result of a leaderboard lookup.
+/// </summary>
+public delegate void FoundLeaderboardHandler(LeaderboardFindResultEvent ev);
+
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace MelbeTix.Steam.Stats.User {
+/// <summary>
+/// Receives stats store events.
+/// </summary>
+public delegate void UserStatsStoredHandler(UserStatsStoredEvent ev);
+
+}

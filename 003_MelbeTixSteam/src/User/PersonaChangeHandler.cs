@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace MelbeTix.Steam.User {
+/// <summary>
+/// Receives profile change events.
+/// </summary>
+public delegate void PersonaChangeHandler(PersonaChangeEvent ev);
+
+}
