@@ -7,5 +7,5 @@ public class Breaker : Stuff {
 	/// Marks this piece as a breaker; it adds no behaviour of its own beyond Stuff.
 	/// </summary>
 	public override bool IsBreaker() { return(true); }
-    public override void Main() { }
+    public virtual void Main() { }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using UnityScript.Lang;
+using Array = UnityScript.Lang.Array;
 using Boo.Lang.Runtime;
 using UnityEngine;
 

@@ -22,7 +22,7 @@ public class Callout : MonoBehaviour
 	{
 	}
 	
-	public override void Awake()
+	public virtual void Awake()
 	{
 		callout = new GUIX.DrawTexture();
 		
@@ -35,12 +35,12 @@ public class Callout : MonoBehaviour
 		halfWid = wid/2;
 	}
 	
-	public override void Display(Vector2 pos)
+	public virtual void Display(Vector2 pos)
 	{
 		StartCoroutine(Display(pos, 0));
 	}
 	
-	public override IEnumerator Display(Vector2 pos, float delay)
+	public virtual IEnumerator Display(Vector2 pos, float delay)
 	{
 		yield return new WaitForSeconds(delay);
 		
@@ -68,7 +68,7 @@ public class Callout : MonoBehaviour
 	}
 	
 	//Gets the angle directly from tangent, tilted with pi/2(c shifted to tilt clockwise 90 degrees) and the angle the arrow is offset from the target point.
-	public override void MoveArrow(Vector2 pos)
+	public virtual void MoveArrow(Vector2 pos)
 	{
 		lastPos = pos;
 		
@@ -102,7 +102,7 @@ public class Callout : MonoBehaviour
 		callout.Rect = rect;
 	}
 	
-	public override IEnumerator ShiftTo(Vector2 shiftLoc)
+	public virtual IEnumerator ShiftTo(Vector2 shiftLoc)
 	{
 		// Starting a new shift bumps shiftInd, which ends any earlier ShiftTo loop still running.
 		shiftInd++;
@@ -124,7 +124,7 @@ public class Callout : MonoBehaviour
 		}
 	}
 	
-	public override IEnumerator DisplayOff()
+	public virtual IEnumerator DisplayOff()
 	{
 		// Only one fade-out may run; the object is destroyed at the end.
 		if (closing)
@@ -150,12 +150,12 @@ public class Callout : MonoBehaviour
 		Object.Destroy(gameObject);
 	}
 	
-	public override void OnGUI()
+	public virtual void OnGUI()
 	{
 		callout.Draw();
 	}
 	
-	public override IEnumerator Hide()
+	public virtual IEnumerator Hide()
 	{
 		// Closing and hidden states ignore the call; setting showing lets an Unhide stop a running
 		// Hide.
@@ -181,7 +181,7 @@ public class Callout : MonoBehaviour
 		}
 	}
 	
-	public override IEnumerator Unhide()
+	public virtual IEnumerator Unhide()
 	{
 		if (!closing && !showing)
 		{
@@ -205,7 +205,7 @@ public class Callout : MonoBehaviour
 		}
 	}
 	
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

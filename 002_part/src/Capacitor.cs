@@ -21,7 +21,7 @@ public class Capacitor : Stuff {
         }
     }
 
-    public override void Update()
+    public virtual void Update()
     {
         // The draw queue switches with which side of the piece the camera is on: 3001 when the
         // point half a unit up is nearer the camera than the piece origin, else 3000.
@@ -31,7 +31,7 @@ public class Capacitor : Stuff {
             lightning.SetQueue(3000);
     }
 
-    public override void FixedUpdate()
+    public virtual void FixedUpdate()
     {
         if (GameState.paused || status != StuffStatus.OPERATING)
             return;
@@ -40,7 +40,7 @@ public class Capacitor : Stuff {
         currentChargePercent = Mathf.Min(1, currentChargePercent + 1 / currentModel.cooldown * Time.deltaTime);
     }
 
-    public override void Discharge(Critter c)
+    public virtual void Discharge(Critter c)
     {
         if( c.ValidTarget() && !GameState.paused)
         {
@@ -98,7 +98,7 @@ public class Capacitor : Stuff {
         lightning.Lightning(true);
     }
 
-    public override string ChargePercent()
+    public virtual string ChargePercent()
     {
         return currentChargePercent.ToString("P0");
     }
@@ -113,5 +113,5 @@ public class Capacitor : Stuff {
         return "These Firewalls build up a powerful charge and unleash it on any viruses that pass through. The more time it has to build up between attacks, the more powerful its attack will be. Capacitors make good last-resort defenses.\n\nLike other Firewalls, Capacitors can't normally attack Background Viruses.";
     }
 
-    public override void Main() { }
+    public virtual void Main() { }
 }

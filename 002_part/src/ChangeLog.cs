@@ -50,7 +50,7 @@ public class ChangeLog : MonoBehaviour {
 		changeLog.Skin = Global.guiSkin;
 		changeLog.Box.Style = Global.optionsSkin.box;
 		
-		changeLog.CloseButton.ClickEvent = Close; 
+		changeLog.CloseButton.ClickEvent = (sender, data) => Close(); 
 		
 
 		// Walks the array from its end, so the last snippet is shown first. The separator goes

@@ -53,7 +53,7 @@ public class CodeInjector : Stuff
         if (ScriptDepot.stats && !scenery) ScriptDepot.stats.ProgBuilt(sType);
     }
 
-    public override IEnumerator SpawnSnippet()
+    public virtual IEnumerator SpawnSnippet()
     {
 
         // Runs only while stock plus growing snippets is at most extraInt and no other growth is
@@ -140,7 +140,7 @@ public class CodeInjector : Stuff
         return "Slow: " + currentModel.specialEffectDuration.ToString("N1");
     }
 
-    public override IEnumerator CheckForNewSpawn()
+    public virtual IEnumerator CheckForNewSpawn()
     {
         while (true)
         {
@@ -156,12 +156,12 @@ public class CodeInjector : Stuff
         }
     }
 
-    public override void Update()
+    public virtual void Update()
     {
         curUpgradeModel.model.material.mainTextureOffset = new Vector2(0, UnityEngine.Random.value);
     }
 
-    public override void Inject(Critter c)
+    public virtual void Inject(Critter c)
     {
         // A snippet is used only if the critter accepts the effect; otherwise the stock stays as
         // it is.
@@ -199,6 +199,6 @@ public class CodeInjector : Stuff
         return "Code Injectors automatically generate hostile snippets of code, which are injected into passing viruses. These counterviruses will slow their targets down while they're infected, and damage them to boot. Upgraded Code Injectors will stockpile more than one snippet at a time.\nLike other Firewalls, Code Injectors can't normally attack Background Viruses.";
     }
 
-    public override void Main() { }
+    public virtual void Main() { }
 
 }

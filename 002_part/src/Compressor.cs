@@ -82,7 +82,7 @@ public class Compressor : Stuff
         if (ScriptDepot.stats && !scenery) ScriptDepot.stats.ProgBuilt(sType);
     }
 
-    public override void FixedUpdate()
+    public virtual void FixedUpdate()
     {
         if (GameState.paused || status != StuffStatus.OPERATING) return;
 
@@ -131,7 +131,7 @@ public class Compressor : Stuff
         UpdateRotation();
     }
 
-    public override void UpdateRotation()
+    public virtual void UpdateRotation()
     {
         // Spin follows height: at hammerBase it is 180 degrees, at full height 180 plus rotLims,
         // e.g. 270 at level 0.
@@ -151,12 +151,12 @@ public class Compressor : Stuff
         return true;
     }
 
-    public override void DropHammer()
+    public virtual void DropHammer()
     {
         hammerState = HammerState.FALLING;
     }
 
-    public override void HammerTime()
+    public virtual void HammerTime()
     {
         TriggerSound(FX.COMP);
 
@@ -255,7 +255,7 @@ public class Compressor : Stuff
 
     }
 
-    public override string ChargePercent()
+    public virtual string ChargePercent()
     {
         return hammerCharge.ToString("P0");
     }
@@ -271,5 +271,5 @@ public class Compressor : Stuff
         return "Compressors stockpile energy and unleash it in a powerful blast, affecting any nearby viruses. They will automatically fire if enemies are near when they are at full charge, but if you need to discharge one earlier you can activate it (though it will do lower damage).";
     }
 
-    public override void Main() { }
+    public virtual void Main() { }
 }

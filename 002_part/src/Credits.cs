@@ -68,7 +68,7 @@ public class Credits : Stuff
         }
     }
 
-    public override IEnumerator CycleNames()
+    public virtual IEnumerator CycleNames()
     {
         // Starts above the 2 second threshold so the first name appears on the first frame.
         float count = 3;
@@ -87,7 +87,7 @@ public class Credits : Stuff
         }
     }
 
-    public override void SwapName()
+    public virtual void SwapName()
     {
         // Refills from the full list once all names have been shown, so each name appears once per
         // round, in list order since index 0 is always taken.
@@ -132,5 +132,5 @@ public class Credits : Stuff
 
     public override bool CanSell() { return false; }
 
-    public override void Main() { }
+    public virtual void Main() { }
 }

@@ -13,7 +13,7 @@ public class DashTutorial : Tutorial {
 	private Vector2[] buttons;	private Vector2[] labels;
 	
 	override public void Run(){StartCoroutine(StartTutorial());}
-	override public IEnumerator StartTutorial(){
+	virtual public IEnumerator StartTutorial(){
 		// Hides the dashboard during the opening talk. It is brought back with UnHide and SlideIn
 		// when the building lesson starts.
 		if (ScriptDepot.dashGUI) ScriptDepot.dashGUI.Hide();
@@ -194,7 +194,7 @@ public class DashTutorial : Tutorial {
 		LobbyNode.RecordWin("Tutorial 3");
 		Application.LoadLevel("Tutorial04");
 	}
-	override public IEnumerator WaitForButtonClick(int b){
+	virtual public IEnumerator WaitForButtonClick(int b){
 		// Snapshots the button's last-click value on entry, so only a click after this point ends
 		// the wait; a click made before the prompt does not count. The value is converted to float
 		// because LastClicks() elements are read untyped.
@@ -207,22 +207,22 @@ public class DashTutorial : Tutorial {
 			yield return null;
 		}
 	}
-	override public IEnumerator ActivationTest(){
+	virtual public IEnumerator ActivationTest(){
 		while(!hammer.activated||scanBomb) yield return null;
 	}
-	override public IEnumerator WaitForUpgrade(int i){
+	virtual public IEnumerator WaitForUpgrade(int i){
 		while(multiplexer.currentModel.level < i) yield return null;
 	}
-	override public IEnumerator WaitForMultSale(){
+	virtual public IEnumerator WaitForMultSale(){
 		// Selling is turned on only here, so the Multiplexer cannot be reclaimed during the
 		// earlier upgrade steps.
 		multiplexer.blockSell = false;
 		while(multiplexer) yield return null;
 	}
-	override public IEnumerator WaitForPing(){
+	virtual public IEnumerator WaitForPing(){
 		while(!pingCannong.IsSelected()) yield return null;
 	}
-	override public void InfoLabel(){
+	virtual public void InfoLabel(){
 		var l = ScriptDepot.dashGUI.GetInfoLabel();		var can = ScriptDepot.dashGUI.CanvRect();
 		var lr = l.Rect;
 		// The rect is in percent of the canvas, so x/100*width gives pixels and width/200*width
@@ -234,19 +234,19 @@ public class DashTutorial : Tutorial {
 		// the bottom, so the value is flipped with Screen.height.
 		CalloutShift(tempx, Screen.height-tempy);
 	}
-	override public void TitleLabel(){
+	virtual public void TitleLabel(){
 		var l = ScriptDepot.dashGUI.GetTitleLabel();		var can = ScriptDepot.dashGUI.CanvRect();
 		var lr = l.Rect;
 		var tempx = can.x + lr.x/100*can.width + lr.width/200*can.width;
 		var tempy = can.y + lr.y/100*can.height;
 		CalloutShift(tempx, Screen.height-tempy);
 	}
-	override public void DashButton(int b){
+	virtual public void DashButton(int b){
 		// Needs FillButtons to have run first, because buttons stays null until then.
 		// StartTutorial calls FillButtons before the first DashButton.
 		CalloutShift(buttons[b].x, buttons[b].y);
 	}
-	override public void FillButtons(){
+	virtual public void FillButtons(){
 		// Sized for six dashboard buttons; DashButton(5) is the highest index used. A ButtonArray
 		// with more than six entries would run past the end inside the loop.
 		buttons = new Vector2[6];
@@ -259,12 +259,12 @@ public class DashTutorial : Tutorial {
 			buttons[b] = new Vector2(tempx,Screen.height-tempy);
 		}
 	}
-	override public void DashLabel(int l){
+	virtual public void DashLabel(int l){
 		// Needs FillLabels to have run first, because labels stays null until then. StartTutorial
 		// fills the labels only after the Ping Cannon is selected, just before the label tour.
 		CalloutShift(labels[l].x, labels[l].y);
 	}
-	override public void FillLabels(){
+	virtual public void FillLabels(){
 		// Sized for six readouts, indices 0 to 5, matching the DashLabel calls in StartTutorial.
 		labels = new Vector2[6];
 		var a = ScriptDepot.dashGUI.LabelArray();		var can = ScriptDepot.dashGUI.CanvRect();
@@ -276,13 +276,13 @@ public class DashTutorial : Tutorial {
 			labels[b] = new Vector2(tempx,Screen.height-tempy);
 		}
 	}
-	override public IEnumerator WaitForWall(){
+	virtual public IEnumerator WaitForWall(){
 		while(!gap.HasStuff()) yield return null;
 	}
-	override public void FocusAction(ArrayList actions){
+	virtual public void FocusAction(ArrayList actions){
 		ScriptDepot.actionManager.FocusActions(actions);
 	}
-	override public void UnlockActions(){
+	virtual public void UnlockActions(){
 		ScriptDepot.actionManager.UnlockAllActions();
 	}
 }

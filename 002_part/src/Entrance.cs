@@ -182,7 +182,7 @@ public class Entrance : Stuff
 		}
 	}
 
-    public override void SetColor(Color c)
+    public virtual void SetColor(Color c)
 	{
 		col = c;
 		stuffTint = c;
@@ -226,7 +226,7 @@ public class Entrance : Stuff
 		location.Orphan(true);
 	}
 
-    public override void SpawnCritter(CritterType c, CritterModel m, float scoreMod)
+    public virtual void SpawnCritter(CritterType c, CritterModel m, float scoreMod)
 	{
 		if ((bool)infected)
 		{
@@ -277,7 +277,7 @@ public class Entrance : Stuff
 		return false;
 	}
 
-    public override void Update()
+    public virtual void Update()
 	{
 		// Beam draws at queue 3002 when the upper point is nearer the camera, otherwise 3000, so
 		// its sort order against other transparent objects follows the viewing angle.
@@ -291,7 +291,7 @@ public class Entrance : Stuff
 		}
 	}
 
-    public override System.Collections.IEnumerator Writhe ()
+    public virtual System.Collections.IEnumerator Writhe ()
 	{
 		for(;;)
 		{
@@ -334,7 +334,7 @@ public class Entrance : Stuff
 		scenery = sc;
 	}
 
-    public override void Main()
+    public virtual void Main()
 	{
 	}
 }

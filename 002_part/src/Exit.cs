@@ -58,7 +58,7 @@ public class Exit : Stuff
 		return false;
 	}
 
-    public override void SetColor(Color c)
+    public virtual void SetColor(Color c)
 	{
 		stuffTint = c;
 		for(int i = 0; i < this.modelComponents.Length; i++)
@@ -72,7 +72,7 @@ public class Exit : Stuff
 		}
 	}
 
-    public override void Update()
+    public virtual void Update()
 	{
 		if (Vector3.Distance(checkPoint, Camera.main.transform.position) < Vector3.Distance(transform.position, Camera.main.transform.position))
 		{
@@ -103,7 +103,7 @@ public class Exit : Stuff
 	{
 	}
 
-    public override void Main()
+    public virtual void Main()
 	{
 	}
 }

@@ -38,7 +38,7 @@ public class GameLeaderboardBehaviour : MelbeTix.Steam.SteamLeaderboardBehaviour
 			// Each board name is created, listened to and populated only once.
 			if( !leaderboards.ContainsKey( lb ) )
 			{
-				var l = new MelbeTix.Steam.Leaderboards.Leaderboard(lb, MelbeTix.Steam.Wrapper.ELeaderboardSortMethod.Descending, MelbeTix.Steam.Wrapper.ELeaderboardDisplayType.Numeric, 2);
+				var l = new MelbeTix.Steam.Leaderboards.Leaderboard(lb, MelbeTix.Steam.Wrapper.ELeaderboardSortMethod.k_ELeaderboardSortMethodDescending, MelbeTix.Steam.Wrapper.ELeaderboardDisplayType.k_ELeaderboardDisplayTypeNumeric, 2);
 				l.RegisterListener(this);
 				leaderboards.Add(lb, l);
 				l.PopulateIfNeeded();
@@ -69,7 +69,7 @@ public class GameLeaderboardBehaviour : MelbeTix.Steam.SteamLeaderboardBehaviour
 			int count = 0;
 			Debug.Log("ready: " + b.Ready + "\npopulating: " + b.Populating + "\nfetching: " + b.Fetching + "\nstoring: " + b.Storing + "\nerror: " + b.Error);
 			// Retries every 0.01 s until the store request is accepted; there is no retry limit.
-			while (!b.StoreScore(MelbeTix.Steam.Wrapper.ELeaderboardUploadScoreMethod.KeepBest, score, det))
+			while (!b.StoreScore(MelbeTix.Steam.Wrapper.ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodKeepBest, score, det))
 			{
 				yield return new WaitForSeconds(0.01f);
 				Debug.Log("store result pending... rep " + count);
@@ -107,14 +107,14 @@ public class GameLeaderboardBehaviour : MelbeTix.Steam.SteamLeaderboardBehaviour
 		if (PlayerPrefs.GetInt("FriendsOnly") == 1)
 		{
 			// Downloads the top ten, friends-only when the FriendsOnly pref is 1.
-			while (!b.DownloadEntries(MelbeTix.Steam.Wrapper.ELeaderboardDataRequest.Friends, 1, 10))
+			while (!b.DownloadEntries(MelbeTix.Steam.Wrapper.ELeaderboardDataRequest.k_ELeaderboardDataRequestFriends, 1, 10))
 			{
 				Debug.Log("waiting for download... ");
 				yield return new WaitForSeconds(0.03f);
 			}
 		} else
 		{
-			while (!b.DownloadEntries(MelbeTix.Steam.Wrapper.ELeaderboardDataRequest.Global, 1, 10))
+			while (!b.DownloadEntries(MelbeTix.Steam.Wrapper.ELeaderboardDataRequest.k_ELeaderboardDataRequestGlobal, 1, 10))
 			{
 				Debug.Log("waiting for download... ");
 				yield return new WaitForSeconds(0.03f);
@@ -176,7 +176,7 @@ public class GameLeaderboardBehaviour : MelbeTix.Steam.SteamLeaderboardBehaviour
 		foreach( var e in entries )
 		{
 			Debug.Log("Comparing SteamIDs on Leaderboard: " + e.SteamID + " vs " + MelbeTix.Steam.SteamAPI.LocalSteamID);
-			if( e.SteamID == MelbeTix.Steam.SteamAPI.LocalSteamID )
+			if( e.SteamID.Equals(MelbeTix.Steam.SteamAPI.LocalSteamID) )
 			{
 				SteamAM.AM.Ach28();
 				// GlobalRank 1 unlocks the extra achievement on top of the one for appearing on

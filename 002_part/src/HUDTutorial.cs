@@ -17,7 +17,7 @@ public class HUDTutorial : Tutorial {
 /// Each OpenGuide is awaited, so the stage advances one message per dismissal; Callout and panel
 /// show or hide calls between them take effect before the next message opens.
 /// </summary>
-public override IEnumerator StartTutorial () {
+public virtual IEnumerator StartTutorial () {
  
  
 		// The dashboard may be absent, so it is null-checked here; later steps call

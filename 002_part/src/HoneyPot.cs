@@ -99,7 +99,7 @@ public class HoneyPot : Trap
 		return StuffType.TRAP;
 	}
 	
-	public override void Update()
+	public virtual void Update()
 	{
 		
 	}
@@ -111,7 +111,7 @@ public class HoneyPot : Trap
 		target.renderer.material.color = color;
 	}
 	
-	public override IEnumerator SpinDecoy()
+	public virtual IEnumerator SpinDecoy()
 	{
 		while(true){
 			if(decoy.renderer.isVisible){
@@ -138,7 +138,7 @@ public class HoneyPot : Trap
 		}
 	}
 	
-	public override IEnumerator Lure(Critter c)
+	public virtual IEnumerator Lure(Critter c)
 	{
 		// Disarms first so SpringTrap cannot start a second Lure before RaiseDecoy re-arms.
 		primed = false;
@@ -238,7 +238,7 @@ public class HoneyPot : Trap
 		else StartCoroutine(RaiseDecoy());
 	}
 	
-	public override IEnumerator ReleaseQuarry()
+	public virtual IEnumerator ReleaseQuarry()
 	{
 		var startPos = quarry.transform.localPosition;
 		var c = quarry;
@@ -271,7 +271,7 @@ public class HoneyPot : Trap
 		StartCoroutine(RaiseDecoy());
 	}
 	
-	public override IEnumerator RaiseDecoy()
+	public virtual IEnumerator RaiseDecoy()
 	{
 		var t = 0.0f;
 		var timer = 1.0f;
@@ -296,7 +296,7 @@ public class HoneyPot : Trap
 		// Cannot be sold while holding a critter or when not operating.
 		return (status == StuffStatus.OPERATING && quarry == null);
 	}
-	public override void LearnFromThis(float amount)
+	public virtual void LearnFromThis(float amount)
 	{
 		hpSoFar += amount;
 		// Growth is square root of damage over 20: 400 HP dealt adds 1 damage, 100 HP adds 0.5.

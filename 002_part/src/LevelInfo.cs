@@ -48,6 +48,11 @@ public class LevelInfo : MonoBehaviour {
 	public virtual Vector3 Dimensions(float x, float y) {
 		return new Vector3(x/Screen.width,y/Screen.height,0);
 	}
+	// The node's display (LobbyNode) makes the panel's frame and movie and hands them over here.
+	public virtual void SetScreens(GUITexture frame, GUITexture screen) {
+		panel = frame;
+		movie = screen;
+	}
 	public virtual  IEnumerator OpenPanel() {
 		if (!panel) yield break;
 		panel.enabled = true;

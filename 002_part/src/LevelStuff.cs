@@ -18,5 +18,5 @@ public class LevelStuff : Stuff
 		//don't highlight
 	}
 	
-	public override void Main(){}
+	public virtual void Main(){}
 }

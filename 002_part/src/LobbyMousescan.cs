@@ -42,9 +42,9 @@ public class LobbyMousescan : MonoBehaviour {
 		Color optionsColor = options.OptionsButton.Color;
 		optionsColor.a = 0.5f;
 		options.OptionsButton.Color = optionsColor;
-		options.QuitButton.ClickEvent = Quit;
-		options.OptionsButton.ClickEvent = OpenOptions;
-		options.RefButton.ClickEvent = OpenRef;
+		options.QuitButton.ClickEvent = (sender, data) => Quit();
+		options.OptionsButton.ClickEvent = (sender, data) => OpenOptions();
+		options.RefButton.ClickEvent = (sender, data) => OpenRef();
 
 		// Rect is a struct, so each change is made on a copy and written back.
 		Rect r = options.Rect;

@@ -109,7 +109,7 @@ public class MapNode : UnityEngine.MonoBehaviour
 			return iwasfacing;
 		else 
 			// go right
-			return (PathDirection)(iwasfacing==PathDirection.Forward?PathDirection.Right:PathDirection.Forward);
+			return (PathDirection)(iwasfacing==PathDirection.Forward?PathDirection.Backward:PathDirection.Forward);
 	}
 
 	public virtual void Prep(int tracks) {

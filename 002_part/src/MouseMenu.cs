@@ -35,11 +35,11 @@ public class MouseMenu : Menu {
 		return activeItems.Count;
 	}
 
-	public override void SetCenter (float c) {
+	public virtual void SetCenter (float c) {
 		centerConstant = c;
 	}
 	
-	public override void Awake () {
+	public virtual void Awake () {
 		transform.position = new Vector3(-.25f, vertOffset, 0);
 		if(ScriptDepot.level.demoMode) {
 			demo = true;
@@ -60,7 +60,7 @@ public class MouseMenu : Menu {
 	/// xOff becomes the open X; the closed X sits a quarter screen further left, e.g. 1024 wide
 	/// with xOff 500 gives storage 244.
 	/// </summary>
-	public override void Prep (GameAction[] items, float xOff) {
+	public virtual void Prep (GameAction[] items, float xOff) {
 		menuDisplay = xOff;
 		menuStorage = menuDisplay-Screen.width/4f;
 		Prep(items);
@@ -87,7 +87,7 @@ public class MouseMenu : Menu {
 		
 	}
 	
-	public override void GenerateMenu () {
+	public virtual void GenerateMenu () {
 		
 		// Items stack upward by 60 pixels: the first sits 150 pixels above the bottom (50 in
 		// demo), the next 60 higher, and so on.
@@ -110,7 +110,7 @@ public class MouseMenu : Menu {
 		status = VMStatus.WAITING;
 	}
 
-	public override IEnumerator SlideOpen() {
+	public virtual IEnumerator SlideOpen() {
 		status = VMStatus.OPENING;
 		var start = menuX;
 		
@@ -134,11 +134,11 @@ public class MouseMenu : Menu {
 	}
 		
 	
-	public override void Start () {
+	public virtual void Start () {
 		VideoManager.SubscribeMe(this);
 	}
 	
-	public override IEnumerator SlideClosed() {
+	public virtual IEnumerator SlideClosed() {
 		status = VMStatus.CLOSING;
 		var start = menuX;
 		// Same scaling as SlideOpen, measured from the current X back to storage.
@@ -163,7 +163,7 @@ public class MouseMenu : Menu {
 		StartCoroutine(SlideClosed());
 	}
 
-	public override void Display () {
+	public virtual void Display () {
 		// An empty menu plays no sound and does not slide.
 		if(activeItems.Count == 0) return;
 		AudioManager.am.IntSound(InterfaceEffect.ACCEPT);
@@ -179,11 +179,11 @@ public class MouseMenu : Menu {
 		}	
 	}
 	
-	public override void SetRoot (bool r) {
+	public virtual void SetRoot (bool r) {
 		root = r;
 	}
 	
-	public override void UpdateResolution()
+	public virtual void UpdateResolution()
 	{
 		var vert = Screen.height -150;
 		if(demo) vert = Screen.height -50;
@@ -197,5 +197,5 @@ public class MouseMenu : Menu {
 		}
 	}
 	
-	public override void Main () {}
+	public virtual void Main () {}
 }

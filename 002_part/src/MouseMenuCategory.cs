@@ -17,11 +17,11 @@ public class MouseMenuCategory : MouseMenu {
 		catButton.Text = string.Empty;
 		catButton.ClickEvent = delegate { ButtonClick(); };
 		catButton.Skin = Global.optionsSkin;
-		catButton.MouseOverEvent = delegate (GUIX.Button e) { MouseIn(); };
-		catButton.MouseOutEvent = delegate (GUIX.Button e) { MouseOut(); };
+		catButton.MouseOverEvent = delegate { MouseIn(); };
+		catButton.MouseOutEvent = delegate { MouseOut(); };
 	}
 	
-	public override void SetUp (Texture i, StuffType sType, Vector2 v) {
+	public virtual void SetUp (Texture i, StuffType sType, Vector2 v) {
 		icon = i; 
 		// Turret, trap and everything else each take a fixed entry of Monitor.strColors.
 		if(sType == StuffType.TURRET) col = Monitor.strColors[0];
@@ -32,7 +32,7 @@ public class MouseMenuCategory : MouseMenu {
 		catButton.Rect = new Rect(loc.x, loc.y, 64, 64);
 	}
 	
-	public override void OnGUI () {
+	public virtual void OnGUI () {
 		if(displayOn) {	
 			catButton.Draw();
 			var c = GUI.color;
@@ -50,35 +50,35 @@ public class MouseMenuCategory : MouseMenu {
 		catButton.Color = col;
 	}
 	
-	public override void UnDisplay() {
+	public virtual void UnDisplay() {
 		isSelected = false;
 		base.BackOut();
 		catButton.Style = Global.optionsSkin.button;
 		catButton.Color = Color.white;
 	}
 	
-	public override void Hide() {
+	public virtual void Hide() {
 		// isSelected survives Hide, so Show can reopen the list that was open before.
 		if(isSelected) BackOut();
 		displayOn = false;
 		catButton.IsVisible = false;
 	}
 	
-	public override void Show() {
+	public virtual void Show() {
 		if(isSelected) Display();
 		displayOn = true;
 		catButton.IsVisible = true;
 	}
 	
-	public override void ButtonClick() {}
+	public virtual void ButtonClick() {}
 	
-	public override void MouseIn() {
+	public virtual void MouseIn() {
 		// Shared hover counter with the items; every MouseIn must be matched by a MouseOut or it
 		// stays above zero.
 		MouseMenuItem.MouseOver++;
 	}
 	
-	public override void MouseOut() {
+	public virtual void MouseOut() {
 		MouseMenuItem.MouseOver--;
 	}
 	

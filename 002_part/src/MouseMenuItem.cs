@@ -47,8 +47,8 @@ public class MouseMenuItem : AMenuItem {
 				// take effect.
 				mouseButton.Rect = new Rect(x,y,225,50);
 				mouseButton.ClickEvent = ButtonClick;
-				mouseButton.MouseOverEvent = delegate (GUIX.Button e) { MouseIn(); };
-				mouseButton.MouseOutEvent = delegate (GUIX.Button e) { MouseOut(); };
+				mouseButton.MouseOverEvent = delegate { MouseIn(); };
+				mouseButton.MouseOutEvent = delegate { MouseOut(); };
 				mouseButton.Color = standardCol;
 				mouseButton.Skin = Global.optionsSkin;
 			}

@@ -39,7 +39,7 @@ public class Multiplexer : Stuff
 		
 	}
 	
-	public override void FixedUpdate()
+	public virtual void FixedUpdate()
 	{
 		if(GameState.paused || status != StuffStatus.OPERATING)return;
 		var potentials = myRange.GetCritters();
@@ -71,14 +71,14 @@ public class Multiplexer : Stuff
 	{
 		return currentModel.extraInt + " attacks";
 	}
-	public override bool AlreadyTaken(Critter c) //same code from defenses; use more often :(
+	public virtual bool AlreadyTaken(Critter c) //same code from defenses; use more often :(
 	{
 		var taken = false;
 		for(int k = 0; k < currentModel.extraInt; k++)if(turrets[k].target == c)taken = true;
 		return taken;
 	}
 	
-	public override void FireTurret(int tNum)
+	public virtual void FireTurret(int tNum)
 	{
 		ScriptDepot.achMon.MultiplexFire();
 		TriggerSound(FX.MULT);
@@ -90,7 +90,7 @@ public class Multiplexer : Stuff
 		if(ScriptDepot.stats)ScriptDepot.stats.ShotFired(sType);
 	}
 	
-	public override void LaserCallback(Critter c)
+	public virtual void LaserCallback(Critter c)
 	{
 		var dmg = new Damage();
 		dmg.source = ProgramType.Mult;
@@ -117,5 +117,5 @@ public class Multiplexer : Stuff
 	// Uses currentModel.extraInt to set how many turrets it has
 	
 	
-	public override void Main(){}
+	public virtual void Main(){}
 }

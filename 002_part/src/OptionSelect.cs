@@ -33,8 +33,8 @@ public class OptionSelect : MonoBehaviour
 		lobby = all;
 		options = new OptionsSelect();
 		options.SelectBox.IgnoreKeyboard = true;
-		options.SelectBox.ClickEvent = HandleClick;
-		options.Button.ClickEvent = CloseUp;
+		options.SelectBox.ClickEvent = (sender, data) => HandleClick();
+		options.Button.ClickEvent = (sender, data) => CloseUp();
 		options.Skin = Global.optionsSkin;
 		options.Button.Style = options.Skin.customStyles[7];
 		options.SelectBox.SelectionHighlightStyle = options.Skin.customStyles[8];

@@ -35,8 +35,8 @@ public class PerformanceOptionGroup : OptionGroup
         // The over and out handlers share DescLabel. Each out handler resets the label only if its
         // own text is still showing, so moving straight onto another button keeps that button's
         // text.
-        perfOpt.SoundButton.MouseOverEvent = SoundOver;
-        perfOpt.SoundButton.MouseOutEvent = SoundOut;
+        perfOpt.SoundButton.MouseOverEvent = (sender, data) => SoundOver();
+        perfOpt.SoundButton.MouseOutEvent = (sender, data) => SoundOut();
         if (PlayerPrefs.HasKey("NoBleed"))
         {
             if (PlayerPrefs.GetInt("NoBleed") == 1) perfOpt.BleedingButton.Value = true; else perfOpt.BleedingButton.Value = false;
@@ -46,8 +46,8 @@ public class PerformanceOptionGroup : OptionGroup
             perfOpt.BleedingButton.Value = false;
             PlayerPrefs.SetInt("NoBleed", 0);
         }
-        perfOpt.BleedingButton.MouseOverEvent = BleedOver;
-        perfOpt.BleedingButton.MouseOutEvent = BleedOut;
+        perfOpt.BleedingButton.MouseOverEvent = (sender, data) => BleedOver();
+        perfOpt.BleedingButton.MouseOutEvent = (sender, data) => BleedOut();
         if (PlayerPrefs.HasKey("NoGlow"))
         {
             if (PlayerPrefs.GetInt("NoGlow") == 1) perfOpt.GlowButton.Value = true; else perfOpt.GlowButton.Value = false;
@@ -57,8 +57,8 @@ public class PerformanceOptionGroup : OptionGroup
             perfOpt.GlowButton.Value = false;
             PlayerPrefs.SetInt("NoGlow", 0);
         }
-        perfOpt.GlowButton.MouseOverEvent = GlowOver;
-        perfOpt.GlowButton.MouseOutEvent = GlowOut;
+        perfOpt.GlowButton.MouseOverEvent = (sender, data) => GlowOver();
+        perfOpt.GlowButton.MouseOutEvent = (sender, data) => GlowOut();
         if (PlayerPrefs.HasKey("NoBackground"))
         {
             if (PlayerPrefs.GetInt("NoBackground") == 1) perfOpt.BackgroundButton.Value = true; else perfOpt.BackgroundButton.Value = false;
@@ -68,8 +68,8 @@ public class PerformanceOptionGroup : OptionGroup
             perfOpt.BackgroundButton.Value = false;
             PlayerPrefs.SetInt("NoBackground", 0);
         }
-        perfOpt.BackgroundButton.MouseOverEvent = BackgroundOver;
-        perfOpt.BackgroundButton.MouseOutEvent = BackgroundOut;
+        perfOpt.BackgroundButton.MouseOverEvent = (sender, data) => BackgroundOver();
+        perfOpt.BackgroundButton.MouseOutEvent = (sender, data) => BackgroundOut();
         perfOpt.DescLabel.Text = defaultDesc;
     }
     /// <summary>

@@ -57,13 +57,13 @@ public class PingCannon : Stuff {
 		curOffset = yOffsets[0];
 	}
 	
-	public override void OnDrawGizmos() {
+	public virtual void OnDrawGizmos() {
 		if (myTarget != null) {
 			Gizmos.DrawIcon(myTarget.transform.position, "O.png");
 		}
 	}
 	
-	public override void FixedUpdate () {
+	public virtual void FixedUpdate () {
 		if (GameState.paused || status != StuffStatus.OPERATING) {
 			return;
 		}
@@ -75,7 +75,7 @@ public class PingCannon : Stuff {
 		TargetingLoop();
 	}
 	
-	public override void Update () {
+	public virtual void Update () {
 		// Bobs the turret by ±0.015 around curOffset, one full cycle every 2 seconds; ranOffset
 		// shifts the phase per cannon.
 		float newOffset = curOffset + 0.015f*Mathf.Sin ((Time.time+ranOffset)*Mathf.PI);
@@ -85,7 +85,7 @@ public class PingCannon : Stuff {
 		turret.localPosition = newPos;
 	}
 	
-	public override void TargetingLoop(){
+	public virtual void TargetingLoop(){
 		if (myTarget) {
 			if (myTarget.IsDead()) {
 				AcquireTarget();
@@ -126,14 +126,14 @@ public class PingCannon : Stuff {
 		}
 	}
 	
-	public override void TargetValid() {
+	public virtual void TargetValid() {
 		Debug.Log("Obj check: "+myTarget);
 		Debug.Log("Null check: "+(myTarget == null));
 		Debug.Log("Prop check: "+myTarget.cType);
 		Debug.Log("Death Check: "+myTarget.IsDead());	
 	}
 	
-	public override Quaternion TargetingVector(Critter c) {
+	public virtual Quaternion TargetingVector(Critter c) {
 		Vector3 tVec = transform.InverseTransformPoint (c.transform.position);
 		// Flattening to the local horizontal plane keeps the turret yawing only, never pitching.
 		tVec.y = 0;
@@ -145,7 +145,7 @@ public class PingCannon : Stuff {
 		AcquireTarget();
 	}
 	
-	public override void WeaponsLive () {
+	public virtual void WeaponsLive () {
 		if (charge > 1) {
 			
 			TriggerSound(FX.PING);
@@ -183,7 +183,7 @@ public class PingCannon : Stuff {
 		if (ScriptDepot.stats&&!scenery) { ScriptDepot.stats.ProgBuilt(sType); }
 	}
 	
-	public override void AcquireTarget () {
+	public virtual void AcquireTarget () {
 		// Starts above any expected threat so the first valid critter wins; lowest threat is
 		// chosen and critters with ignoreTraps are skipped.
 		int threat = 10000;

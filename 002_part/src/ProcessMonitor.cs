@@ -52,12 +52,12 @@ public class ProcessMonitor : Stuff {
 		return false;
 	}
 	
-	public override void HideProcMon() {
+	public virtual void HideProcMon() {
 		if (procDash)
 			procDash.StartCoroutine_Auto(procDash.Off ());
 	}
 	
-	public override void ShowProcMon() {
+	public virtual void ShowProcMon() {
 		if (procDash)
 			procDash.StartCoroutine_Auto(procDash.On ());
 		else {
@@ -81,7 +81,7 @@ public class ProcessMonitor : Stuff {
 		if (ScriptDepot.stats && !scenery) { ScriptDepot.stats.ProgBuilt(sType); }
 	}
 	
-	public override void Update () {
+	public virtual void Update () {
 		// Scroll texture
 		if (status == StuffStatus.OPERATING) {
 			Vector2 newPos = curUpgradeModel.model.material.mainTextureOffset;

@@ -39,7 +39,7 @@ public class ProgramTutorial : Tutorial  {
 	/// close before the camera moves on, so steps never overlap. The order matters: each Port call
 	/// comes just before the messages about the node it targets.
 	/// </summary>
-	public override IEnumerator StartTutorial(){
+	public virtual IEnumerator StartTutorial(){
 		// The dashboard is optional here. The hide and the two delayed show coroutines run only
 		// when it exists. The coroutines run on the dashboard itself, so they keep going
 		// independently of this tutorial.

@@ -26,7 +26,7 @@ public class PyramidNode : Stuff {
 		base.Start();
 	}
 	
-	public override void FixedUpdate () {
+	public virtual void FixedUpdate () {
 		if (GameState.paused || status != StuffStatus.OPERATING) {
 			return;
 		}

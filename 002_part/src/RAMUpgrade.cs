@@ -28,7 +28,7 @@ public class RAMUpgrade : Stuff {
 	}
 	
 	public override bool CanBuildThis () {
-		return !RAMSystem.RAMUpgraded();
+		return !(bool)RAMSystem.RAMUpgraded();
 	}
 	
 	public override void EndUpgrade () {

@@ -14,7 +14,7 @@ public class ScanBomb : Stuff
 
 	public override StuffType GetStuffType() => StuffType.TRAP;
 
-	public override void Update()
+	public virtual void Update()
 	{
 		t += Time.deltaTime;
 		((UnityEngine.Component)curUpgradeModel.model).transform.localRotation = Quaternion.Euler((float)10, 30f * t, 0);
@@ -58,7 +58,7 @@ public class ScanBomb : Stuff
         ScriptDepot.stats.ProgBuilt(sType);
 	}
 
-	public override IEnumerator Detonate()
+	public virtual IEnumerator Detonate()
 	{
 		// Setting BUSY makes CanActivate return false for the rest of the detonation.
 		status = StuffStatus.BUSY;
@@ -150,7 +150,7 @@ public class ScanBomb : Stuff
 
 	public override string GetHelpText() => "Scan Bombs are charges that unleash an explosion of deep-sector scanning when you manually activate them. Any viruses caught in their range will be stunned and damaged. More importantly, Background Viruses in the area of effect will lose the benefits of their disguise packets and will be visible to all defenses.";
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -142,7 +142,7 @@ public class ScoreDisplay : MonoBehaviour
         {
             int index = 0;
             LeaderboardEntry[] entries = lb;
-            int count = ((Array)entries).Length;
+            int count = ((System.Array)entries).Length;
             while (index < count)
             {
                 ((ElementBase)highScore.NameLabel).Text = RuntimeServices.op_Addition(((ElementBase)highScore.NameLabel).Text, RuntimeServices.op_Addition(entries[index].PersonaName, "\n"));

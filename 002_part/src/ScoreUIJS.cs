@@ -12,7 +12,7 @@ public class LobbyScoreDisplay : ScoreDisplay {
     public LobbyScoreDisplay() {spin = true;}
     public override void Awake() {base.Awake();}
 
-    public override IEnumerator DisplayScores(int diff, string level) {
+    public virtual IEnumerator DisplayScores(int diff, string level) {
         curDiff = diff;	
         var diffName = null as string;
         var a = diff;
@@ -71,7 +71,7 @@ public class LobbyScoreDisplay : ScoreDisplay {
         yield break;
     }
 
-    public override void SetAlph(float a) {
+    public virtual void SetAlph(float a) {
         var e = null as IEnumerator;
         // Every element must be a GUIX.ElementBase or the cast throws.
         e = highScore.GetElementList().GetEnumerator();

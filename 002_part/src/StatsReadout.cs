@@ -35,9 +35,9 @@ public class StatsReadout : MonoBehaviour
         // centers it vertically.
         stats.Rect = new Rect(Screen.width / 2f - stats.Rect.width / 2f, stats.Rect.x, stats.Rect.width, stats.Rect.height);
         stats.Rect = new Rect(stats.Rect.x, Screen.height / 2f - stats.Rect.height / 2f, stats.Rect.width, stats.Rect.height);
-        stats.ReplayButton.ClickEvent = ReplayButton;
-        stats.ReturnButton.ClickEvent = LobbyButton;
-        stats.QuitButton.ClickEvent = QuitButton;
+        stats.ReplayButton.ClickEvent = (sender, data) => ReplayButton();
+        stats.ReturnButton.ClickEvent = (sender, data) => LobbyButton();
+        stats.QuitButton.ClickEvent = (sender, data) => QuitButton();
         stats.Skin = Global.lobbySkin;
         // Style indices 2 to 5 must exist in the lobby skin's customStyles or these lookups throw.
         stats.ResultLabel.Style = stats.Skin.customStyles[2];
@@ -87,7 +87,7 @@ public class StatsReadout : MonoBehaviour
         pBreak.Kills.Style = pBreak.Skin.customStyles[5];
         pBreak.Cache.Style = pBreak.Skin.customStyles[5];
         pBreak.Points.Style = pBreak.Skin.customStyles[5];
-        pBreak.ModeToggle.ClickEvent = ToggleMode;
+        pBreak.ModeToggle.ClickEvent = (sender, data) => ToggleMode();
         // Fills the program table for the starting Totals mode; ToggleMode refills it on every
         // switch.
         PopulateProgramInfo();

@@ -95,9 +95,9 @@ public class SteamAM : SteamUserStatsBehaviour
 		}
 	}
 	
-	public override void AchievementStored(UserAchievementStoredEvent ev, Achievement achievement)
+	public override void AchievementStored(UserAchievementStoredEvent ev)
 	{
-		Debug.Log("Achievement " + achievement.DisplayName + " saved to Steam!");
+		Debug.Log("Achievement " + ev.Achievement.DisplayName + " saved to Steam!");
 	}
 	
 	public override void StatsFetchDone(UserStatsReceivedEvent ev)
@@ -137,12 +137,12 @@ public class SteamAM : SteamUserStatsBehaviour
 	{
 	}
 	
-    public override void ProgressAchivement(int achNum)
+    public virtual void ProgressAchivement(int achNum)
     {
     }
 	
 	
-	public override void CompleteAchievement(int achNum)
+	public virtual void CompleteAchievement(int achNum)
 	{
 		CompleteAchievement(achNum, true);
 	}
@@ -151,7 +151,7 @@ public class SteamAM : SteamUserStatsBehaviour
 	/// With CheckGameOn true, nothing unlocks while skipWinLose is set; pass false to unlock
 	/// regardless. Numbers without a case, including 2, do nothing.
 	/// </summary>
-	public override void CompleteAchievement(int achNum, bool CheckGameOn)
+	public virtual void CompleteAchievement(int achNum, bool CheckGameOn)
 	{
 		if(ScriptDepot.gameState.skipWinLose && CheckGameOn){return;}
 		switch(achNum)
@@ -417,13 +417,13 @@ public class SteamAM : SteamUserStatsBehaviour
 		  StartCoroutine(UnlockAchievement(27));
 	}
 
-	public override void Ach28()
+	public virtual void Ach28()
     {
         Debug.Log("Attempting to unlock Hello, World! achievement...");
         StartCoroutine(UnlockAchievement(28));
     }
 
-    public override void Ach29()
+    public virtual void Ach29()
     {
         Debug.Log("Attempting to unlock BragBoard Hereo achievement...");
         StartCoroutine(UnlockAchievement(29));
@@ -454,7 +454,7 @@ public class SteamAM : SteamUserStatsBehaviour
 	/// Numbers at or past Achievements.Length only log; a negative number is not checked and throws
 	/// on the array access.
 	/// </summary>
-	public override IEnumerator UnlockAchievement(int ach)
+	public virtual IEnumerator UnlockAchievement(int ach)
 	{
 		if(ach >= Achievements.Length) { 
 			Debug.Log("Achievement out of range");
@@ -476,5 +476,5 @@ public class SteamAM : SteamUserStatsBehaviour
 	{
 		base.Update();
 	}
-    public override void Main() { }
+    public virtual void Main() { }
 }

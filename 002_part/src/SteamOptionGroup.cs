@@ -55,19 +55,19 @@ public class SteamOptionGroup : OptionGroup
         stOpt.HighScoresGet.MouseOutEvent = ClearExplain;
         stOpt.FriendOnly.MouseOutEvent = ClearExplain;
     }
-    public virtual void ClearExplain()
+    public virtual void ClearExplain(object sender, EventData e)
     {
         stOpt.OverlayLabel.Text = String.Empty;
     }
-    public virtual void PauseExplain()
+    public virtual void PauseExplain(object sender, EventData e)
     {
         stOpt.OverlayLabel.Text = overlayText;
     }
-    public virtual void HSExplain()
+    public virtual void HSExplain(object sender, EventData e)
     {
         stOpt.OverlayLabel.Text = accessText;
     }
-    public virtual void FriendExplain()
+    public virtual void FriendExplain(object sender, EventData e)
     {
         stOpt.OverlayLabel.Text = friendsText;
     }

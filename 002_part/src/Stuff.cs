@@ -1,11 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-/// <summary>
-/// Lifecycle of a unit. Upgrading, selling and building all block CanUpgrade and CanSell, which
-/// need OPERATING.
-/// </summary>
-public enum StuffStatus{BUILDING, OPERATING, UPGRADING, SELLING, REMOVING};
 [System.Serializable]
 public class Stuff : MonoBehaviour {
 

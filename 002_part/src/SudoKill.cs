@@ -47,7 +47,7 @@ public class SudoKill : Stuff
 		}
 	}
 
-	public override void Update ()
+	public virtual void Update ()
 	{
 		// When the point above the unit is closer to the camera than the unit's base, the beams
 		// are drawn in a later render queue, changing the order in which they draw against other
@@ -70,7 +70,7 @@ public class SudoKill : Stuff
 	}
 
 
-	public override void FixedUpdate ()
+	public virtual void FixedUpdate ()
 	{
 		if(GameState.paused || status != StuffStatus.OPERATING)
 			return;
@@ -87,7 +87,7 @@ public class SudoKill : Stuff
 			SelectTarget();
 	}
 
-	public override System.Collections.IEnumerator Discharge (Critter c)
+	public virtual System.Collections.IEnumerator Discharge (Critter c)
 	{
 		if(beam2)
 			Destroy(beam2.gameObject);
@@ -180,7 +180,7 @@ public class SudoKill : Stuff
 		state = SudoStage.CHARGING;
 	}
 
-	public override void EliminateTarget ()
+	public virtual void EliminateTarget ()
 	{
 		charge = 0;
 		target.FullyKill();
@@ -200,7 +200,7 @@ public class SudoKill : Stuff
 		return StuffType.TURRET;
 	}
 
-	public override void SelectTarget ()
+	public virtual void SelectTarget ()
 	{
 		var critters = myRange.GetCritters();
 		Critter bestTarget = null;
@@ -221,7 +221,7 @@ public class SudoKill : Stuff
 			PickTarget(bestTarget);
 	}
 
-	public override void PickTarget (Critter c)
+	public virtual void PickTarget (Critter c)
 	{
 		state = SudoStage.BEAM;
 		target = c;

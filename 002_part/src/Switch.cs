@@ -84,7 +84,7 @@ public class Switch : Stuff
 		return false;
 	}
 	
-	public override System.Collections.IEnumerator DropPlunger ()
+	public virtual System.Collections.IEnumerator DropPlunger ()
 	{
 		float start = offHeight;
 		float end = onHeight;
@@ -105,7 +105,7 @@ public class Switch : Stuff
 		}
 	}
 	
-	public override System.Collections.IEnumerator Blink ()
+	public virtual System.Collections.IEnumerator Blink ()
 	{
 		// This guard stops Start and Activate from running two blink loops at once.
 		if(blinking)
@@ -148,7 +148,7 @@ public class Switch : Stuff
 		return false;
 	}
 
-	public override bool GetPP ()
+	public virtual bool GetPP ()
 	{
 		return ScriptDepot.achMon.GetCount("Switch" + switchID) != 0;
 	}

@@ -16,7 +16,7 @@ public class Trap : Stuff
 	public override void  SpringTrap(Critter c)
 	{}
 	
-	public override void  Main()
+	public virtual void  Main()
 	{
 	}
 }

@@ -25,7 +25,7 @@ public class MovementTutorial : Tutorial {
         StartCoroutine(StartTutorial());  
     }
  
-public override IEnumerator StartTutorial () {
+public virtual IEnumerator StartTutorial () {
 
 		if (ScriptDepot.dashGUI){ScriptDepot.dashGUI.Hide();}
 		LobbyNode.RecordWin(ScriptDepot.level.levelName);
@@ -69,7 +69,7 @@ public override IEnumerator StartTutorial () {
 /// Completes only after all four directions have been pressed at least once, in any order and
 /// across any number of frames; keys pressed while the guide was open are cleared by the reset.
 /// </summary>
-public override IEnumerator CheckForMovement(){
+public virtual IEnumerator CheckForMovement(){
 	up = false;
 	down = false;
 	left = false;
@@ -78,7 +78,7 @@ public override IEnumerator CheckForMovement(){
 	while(!up || !down || !left || !right){ yield return null;}
 }
 
-public override IEnumerator CheckForRotation(){
+public virtual IEnumerator CheckForRotation(){
 	rotLeft = false;
 	rotRight = false;
 	while(!rotLeft || !rotRight){ yield return null;}
@@ -87,7 +87,7 @@ public override IEnumerator CheckForRotation(){
 /// <summary>
 /// All three must be used: zoom in, zoom out and a camera toggle.
 /// </summary>
-public override IEnumerator CheckForPerspective(){
+public virtual IEnumerator CheckForPerspective(){
 	zoomin = false;
 	zoomout = false;
 	camChange = false;

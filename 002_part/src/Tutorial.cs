@@ -149,7 +149,7 @@ public class Tutorial : MonoBehaviour{
 		else Debug.Log("Missing Mapnode reference");		
 	}
 	
-	public void Update(){
+	public virtual void Update(){
 		// the return key will close the current gui panel, allowing for a slightly faster tutorial pace
 		if(Input.GetKeyDown(KeyCode.Return)||Input.GetKeyDown(KeyCode.KeypadEnter))if(curGuide)curGuide.Close();
 		// Escape only opens the system menu while the tutorial holds the interface lock and no

@@ -14,7 +14,7 @@ public class TutorialGuide : MonoBehaviour{
 		boss = tracker;
 		canv = new TutorialWin();
 		canv.GuideText.Text = text;
-		canv.OKButton.ClickEvent=Close;
+		canv.OKButton.ClickEvent=(sender, data) => Close();
 		canv.Skin=sk;
 		
 		// The small or directional layout drops the full-width box style; the OK button is removed

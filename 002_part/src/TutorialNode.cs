@@ -122,7 +122,7 @@ public class TutorialNode : Stuff
 		return canUpgrade;
 	}
 	
-	public override void  Update()
+	public virtual void  Update()
 	{
 		transform.localRotation = transform.localRotation * Quaternion.Euler(0, -10*Time.deltaTime, 0);
 		
@@ -133,7 +133,7 @@ public class TutorialNode : Stuff
 		qMark.transform.localRotation = qMark.transform.localRotation * Quaternion.Euler(0, 30*Time.deltaTime, 0);
 	}
 	
-	public override IEnumerator Dim()
+	public virtual IEnumerator Dim()
 	{
 		if (!dims)
 			yield break;
@@ -178,7 +178,7 @@ public class TutorialNode : Stuff
 		return "•Manual pages filled with delicious information.";
 	}
 	
-	public override void  Main()
+	public virtual void  Main()
 	{
 	}
 }

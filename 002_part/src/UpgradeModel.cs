@@ -10,7 +10,7 @@ public class UpgradeModel : MonoBehaviour
 	{
 	}
 	
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

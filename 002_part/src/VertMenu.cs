@@ -30,9 +30,9 @@ public class VertMenu : Menu
 
 	float slideTime = .2F;
 
-	public override void SetCenter(float c) { centerConstant = c;}
+	public virtual void SetCenter(float c) { centerConstant = c;}
 
-	public override void Awake() 
+	public virtual void Awake() 
 	{
 		transform.position = new Vector3(-.25F,vertOffset,0);		
 		if (menuItems != null)
@@ -47,7 +47,7 @@ public class VertMenu : Menu
 		GenerateMenu();
 	}
 
-	public override void GenerateMenu()
+	public virtual void GenerateMenu()
 	{
 		// Items are laid out top down, 65 pixels apart, starting 50 pixels below the top of the
 		// screen.
@@ -68,12 +68,12 @@ public class VertMenu : Menu
 		status = VMStatus.WAITING;
 	}
 
-	public override int GetSelection()
+	public virtual int GetSelection()
 	{
 		return currentSelection;
 	}
 
-	public override void Down()
+	public virtual void Down()
 	{
 		// With fewer than two items there is nothing to move to, so no sound or reselection
 		// happens.
@@ -98,7 +98,7 @@ public class VertMenu : Menu
 		}
 	}
 	
-	public override void Up()
+	public virtual void Up()
 	{
 		if (activeItems.Count < 2)
 			return;
@@ -120,22 +120,22 @@ public class VertMenu : Menu
 		}
 	}
 	
-	public override GameAction GetAction()
+	public virtual GameAction GetAction()
 	{
 		return currentItem;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 
 	}
 
-	public override void Sweep()
+	public virtual void Sweep()
 	{
 		ScriptDepot.audioManager.IntSound(InterfaceEffect.SWEEP);
 	}
 
-	public override IEnumerator SlideOpen()
+	public virtual IEnumerator SlideOpen()
 	{
 		status = VMStatus.OPENING;
 		float start = menuX;
@@ -159,7 +159,7 @@ public class VertMenu : Menu
 		}
 	}
 	
-	public override IEnumerator SlideClosed()
+	public virtual IEnumerator SlideClosed()
 	{
 		status = VMStatus.CLOSING;
 		float start = menuX;
@@ -191,7 +191,7 @@ public class VertMenu : Menu
 		currentItem.Select(false);
 	}
 
-	public override void Display (int curItem)
+	public virtual void Display (int curItem)
 	{
 		if (activeItems.Count == 0)
 			return;
@@ -228,10 +228,10 @@ public class VertMenu : Menu
 			((GameAction)action).CheckValidity(here,queryPasses);
 	}
 
-	public override void AssignHotKey(HK hk)
+	public virtual void AssignHotKey(HK hk)
 	{
 		currentItem.AssignHotKey(hk);
 	}
 
-	public override void Main() {}
+	public virtual void Main() {}
 }

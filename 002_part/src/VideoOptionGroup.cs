@@ -38,9 +38,9 @@ public class VideoOptionGroup : OptionGroup
 
 		videoOptions.FSButton.Value = VideoManager.fullScreenOn;
 
-		videoOptions.TestButton.ClickEvent = TestResChange;
-		videoOptions.ConfirmResButton.ClickEvent = ConfirmChange;
-		videoOptions.PauseButton.ClickEvent = PauseChange;
+		videoOptions.TestButton.ClickEvent = (sender, data) => TestResChange();
+		videoOptions.ConfirmResButton.ClickEvent = (sender, data) => ConfirmChange();
+		videoOptions.PauseButton.ClickEvent = (sender, data) => PauseChange();
 
 		BuildResolutionList();
 

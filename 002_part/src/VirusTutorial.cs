@@ -10,7 +10,7 @@ public class VirusTutorial : Tutorial
 	/// Drives the whole level as one coroutine. It shows each virus type's port, waits for the
 	/// panel to close, then moves on. It ends by recording "Tutorial 4" and loading Tutorial05.
 	/// </summary>
-	public override IEnumerator StartTutorial()
+	public virtual IEnumerator StartTutorial()
 	{
 		// dashGUI may be absent in this scene. Its panels are hidden, then shown again 0.15
 		// seconds later.
@@ -82,7 +82,7 @@ public class VirusTutorial : Tutorial
 		yield break;
 	}
 	
-	public override IEnumerator CheckTilde()
+	public virtual IEnumerator CheckTilde()
 	{
 		// Set before the loop starts, so a press that came before this coroutine ran is ignored
 		// and the player must press again.

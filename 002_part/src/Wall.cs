@@ -32,7 +32,7 @@ public class Wall : Stuff
 			ScriptDepot.stats.ProgBuilt(sType);
 	}
 	
-	public override void  Main()
+	public virtual void  Main()
 	{
 	}
 }

@@ -10,12 +10,28 @@ using System.Runtime.InteropServices;
 public class SWIGTYPE_p_p_MatchMakingKeyValuePair_t {
   private HandleRef swigCPtr;
 
+  internal SWIGTYPE_p_p_MatchMakingKeyValuePair_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_p_MatchMakingKeyValuePair_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
   internal static HandleRef getCPtr(SWIGTYPE_p_p_MatchMakingKeyValuePair_t obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 }
 public class SWIGTYPE_p_unsigned_char {
   private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_unsigned_char(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_unsigned_char() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
 
   internal static HandleRef getCPtr(SWIGTYPE_p_unsigned_char obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
@@ -24,12 +40,28 @@ public class SWIGTYPE_p_unsigned_char {
 public class SWIGTYPE_p_unsigned_int {
   private HandleRef swigCPtr;
 
+  internal SWIGTYPE_p_unsigned_int(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_unsigned_int() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
   internal static HandleRef getCPtr(SWIGTYPE_p_unsigned_int obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 }
 public class SWIGTYPE_p_unsigned_long_long {
   private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_unsigned_long_long(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_unsigned_long_long() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
 
   internal static HandleRef getCPtr(SWIGTYPE_p_unsigned_long_long obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
@@ -38,12 +70,28 @@ public class SWIGTYPE_p_unsigned_long_long {
 public class SWIGTYPE_p_unsigned_short {
   private HandleRef swigCPtr;
 
+  internal SWIGTYPE_p_unsigned_short(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_unsigned_short() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
   internal static HandleRef getCPtr(SWIGTYPE_p_unsigned_short obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 }
 public class SWIGTYPE_p_void {
   private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_void(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_void() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
 
   internal static HandleRef getCPtr(SWIGTYPE_p_void obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;

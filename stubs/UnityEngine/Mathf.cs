@@ -1,0 +1,32 @@
+// Stand-in for the engine's Mathf (UnityEngine): float maths helpers.
+using System;
+
+namespace UnityEngine
+{
+    public static class Mathf
+    {
+        public const float PI = (float)Math.PI;
+        public const float Deg2Rad = PI / 180f;
+        public const float Rad2Deg = 180f / PI;
+        public static float Sin(float f) => (float)Math.Sin(f);
+        public static float Cos(float f) => (float)Math.Cos(f);
+        public static float Atan(float f) => (float)Math.Atan(f);
+        public static float Sqrt(float f) => (float)Math.Sqrt(f);
+        public static float Pow(float f, float p) => (float)Math.Pow(f, p);
+        public static float Abs(float f) => Math.Abs(f);
+        public static float Min(float a, float b) => a < b ? a : b;
+        public static int Min(int a, int b) => a < b ? a : b;
+        public static float Max(float a, float b) => a > b ? a : b;
+        public static int Max(int a, int b) => a > b ? a : b;
+        public static float Clamp(float v, float min, float max) => v < min ? min : v > max ? max : v;
+        public static int Clamp(int v, int min, int max) => v < min ? min : v > max ? max : v;
+        public static float Clamp01(float v) => v < 0 ? 0 : v > 1 ? 1 : v;
+        public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);
+        public static float PingPong(float t, float length)
+        {
+            float twice = length * 2f;
+            t -= (float)Math.Floor(t / twice) * twice;
+            return length - Abs(t - length);
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Runtime.InteropServices;
+using MelbeTix.Steam;
+using Xunit;
+
+// The engine stand-in and the native Steam stand-in hold process-wide state: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the stand-in Steam afresh for a test. The native library reads its variables from the
+/// process environment at SteamAPI_Init, which Environment.SetEnvironmentVariable does not reach.
+/// </summary>
+public static class SteamSetup
+{
+    [DllImport("libc", EntryPoint = "setenv")] static extern int setenv(string name, string value, int overwrite);
+    [DllImport("libc", EntryPoint = "unsetenv")] static extern int unsetenv(string name);
+
+    public static void SetEnv(string name, string value)
+    {
+        Environment.SetEnvironmentVariable(name, value);
+        if (value == null) unsetenv(name); else setenv(name, value, 1);
+    }
+
+    /// <summary>Online with the given persona name (null: none set), stores empty.</summary>
+    public static void Start(string personaName)
+    {
+        SetEnv("STEAM_OFFLINE", null);
+        SetEnv("STEAM_PERSONA_NAME", personaName);
+        SteamAPI.ShutDown();
+        SteamAPI.Initialize();
+    }
+
+    /// <summary>Pumps Steam's callbacks (and whatever else is given) until done, at most 200 times.</summary>
+    public static void RunUntil(Func<bool> done, Action step = null)
+    {
+        for (int i = 0; i < 200 && !done(); i++)
+        {
+            step?.Invoke();
+            SteamAPI.RunCallbacks();
+        }
+        Assert.True(done());
+    }
+}
