@@ -23,7 +23,7 @@ public static class Program
         }
         var script = new InputScript(input == null ? new string[0] : File.ReadAllLines(input));
         Scenes.Register();
-        Host.LoadScene(scene);
+        Scenes.Start(scene);
         Run(script, frames, Console.Out);
         return 0;
     }

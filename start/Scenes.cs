@@ -12,6 +12,30 @@ public static class Scenes
         Host.RegisterScene(Boot, BuildBoot);
         Host.RegisterScene("Game Lobby", LobbyScene.Build);
         Host.RegisterScene("NeedSteam", BuildNeedSteam);
+        LevelScene.Register();
+    }
+
+    /// <summary>
+    /// Loads the first scene. Any other scene than the boot scene first gets what the boot scene
+    /// leaves behind (its lasting objects and Global's art), as if the game had booted into it.
+    /// </summary>
+    public static void Start(string scene)
+    {
+        if (scene != Boot) Services();
+        Host.LoadScene(scene);
+    }
+
+    /// <summary>The boot scene: the lasting objects, then the Preloader with its boot screen art.</summary>
+    static void BuildBoot()
+    {
+        Services();
+        var boot = Art.Obj("Preloader");
+        var pre = boot.AddComponent<Preloader>();
+        pre.screenTexture = Art.Tex("Boot Screen");
+        pre.vtFontBig = Art.Font("VT Big");
+        pre.vtFontSmall = Art.Font("VT Small");
+        pre.beep = Art.Clip("Beep", 0.2f);
+        Art.Wake(boot);
     }
 
     /// <summary>
@@ -21,7 +45,7 @@ public static class Scenes
     /// Global.G() stays), and the VideoManager. ScriptDepot wakes after the AudioManager and the
     /// leaderboard, whose statics its Awake copies.
     /// </summary>
-    static void BuildBoot()
+    static void Services()
     {
         FillGlobal();
 
@@ -63,14 +87,6 @@ public static class Scenes
         Art.Wake(video);
 
         Art.Wake(Art.Obj("Script Depot")).AddComponent<ScriptDepot>();
-
-        var boot = Art.Obj("Preloader");
-        var pre = boot.AddComponent<Preloader>();
-        pre.screenTexture = Art.Tex("Boot Screen");
-        pre.vtFontBig = Art.Font("VT Big");
-        pre.vtFontSmall = Art.Font("VT Small");
-        pre.beep = Art.Clip("Beep", 0.2f);
-        Art.Wake(boot);
     }
 
     /// <summary>Global's shared art, skins and prefabs (its fields are static; the scenes fill them).</summary>

@@ -359,7 +359,7 @@ public class GameState : MonoBehaviour {
         if (Global.mouse) ScriptDepot.dashGUI.SlideOut();
         
         // Score is submitted as an integer fraction of 100000, e.g. 0.4567 of max gives 45670.
-        if (level.submitScores) ((MonoBehaviour)ScriptDepot.leaderboard).StartCoroutine_Auto(ScriptDepot.leaderboard.SubmitScore(((int)((score / maxScore) * 100000F)), ((ScriptDepot.level.levelName + "~") + diffValue), ScriptDepot.waveManager.CurPacket(), 
+        if (level.submitScores && SteamAM.AM.scoreSubmit) ((MonoBehaviour)ScriptDepot.leaderboard).StartCoroutine_Auto(ScriptDepot.leaderboard.SubmitScore(((int)((score / maxScore) * 100000F)), ((ScriptDepot.level.levelName + "~") + diffValue), ScriptDepot.waveManager.CurPacket(), 
             ScriptDepot.waveManager.numPackets, win));
         
         // A win with no lives left takes neither branch, but stats are still recorded.

@@ -17,7 +17,6 @@ public class LobbyNode : MonoBehaviour
 	private LobbyScoreDisplay scores;
 	private bool displayed;
 	private float alph;
-	private bool loading;
 
 	/// <summary>
 	/// Marks a level as won; the mark is kept in the prefs ("Win/" + name) and shown by its node.
@@ -151,17 +150,7 @@ public class LobbyNode : MonoBehaviour
 
 	public virtual void PlayClick(object sender, EventData eventData)
 	{
-		if (!displayed || loading) return;
-		StartCoroutine(LoadTheLevel());
-	}
-
-	public virtual IEnumerator LoadTheLevel()
-	{
-		loading = true;
-		if (AudioManager.am) AudioManager.am.IntSound(InterfaceEffect.ACCEPT);
-		// As SystemLevelInfo does: a short wait lets the accept sound play before the scene goes.
-		yield return new WaitForSeconds(0.215f);
-		Application.LoadLevel(level.levelLoadName);
+		if (displayed) Application.LoadLevel(level.levelLoadName);
 	}
 
 	public virtual void BackClick(object sender, EventData eventData)

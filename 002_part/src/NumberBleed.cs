@@ -18,7 +18,7 @@ public class NumberBleed : MonoBehaviour {
 		if (PlayerPrefs.GetInt("NoBleed") == 1) off = true;
 	}
 	public void SetBleed(bool to) {
-		off = to;
+		off = !to;
 	}
 	public void Start() {
 		if (ScriptDepot.theInterface.demoMode) return;

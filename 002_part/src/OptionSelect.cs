@@ -76,6 +76,7 @@ public class OptionSelect : MonoBehaviour
 		curOptions = (OptionGroup)gameObject.AddComponent(typeof(SoundOptionGroup));
 		curOptions.Open();
 		options.SelectBox.Value = 0;
+		curInd = 0;
 		Rect rect = options.Rect;
 		rect.x = (float)Screen.width / 2f - 300f;
 		options.Rect = rect;

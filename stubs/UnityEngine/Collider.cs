@@ -3,7 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-    public class Collider : Component
+    public partial class Collider : Component
     {
         public bool enabled { get; set; } = true;
 
@@ -13,7 +13,7 @@ namespace UnityEngine
         internal static float Largest(Vector3 v) => Math.Max(Math.Abs(v.x), Math.Max(Math.Abs(v.y), Math.Abs(v.z)));
     }
 
-    public class SphereCollider : Collider
+    public partial class SphereCollider : Collider
     {
         public float radius { get; set; } = 0.5f;
         public Vector3 center { get; set; } = Vector3.zero;
@@ -37,7 +37,7 @@ namespace UnityEngine
         }
     }
 
-    public class BoxCollider : Collider
+    public partial class BoxCollider : Collider
     {
         public Vector3 size { get; set; } = Vector3.one;
         public Vector3 center { get; set; } = Vector3.zero;

@@ -101,6 +101,7 @@ namespace UnityEngine
                 Time.fixedNow += Time.Step;
                 Time.inFixed = true;
                 try { RunPhase("FixedUpdate"); } finally { Time.inFixed = false; }
+                RunTriggers();
             }
 
             RunPhase("Update");
@@ -511,6 +512,7 @@ namespace UnityEngine
             destroyNow.Clear();
             destroyAt.Clear();
             scenes.Clear();
+            touching.Clear();
             pendingLoad = null;
             fixedPending = 0;
             quitSent = false;

@@ -77,8 +77,6 @@ namespace UnityEngine
             drawing = new List<ScreenItem>();
             GUI.ResetState();
             Gizmos.color = Color.white;
-            AudioListener.volume = 1f;
-            AudioListener.pause = false;
             RenderSettings.ResetAll();
         }
 

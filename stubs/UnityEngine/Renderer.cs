@@ -8,9 +8,8 @@ namespace UnityEngine
     public class Renderer : Component
     {
         public bool enabled = true;
-        public bool castShadows = true, receiveShadows = true;
         Material[] shared = new Material[0];
-        // Reading material gives this renderer its own copy first, as the engine does; copies are not shared by Instantiate.
+        // Reading material gives this renderer its own copy first, as the engine does; a copy made by Instantiate makes its own again.
         [NoCopy] bool ownMaterial;
 
         public Material sharedMaterial
@@ -19,11 +18,9 @@ namespace UnityEngine
             set { var m = shared.Length == 0 ? new Material[1] : (Material[])shared.Clone(); m[0] = value; shared = m; ownMaterial = false; }
         }
 
-        public Material[] sharedMaterials { get => (Material[])shared.Clone(); set { shared = (Material[])(value ?? new Material[0]).Clone(); ownMaterial = false; } }
-
         public Material material
         {
-            get { Own(); return shared.Length > 0 ? shared[0] : null; }
+            get { Own(); return shared[0]; }
             set { sharedMaterial = value; ownMaterial = true; }
         }
 
@@ -35,7 +32,7 @@ namespace UnityEngine
 
         void Own()
         {
-            if (ownMaterial) return;
+            if (ownMaterial && shared.Length > 0) return;
             var m = shared.Length == 0 ? new[] { new Material((Shader)null) { name = "Default-Diffuse" } } : (Material[])shared.Clone();
             for (int i = 0; i < m.Length; i++)
                 if (shared.Length > 0 && m[i] != null) m[i] = new Material(m[i]) { name = m[i].name + " (Instance)" };
@@ -52,18 +49,18 @@ namespace UnityEngine
 
     public class LineRenderer : Renderer
     {
-        Vector3[] points = new Vector3[0];
         public bool useWorldSpace = true;
         public float startWidth = 1f, endWidth = 1f;
         public Color startColor = Color.white, endColor = Color.white;
+        Vector3[] points = new Vector3[0];
 
-        public int positionCount => points.Length;
         public void SetVertexCount(int count)
         {
             var p = new Vector3[Math.Max(0, count)];
             Array.Copy(points, p, Math.Min(points.Length, p.Length));
             points = p;
         }
+
         public void SetPosition(int index, Vector3 position)
         {
             if (index < 0 || index >= points.Length) { Debug.LogError("LineRenderer.SetPosition index out of bounds!"); return; }
@@ -71,7 +68,7 @@ namespace UnityEngine
             p[index] = position;
             points = p;
         }
-        public Vector3 GetPosition(int index) => points[index];
+
         public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
         public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
     }

@@ -1,0 +1,287 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using MelbeTix.Steam;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Jobs J5 to J10, the option pages, through the start's own scene builders: the game boots, the
+/// lobby opens Options (Escape or its Options button), a page is picked, changed and closed, and
+/// the prefs file, the objects the page applies to and a second start are checked. Each test keeps
+/// its prefs in a file of its own.
+/// </summary>
+public class OptionsTests : IDisposable
+{
+    readonly string prefs = Path.Combine(Path.GetTempPath(), "options-prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+
+    public OptionsTests()
+    {
+        Host.Reset();
+        SteamSetup.SetEnv("PLAYERPREFS_FILE", prefs);
+    }
+
+    public void Dispose()
+    {
+        Host.Reset();
+        SteamAPI.ShutDown();
+        SteamSetup.SetEnv("PLAYERPREFS_FILE", null);
+        File.Delete(prefs);
+    }
+
+    /// <summary>Starts the game as `dotnet run --project start` does and skips the boot screen into the lobby.</summary>
+    static void ToLobby()
+    {
+        Host.Reset();
+        SteamAPI.ShutDown();
+        SteamSetup.SetEnv("STEAM_OFFLINE", null);
+        Scenes.Register();
+        Host.LoadScene(Scenes.Boot);
+        Run(10, "2 key Space");
+        Assert.Equal("Game Lobby", Application.loadedLevelName);
+    }
+
+    static void Run(int frames, params string[] script) => Program.Run(new InputScript(script), frames, TextWriter.Null);
+
+    static string Num(float v) => v.ToString(CultureInfo.InvariantCulture);
+
+    static ScreenItem Item(string kind, string text) => Host.Screen.Last(i => i.Kind == kind && i.Text == text);
+
+    static ScreenItem Toggle(string text) => Host.Screen.Last(i => i.Kind == "Toggle" && i.Text.EndsWith("] " + text));
+
+    static bool On(string toggle) => Toggle(toggle).Text.StartsWith("[x]");
+
+    /// <summary>Clicks an item at a fraction of its width (the middle of its height), then runs a few frames.</summary>
+    static void ClickOn(ScreenItem item, float across = 0.5f, int frames = 3)
+    {
+        Rect r = item.Rect;
+        Run(frames, "0 click " + Num(r.x + across * r.width) + " " + Num(r.y + r.height / 2));
+    }
+
+    static void Click(string button) => ClickOn(Item("Button", button));
+
+    static void Flip(string toggle) => ClickOn(Toggle(toggle));
+
+    /// <summary>Opens Options from the lobby with Escape and picks a page from its list.</summary>
+    static void OpenPage(string page)
+    {
+        Run(3, "0 key Escape");
+        Click(page);
+    }
+
+    string PrefsText => File.ReadAllText(prefs);
+
+    static AudioSource Channel(string name) => AudioManager.am.transform.Find(name).GetComponent<AudioSource>();
+
+    [Fact]
+    public void J5_AudioPageSavesAndAppliesAtOnceAndKeepsForTheNextStart()
+    {
+        ToLobby();
+        Run(3, "0 key Escape");
+        Assert.Contains(Host.Screen, i => i.Kind == "Box" && i.Text == "Audio Options");
+        var sliders = Host.Screen.Where(i => i.Kind == "HorizontalSlider").ToList(); // effects, then music
+        ClickOn(sliders[1], 0.25f);
+        ClickOn(sliders[0], 0.75f);
+        Flip("Use Dynamic Music");
+        Flip("Play Effects");
+
+        Assert.Equal(0.25f, PlayerPrefs.GetFloat("MusicVol"), 3);
+        Assert.Equal(0.75f, PlayerPrefs.GetFloat("FXVol"), 3);
+        Assert.Contains("i\tDynOn\t0", PrefsText);
+        Assert.Contains("i\tFXOn\t0", PrefsText);
+        // Applied at once: the music lead plays at the new volume; effects are off.
+        Assert.Equal(0.25f, Channel("Music Lead").volume, 3);
+        Assert.Equal(0f, Channel("LowPri Effects 0").volume);
+
+        Flip("Play Effects");
+        Flip("Play Music");
+        Assert.Equal(0.75f, Channel("LowPri Effects 0").volume, 3);
+        Assert.Equal(0f, Channel("Music Lead").volume);
+        Click("Back");
+        Assert.DoesNotContain(Host.Screen, i => i.Text == "Audio Options");
+
+        // The next start reads them back: the page shows them and the channels play by them.
+        ToLobby();
+        Assert.Equal(0f, Channel("Music Lead").volume);
+        Assert.Equal(0.75f, Channel("LowPri Effects 0").volume, 3);
+        Run(3, "0 key Escape");
+        Assert.Equal(new[] { "0.75", "0.25" }, Host.Screen.Where(i => i.Kind == "HorizontalSlider").Select(i => i.Text));
+        Assert.False(On("Play Music"));
+        Assert.True(On("Play Effects"));
+        Assert.False(On("Use Dynamic Music"));
+    }
+
+    [Fact]
+    public void J6_GameplayPageSavesTheDifficultyShowsItsModifiersAndRefreshesTheLobbyScores()
+    {
+        ToLobby();
+        var node = UnityEngine.Object.FindObjectsOfType(typeof(LobbyNode)).Cast<LobbyNode>().Single(n => n.level.levelName == "Level 1");
+        Vector3 at = Camera.main.WorldToScreenPoint(node.transform.position);
+        Run(30, "0 click " + Num(at.x) + " " + Num(at.y));
+        Assert.Contains(Host.Screen, i => i.Text == "Difficulty: Normal");
+
+        Click("Options");
+        Click("Gameplay");
+        Assert.Contains(Host.Screen, i => i.Kind == "Box" && i.Text == "Game Options");
+        Click("Normal");   // opens the list
+        Click("Tricky");
+        Assert.Equal(3, PlayerPrefs.GetInt("Difficulty"));
+        string info = Host.Screen.Single(i => i.Text.StartsWith("Vector Health")).Text;
+        Assert.Contains("Vector Health: +12.5", info);
+        Assert.Contains("Planning Time: -15 seconds", info);
+
+        Click("Back");
+        Run(30);
+        Assert.Contains(Host.Screen, i => i.Text == "Difficulty: Tricky");
+        Assert.Contains(Host.Screen, i => i.Text == "Level 1   -  Tricky");
+
+        ToLobby();
+        OpenPage("Gameplay");
+        Assert.Contains(Host.Screen, i => i.Kind == "Button" && i.Text == "Tricky");
+    }
+
+    [Fact]
+    public void J7_PerformancePageSavesEachSaverAndAppliesReducedSound()
+    {
+        ToLobby();
+        OpenPage("Performance");
+        foreach (var t in new[] { "Reduce Sound Effects", "Disable Number Bleeding", "Disable Camera Glow Effect", "Disable Backgrounds" })
+            Flip(t);
+        Click("Back");
+        foreach (var key in new[] { "ReducedSound", "NoBleed", "NoGlow", "NoBackground" })
+            Assert.Contains("i\t" + key + "\t1", PrefsText);
+        Assert.Equal(1, typeof(AudioManager).GetField("qualMod", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AudioManager.am));
+
+        ToLobby();
+        Assert.Equal(1, typeof(AudioManager).GetField("qualMod", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AudioManager.am));
+        OpenPage("Performance");
+        Assert.True(On("Disable Number Bleeding") && On("Disable Camera Glow Effect") && On("Disable Backgrounds") && On("Reduce Sound Effects"));
+    }
+
+    [Fact]
+    public void J8_LayoutSliderMovesTheHudPreviewAndIsSaved()
+    {
+        ToLobby();
+        OpenPage("Layout");
+        Run(30);
+        float centred = Item("Label", "Level Name").Rect.x;
+        Assert.True(centred > 0);   // spread 1 (the default): the status panel near the centre
+        ClickOn(Host.Screen.Single(i => i.Kind == "HorizontalSlider"), 0f);
+        Assert.Equal(0f, PlayerPrefs.GetFloat("IntSpread"));
+        Assert.Equal(0f, Item("Label", "Level Name").Rect.x);   // spread 0: at the screen's edge
+        Assert.Equal("0", Host.Screen.Single(i => i.Kind == "HorizontalSlider").Text);
+
+        ToLobby();
+        OpenPage("Layout");
+        Assert.Equal("0", Host.Screen.Single(i => i.Kind == "HorizontalSlider").Text);
+    }
+
+    [Fact]
+    public void J9_SteamPageSavesAndAppliesToTheLiveSteamObjects()
+    {
+        ToLobby();
+        OpenPage("Steam");
+        Assert.True(On("Access Steam Leaderboards"));
+        Flip("Pause Game on Steam Overlay");
+        Flip("Access Steam Leaderboards");
+        Flip("Use Friend-only Leaderboards");
+        Assert.Contains("i\tOverlayPause\t1", PrefsText);
+        Assert.Contains("i\tSubmitScores\t0", PrefsText);
+        Assert.Contains("i\tFriendsOnly\t1", PrefsText);
+        Assert.False(SteamAM.AM.scoreSubmit);
+        Assert.True(GameUserBehavior.GUB.overlayPause);
+
+        ToLobby();
+        Assert.False(SteamAM.AM.scoreSubmit);
+        Assert.True(GameUserBehavior.GUB.overlayPause);
+    }
+
+    [Fact]
+    public void J10_VideoTestConfirmedIsSavedAndAppliedAtTheNextStart()
+    {
+        ToLobby();
+        Assert.Equal(1024, Screen.width);
+        OpenPage("Video");
+        Click("1024 x 768  @60Hz");
+        Click("1280 x 1024  @60Hz");
+        Flip("Full Screen");
+        Click("Test Changes");
+        Assert.Equal((1280, 1024, false), (Screen.width, Screen.height, Screen.fullScreen));
+        Click("Confirm");
+        Run(300);
+        Assert.Equal((1280, 1024, false), (Screen.width, Screen.height, Screen.fullScreen));
+        Assert.Equal("1280^1024^0^60", PlayerPrefs.GetString("Video"));
+        Assert.Contains(Host.Screen, i => i.Text == "Resolution change confirmed. Share and enjoy.");
+
+        ToLobby();
+        Assert.Equal((1280, 1024, false), (Screen.width, Screen.height, Screen.fullScreen));
+    }
+
+    [Fact]
+    public void J10_VideoTestLeftToRunOutRevertsToTheOldSize()
+    {
+        ToLobby();
+        OpenPage("Video");
+        string before = PlayerPrefs.GetString("Video");
+        Click("1024 x 768  @60Hz");
+        Click("1600 x 900  @60Hz");
+        Click("Test Changes");
+        Assert.Equal(1600, Screen.width);
+        Run(200);
+        Assert.Equal(1600, Screen.width);
+        Run(60);
+        Assert.Equal((1024, 768), (Screen.width, Screen.height));
+        Assert.Equal(before, PlayerPrefs.GetString("Video"));
+        Assert.Contains(Host.Screen, i => i.Kind == "Box" && i.Text == "Resolution and Display" && i.Rect.x == 1024 / 2 - 100);
+
+        ToLobby();
+        Assert.Equal((1024, 768), (Screen.width, Screen.height));
+    }
+
+    [Fact]
+    public void ResolutionListOffersOnlySizesOfAtLeast1024x768()
+    {
+        ToLobby();
+        OpenPage("Video");
+        Click("1024 x 768  @60Hz");
+        var sizes = Host.Screen.Where(i => i.Kind == "Button" && i.Text.Contains(" x ")).Select(i => i.Text).Skip(1).ToList();
+        Assert.NotEmpty(sizes);
+        foreach (var s in sizes)
+        {
+            var wh = s.Split("  @")[0].Split(" x ").Select(int.Parse).ToArray();
+            Assert.True(wh[0] >= 1024 && wh[1] >= 768, s);
+        }
+    }
+
+    [Fact]
+    public void NoBleedTurnsTheNumbersOff()
+    {
+        var go = new GameObject("Number Bleed");
+        go.AddComponent<ParticleEmitter>();
+        var bleed = go.AddComponent<NumberBleed>();
+        typeof(NumberBleed).GetField("compTrans", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(bleed, go.transform);
+        ParticleEmitter emit = go.GetComponent<ParticleEmitter>();
+
+        bleed.SetBleed(false);   // the Performance page's "Disable Number Bleeding" ticked
+        bleed.Bleed(Vector3.up, Vector3.zero, 10);
+        Assert.Empty(emit.particles);
+
+        bleed.SetBleed(true);
+        bleed.Bleed(Vector3.up, Vector3.zero, 10);
+        Assert.Single(emit.particles);
+    }
+
+    [Fact]
+    public void ReopenedOptionsOpenThePageLastLookedAt()
+    {
+        ToLobby();
+        OpenPage("Steam");
+        Assert.Contains(Host.Screen, i => i.Kind == "Box" && i.Text == "Steam Options");
+        Click("Back");
+        OpenPage("Steam");
+        Assert.Contains(Host.Screen, i => i.Kind == "Box" && i.Text == "Steam Options");
+        Assert.DoesNotContain(Host.Screen, i => i.Kind == "Box" && i.Text == "Audio Options");
+    }
+}
