@@ -22,6 +22,12 @@ public static class LevelScene
     /// </summary>
     public static System.Func<Stuff[]> Programs = () => new Stuff[0];
 
+    /// <summary>
+    /// Hook for the system menu's entries: fills the level's SystemGUI before it wakes (the start's
+    /// system menu builder, start/SystemSetup.cs, sets it); by default the menu holds Resume only.
+    /// </summary>
+    public static System.Action<SystemGUI> SystemMenu;
+
     /// <summary>The virus kinds: name, hit points, speed, cache, points, armor, regeneration.</summary>
     static readonly (CritterType type, string name, float hp, float speed, float reward, float points, float armor, float regen)[] Viruses =
     {
@@ -62,10 +68,13 @@ public static class LevelScene
 
     public static void Register()
     {
-        Host.RegisterScene(Name, Build);
+        Host.RegisterScene(Name, () => Build(null));
     }
 
-    static void Build()
+    public static void Build() => Build(null);
+
+    /// <summary>Builds the level; setup (if any) changes the Level's fields before anything wakes.</summary>
+    public static void Build(System.Action<Level> setup)
     {
         MakePrefabs();
 
@@ -78,6 +87,7 @@ public static class LevelScene
         lv.money = 40;
         lv.maxLives = MaxLives;
         lv.startUpNote = "";
+        setup?.Invoke(lv);
         Art.Wake(level);
 
         var audio = Art.Obj("Level Audio");
@@ -135,7 +145,7 @@ public static class LevelScene
 
         var actions = Art.Obj("Action Manager");
         var am = actions.AddComponent<ActionManager>();
-        am.programs = Programs() ?? new Stuff[0];
+        am.programs = Programs?.Invoke() ?? new Stuff[0];
         am.activateIcon = Art.Tex("Activate Icon");
         am.upgradeIcon = Art.Tex("Upgrade Icon");
         am.reclaimIcon = Art.Tex("Reclaim Icon");
@@ -160,6 +170,7 @@ public static class LevelScene
         sg.genericMenuTexture = Art.Tex("System Menu");
         sg.squareFrame = Art.Tex("Square Frame");
         sg.infoFrame = Art.Tex("Info Frame");
+        SystemMenu?.Invoke(sg);
         Art.Wake(sys);
 
         Art.Wake(Interface());
@@ -366,7 +377,8 @@ public static class LevelScene
 
     static void MakePrefabs()
     {
-        if (critterPrefabs != null) return;
+        // Prefabs outlive level loads; made again only after Host.Reset destroyed them.
+        if (critterPrefabs != null && System.Array.TrueForAll(critterPrefabs, c => c) && mousePrefabs.glow) return;
         models = new CritterModel[Viruses.Length];
         critterPrefabs = new Critter[Viruses.Length];
         foreach (var v in Viruses)

@@ -1,6 +1,7 @@
 // The start: the builder of the "Game Lobby" scene: the lobby camera and LobbyMousescan (with its skin,
-// its Quick Reference prefab and the OptionSelect beside it), the lobby music, and a LobbyNode for
-// each level that the start builds, on layer 9 with a collider and the level's LevelInfo.
+// its Quick Reference prefab and the OptionSelect beside it), the lobby music, the demo level running
+// behind the level select, and a LobbyNode for each level that the start builds, on layer 9 with a
+// collider and the level's LevelInfo.
 using UnityEngine;
 
 public static class LobbyScene
@@ -34,13 +35,16 @@ public static class LobbyScene
         camGo.AddComponent<AudioListener>();
         Art.Wake(camGo);
 
-        // The lobby's music: LevelAudio asks the AudioManager for the lobby suite.
+        // The lobby's music: LevelAudio asks the AudioManager for the lobby suite (tagged as the level's audio).
         var music = Art.Obj("Lobby Music");
+        music.tag = "LevelAudio";
         var la = music.AddComponent<LevelAudio>();
         la.playBGM = true;
         la.levelMusic = Music.LOBBY;
         la.smartMusic = false;
         Art.Wake(music);
+
+        DemoLevel();
 
         foreach (var l in Levels)
         {
@@ -65,6 +69,51 @@ public static class LobbyScene
         scan.quickRef = QuickReference();
         lobby.AddComponent<OptionSelect>();
         Art.Wake(lobby);
+    }
+
+    /// <summary>
+    /// The demo level running behind the level select, as the game's demo mode expects (Level,
+    /// GameState and Interface in demo mode; LevelAudio asks the Interface, HelpFloater takes the
+    /// Monitor's virus colours, and the lobby's boards load once the demo Level has set
+    /// Level.scoreSub): the level's map (its DataPort reads EditorSupport, its pieces join the RAM
+    /// system, which finds the lobby's LevelAudio) with its Monitor and GameState, and an Interface
+    /// whose own camera (not the main one) drifts over it. The lobby's rays miss the map's layer-9
+    /// colliders: they lie between the node rows, at the middle of the ground.
+    /// </summary>
+    static void DemoLevel()
+    {
+        var level = Art.Obj("Demo Level");
+        level.tag = "Level";
+        var lv = level.AddComponent<Level>();
+        lv.levelName = "Demo";
+        lv.demoMode = true;
+        lv.skipWinLose = true;
+        lv.submitScores = false;
+        Art.Wake(level);
+
+        var editor = Art.Obj("Editor Support");
+        editor.tag = "EditorSupport";
+        editor.AddComponent<EditorSupport>();
+        Art.Wake(editor);
+        LevelScene.BuildMap();
+        Art.Wake(Art.Obj("Monitor")).AddComponent<Monitor>();
+        var ram = Art.Obj("RAM System");
+        ram.tag = "RAMSystem";
+        ram.AddComponent<RAMSystem>();
+        Art.Wake(ram);
+        var state = Art.Obj("Game State");
+        state.tag = "GameState";
+        state.AddComponent<GameState>();
+        Art.Wake(state);
+
+        var rig = Art.Obj("Demo Interface");
+        var cam = new GameObject("Demo Camera").AddComponent<Camera>();
+        cam.transform.parent = rig.transform;
+        var itf = rig.AddComponent<Interface>();
+        itf.cam = cam;
+        itf.demoMode = true;
+        itf.autoPan = true;
+        Art.Wake(rig);
     }
 
     /// <summary>

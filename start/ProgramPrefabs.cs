@@ -7,6 +7,11 @@ using UnityEngine;
 public static class ProgramPrefabs
 {
     static Stuff[] made;
+
+    /// <summary>Offers the programs in the level scenes (LevelScene's hook), as soon as the start is loaded.</summary>
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void Register() => LevelScene.Programs = Make;
+
     // Each prefab's levels and range while it is being built.
     static readonly Dictionary<GameObject, StuffModel[]> levels = new Dictionary<GameObject, StuffModel[]>();
     static readonly Dictionary<GameObject, StuffRange> ranges = new Dictionary<GameObject, StuffRange>();
@@ -81,7 +86,7 @@ public static class ProgramPrefabs
     {
         var go = Body("Pyramid Node", out var models, range: true);
         Levels(go, ram: 1, cost: new float[] { 30, 25, 35, 45, 55 }, sell: new float[] { 15, 27, 45, 67, 95 },
-            cooldown: new[] { 3f, 2.75f, 2.5f, 2.25f, 2f }, damage: new float[] { 20, 30, 45, 60, 80 },
+            cooldown: new[] { 3f, 2.75f, 2.5f, 2.25f, 2f }, damage: new float[] { 8, 12, 18, 26, 36 },
             range: new[] { 4f, 4.25f, 4.5f, 4.75f, 5f });
         Each(go, (m, i) => m.extraFloat = 0.75f + 0.125f * i); // the strike's blast radius
         var s = go.AddComponent<PyramidNode>();
@@ -101,7 +106,7 @@ public static class ProgramPrefabs
     {
         var go = Body("Sudo Kill Command", out var models, range: true);
         Levels(go, ram: 1, cost: new float[] { 45, 35, 45, 55, 65 }, sell: new float[] { 22, 40, 62, 90, 122 },
-            cooldown: new[] { 8f, 7f, 6f, 5f, 4f }, damage: new float[] { 0, 0, 0, 0, 0 },
+            cooldown: new[] { 6f, 5.5f, 5f, 4.5f, 4f }, damage: new float[] { 0, 0, 0, 0, 0 },
             range: new[] { 4f, 4f, 4.25f, 4.25f, 4.5f });
         var beam = Art.Model("Beam", go.transform).gameObject;
         beam.transform.localScale = new Vector3(0.1f, 2, 0.1f);
@@ -133,7 +138,7 @@ public static class ProgramPrefabs
     {
         var go = Body("Scan Bomb", out var models, range: true);
         Levels(go, ram: 1, cost: new float[] { 15, 10, 15, 20, 25 }, sell: new float[] { 7, 12, 20, 30, 42 },
-            cooldown: new[] { 1f, 1f, 1f, 1f, 1f }, damage: new float[] { 10, 15, 22, 30, 40 },
+            cooldown: new[] { 1f, 1f, 1f, 1f, 1f }, damage: new float[] { 5, 8, 12, 16, 20 },
             range: new[] { 3f, 3.5f, 4f, 4.5f, 5f });
         Each(go, (m, i) => { m.specialEffect = DamageType.STUN; m.specialEffectDuration = 2 + 0.5f * i; });
         var s = go.AddComponent<ScanBomb>();
@@ -282,6 +287,8 @@ public static class ProgramPrefabs
         s.previewTx = Art.Tex(name + " Icon");
         s.descText = name;
         s.stuffModels = levels[s.gameObject];
+        // The dashboard shows a build action's numbers from the prefab's model.
+        s.currentModel = s.stuffModels[0];
         s.myRange = ranges.TryGetValue(s.gameObject, out var r) ? r : null;
         if (variable != null) s.upgradeModels = variable;
     }

@@ -13,6 +13,8 @@ public static class Scenes
         Host.RegisterScene("Game Lobby", LobbyScene.Build);
         Host.RegisterScene("NeedSteam", BuildNeedSteam);
         LevelScene.Register();
+        TutorialScenes.Register();
+        SystemSetup.Register();
     }
 
     /// <summary>

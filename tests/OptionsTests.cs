@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using MelbeTix.Steam;
+using MelbeTix.Steam.Stats.User;
 using UnityEngine;
 using Xunit;
 
@@ -37,6 +38,13 @@ public class OptionsTests : IDisposable
         Host.Reset();
         SteamAPI.ShutDown();
         SteamSetup.SetEnv("STEAM_OFFLINE", null);
+        // SteamAM registers its achievements by name in 003's process-wide store, once a run:
+        // a second start in the same process must find it empty, as a new run would.
+        foreach (var f in new[] { "achievements", "apiNameToAchievement" })
+        {
+            object store = typeof(UserStatsStore).GetField(f, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            store.GetType().GetMethod("Clear").Invoke(store, null);
+        }
         Scenes.Register();
         Host.LoadScene(Scenes.Boot);
         Run(10, "2 key Space");
@@ -69,6 +77,23 @@ public class OptionsTests : IDisposable
     {
         Run(3, "0 key Escape");
         Click(page);
+    }
+
+    /// <summary>Clicks the lobby's "Level 1" node: the camera focuses it and its panel and scores show.</summary>
+    static void FocusLevel1()
+    {
+        var node = UnityEngine.Object.FindObjectsOfType(typeof(LobbyNode)).Cast<LobbyNode>().Single(n => n.level.levelName == LevelScene.LevelName);
+        Vector3 at = Camera.main.WorldToScreenPoint(node.transform.position);
+        Run(30, "0 click " + Num(at.x) + " " + Num(at.y));
+    }
+
+    /// <summary>From the lobby: focuses "Level 1" and starts it.</summary>
+    static void PlayLevel1()
+    {
+        FocusLevel1();
+        Click("PLAY");
+        Run(5);
+        Assert.Equal(LevelScene.Name, Application.loadedLevelName);
     }
 
     string PrefsText => File.ReadAllText(prefs);
@@ -116,10 +141,14 @@ public class OptionsTests : IDisposable
     [Fact]
     public void J6_GameplayPageSavesTheDifficultyShowsItsModifiersAndRefreshesTheLobbyScores()
     {
+        // The first wave's delay of the level at Normal, to compare with.
         ToLobby();
-        var node = UnityEngine.Object.FindObjectsOfType(typeof(LobbyNode)).Cast<LobbyNode>().Single(n => n.level.levelName == "Level 1");
-        Vector3 at = Camera.main.WorldToScreenPoint(node.transform.position);
-        Run(30, "0 click " + Num(at.x) + " " + Num(at.y));
+        PlayerPrefs.SetInt("Difficulty", 2);
+        PlayLevel1();
+        float normalDelay = ScriptDepot.waveManager.packets[0].loadDelay;
+
+        ToLobby();
+        FocusLevel1();
         Assert.Contains(Host.Screen, i => i.Text == "Difficulty: Normal");
 
         Click("Options");
@@ -137,9 +166,36 @@ public class OptionsTests : IDisposable
         Assert.Contains(Host.Screen, i => i.Text == "Difficulty: Tricky");
         Assert.Contains(Host.Screen, i => i.Text == "Level 1   -  Tricky");
 
+        // The level then gives 15 s less planning before its first wave, and its HUD says so.
+        Click("PLAY");
+        Run(5);
+        Assert.Equal(LevelScene.Name, Application.loadedLevelName);
+        Assert.Equal(normalDelay - 15, ScriptDepot.waveManager.packets[0].loadDelay);
+        Assert.Contains(Host.Screen, i => i.Text == "Difficulty: Tricky");
+
         ToLobby();
         OpenPage("Gameplay");
         Assert.Contains(Host.Screen, i => i.Kind == "Button" && i.Text == "Tricky");
+    }
+
+    [Fact]
+    public void EachDifficultyStepMovesTheFirstWaveBy15Seconds()
+    {
+        var first = new float[5];
+        var second = new float[5];
+        for (int d = 0; d < 5; d++)
+        {
+            ToLobby();
+            PlayerPrefs.SetInt("Difficulty", d);
+            Host.LoadScene(LevelScene.Name);
+            first[d] = ScriptDepot.waveManager.packets[0].loadDelay;
+            second[d] = ScriptDepot.waveManager.packets[1].loadDelay;
+        }
+        for (int d = 1; d < 5; d++)
+        {
+            Assert.Equal(first[d - 1] - 15, first[d]);
+            Assert.Equal(second[0], second[d]);   // only the first wave moves
+        }
     }
 
     [Fact]
@@ -158,6 +214,37 @@ public class OptionsTests : IDisposable
         Assert.Equal(1, typeof(AudioManager).GetField("qualMod", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AudioManager.am));
         OpenPage("Performance");
         Assert.True(On("Disable Number Bleeding") && On("Disable Camera Glow Effect") && On("Disable Backgrounds") && On("Reduce Sound Effects"));
+        Click("Back");
+
+        // The level wakes with them: no glow, no background, no numbers.
+        PlayLevel1();
+        Assert.False(ScriptDepot.mCamera.glow);
+        Assert.Equal(0, ScriptDepot.backCamera.GetComponent<Camera>().cullingMask);
+        Assert.Equal(0, Bleed());
+
+        // Unticked from the system menu's Options, they come back as the page closes.
+        ScriptDepot.sysGUI.OpenOptions(false);
+        Run(3);
+        Assert.DoesNotContain(Host.Screen, i => i.Text == "Gameplay" || i.Text == "Video");
+        Click("Performance");
+        Flip("Disable Number Bleeding");
+        Flip("Disable Camera Glow Effect");
+        Flip("Disable Backgrounds");
+        ScriptDepot.sysGUI.CloseOptions(false);
+        Run(3);
+        Assert.True(ScriptDepot.mCamera.glow);
+        Assert.Equal(1 << 8, ScriptDepot.backCamera.GetComponent<Camera>().cullingMask);
+        Assert.Equal(1, Bleed());
+        Assert.Contains("i\tNoGlow\t0", PrefsText);
+    }
+
+    /// <summary>Asks the level's NumberBleed for one number; how many it then shows.</summary>
+    static int Bleed()
+    {
+        var emit = ScriptDepot.numberBleed.GetComponent<ParticleEmitter>();
+        int before = emit.particles.Length;
+        ScriptDepot.numberBleed.Bleed(ScriptDepot.theInterface.GetSelectMan().transform.up, Vector3.zero, 10);
+        return emit.particles.Length - before;
     }
 
     [Fact]
@@ -176,6 +263,21 @@ public class OptionsTests : IDisposable
         ToLobby();
         OpenPage("Layout");
         Assert.Equal("0", Host.Screen.Single(i => i.Kind == "HorizontalSlider").Text);
+        Click("Back");
+
+        // The level's HUD sits where the preview showed it: status at the left edge, resources at the right.
+        PlayLevel1();
+        Assert.Equal(0f, Host.Screen.Single(i => i.Kind == "Label" && i.Text.StartsWith(LevelScene.LevelName + " ")).Rect.x);
+        var cache = Host.Screen.Single(i => i.Kind == "Label" && i.Text.StartsWith("Cache:"));
+        Assert.True(cache.Rect.x > Screen.width / 2f + 128);
+
+        // Moved from the system menu's Options, the live HUD follows the slider.
+        ScriptDepot.sysGUI.OpenOptions(false);
+        Run(3);
+        Click("Layout");
+        ClickOn(Host.Screen.Single(i => i.Kind == "HorizontalSlider"), 0.999f);
+        Assert.Equal(1f, PlayerPrefs.GetFloat("IntSpread"), 2);
+        Assert.Equal(centred, Host.Screen.Single(i => i.Kind == "Label" && i.Text.StartsWith(LevelScene.LevelName + " ")).Rect.x, 0);
     }
 
     [Fact]
@@ -196,6 +298,18 @@ public class OptionsTests : IDisposable
         ToLobby();
         Assert.False(SteamAM.AM.scoreSubmit);
         Assert.True(GameUserBehavior.GUB.overlayPause);
+
+        // Friends-only: the lobby's board downloads the friends' entries (in the stand-in Steam,
+        // the player alone) of a board that holds the player's score.
+        PlayerPrefs.SetInt("Difficulty", 2);
+        var lb = GameLeaderboardBehaviour.LB;
+        lb.PrepareLeaderboard("Level 1~2");
+        Run(10);
+        lb.StartCoroutine(lb.SubmitScore(75000, "Level 1~2", 3, 3, true));
+        Run(10);
+        FocusLevel1();
+        Run(30);
+        Assert.Contains(Host.Screen, i => i.Text == "SysAdmin\n\nPlayer\n");
     }
 
     [Fact]

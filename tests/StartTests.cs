@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using MelbeTix.Steam;
+using MelbeTix.Steam.Stats.User;
 using MelbeTix.Steam.Wrapper;
 using UnityEngine;
 using Xunit;
@@ -31,13 +33,21 @@ public class StartTests : IDisposable
         File.Delete(prefs);
     }
 
-    // Starts the game as `dotnet run --project start` does, with Steam online or not.
+    // Starts the game as `dotnet run --project start` does, with Steam online or not, in a state
+    // as fresh as a new run's: the game's depot of services and 003's store of achievements (which
+    // SteamAM fills by name once a run) are emptied.
     static void Boot(string persona = "Tester", bool offline = false)
     {
         Host.Reset();
         SteamAPI.ShutDown();
         SteamSetup.SetEnv("STEAM_OFFLINE", offline ? "1" : null);
         SteamSetup.SetEnv("STEAM_PERSONA_NAME", persona);
+        foreach (var f in typeof(ScriptDepot).GetFields(BindingFlags.Static | BindingFlags.Public)) f.SetValue(null, null);
+        foreach (var f in new[] { "achievements", "apiNameToAchievement" })
+        {
+            object store = typeof(UserStatsStore).GetField(f, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            store.GetType().GetMethod("Clear").Invoke(store, null);
+        }
         Scenes.Register();
         Host.LoadScene(Scenes.Boot);
     }
@@ -86,7 +96,7 @@ public class StartTests : IDisposable
         SteamAPI.ShutDown();
         SteamAPI.Initialize();
         var broadcaster = (UserCallbackAdapter)typeof(SteamUserBehaviour)
-            .GetField("broadcaster", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            .GetField("broadcaster", BindingFlags.Instance | BindingFlags.NonPublic)
             .GetValue(GameUserBehavior.GUB);
         IntPtr data = Marshal.AllocHGlobal(16);
         try
@@ -94,7 +104,7 @@ public class StartTests : IDisposable
             Marshal.WriteInt64(data, 0, (long)SteamAPI.LocalAccountIDLong);
             Marshal.WriteInt32(data, 8, 1); // the name changed
             var change = (PersonaStateChange_t)Activator.CreateInstance(typeof(PersonaStateChange_t),
-                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new object[] { data, false }, null);
+                BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { data, false }, null);
             broadcaster.OnPersonaStateChange(change);
         }
         finally { Marshal.FreeHGlobal(data); }
@@ -128,7 +138,7 @@ public class StartTests : IDisposable
         Assert.Equal("Game Lobby", Application.loadedLevelName);
 
         var lead = channels[0].GetComponent<AudioSource>();
-        Assert.Equal("Lobby Music", lead.clip.name);
+        Assert.Equal("Lobby Music", lead.clip?.name);
         Assert.True(lead.isPlaying && lead.loop);
         Assert.Equal(0.7f, lead.volume, 3);
 
@@ -136,7 +146,7 @@ public class StartTests : IDisposable
         Boot();
         Run(3, "1 key Space");
         lead = AudioManager.am.transform.Find("Music Lead").GetComponent<AudioSource>();
-        Assert.Equal("Lobby Music", lead.clip.name);
+        Assert.Equal("Lobby Music", lead.clip?.name);
         Assert.Equal(0f, lead.volume);
     }
 }

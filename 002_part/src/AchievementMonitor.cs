@@ -99,7 +99,9 @@ public class AchievementMonitor : MonoBehaviour
 	public virtual void WaveHurry()
 	{
 		// Only a hurry that brings a wave forward counts; a forced one with nothing left does not.
-		if (!ScriptDepot.waveManager.CanHurry()) return;
+		// (Not CanHurry: its busy flag stays set after the first hurry, so the mouse's forced
+		// hurries of the later waves would never count.)
+		if (ScriptDepot.waveManager.CurPacket() >= ScriptDepot.waveManager.numPackets) return;
 		hurries++;
 		if (hurries >= ScriptDepot.waveManager.numPackets) ScriptDepot.gameState.EnableRushAch();
 	}

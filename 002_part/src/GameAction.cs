@@ -552,7 +552,7 @@ public class GameUpgradeAction : GameAction {
 		// first pass after bless is cleared by UnBless.
 		while(bless) {
 			MapNode node=ScriptDepot.menuGUI.GetMNode();
-			ScriptDepot.dashGUI.DisplayUpgradeInformation(node.GetStuff());
+			ScriptDepot.dashGUI.DisplayUpgradeInformation(node ? node.GetStuff() : null);
 			yield return new WaitForSeconds (0.035f);	// this is the updater, could set to Update() for 60 fps
 		}
 	}

@@ -104,6 +104,8 @@ public class GameLeaderboardBehaviour : MelbeTix.Steam.SteamLeaderboardBehaviour
 			yield return new WaitForSeconds(0.01f);
 		}
 		
+		// Entries of an earlier download are dropped, so the wait below is for this one.
+		LBentries.Remove(lb);
 		if (PlayerPrefs.GetInt("FriendsOnly") == 1)
 		{
 			// Downloads the top ten, friends-only when the FriendsOnly pref is 1.

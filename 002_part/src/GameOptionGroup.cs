@@ -63,4 +63,9 @@ public class GameOptionGroup : OptionGroup {
 		if(gameOptions.DiffLevel.Value < 4)
 			gameOptions.DiffInfo.Text += "\nTime will start once you build.";
 	}
+
+	// The lobby's focused level shows its board for the difficulty now chosen.
+	public override void WrapUp() {
+		if(ScriptDepot.lobbyInterface) ScriptDepot.lobbyInterface.UpdateDiff();
+	}
 }

@@ -79,7 +79,7 @@ public class LobbyNode : MonoBehaviour
 	/// </summary>
 	public virtual void RefreshScores()
 	{
-		int diff = PlayerPrefs.HasKey("Difficulty") ? PlayerPrefs.GetInt("Difficulty") : 2;
+		int diff = PlayerPrefs.GetInt("Difficulty");	// as the level reads it (GameState, WaveManager)
 		if (frame != null)
 		{
 			frame.TitleLabel.Text = GetName();

@@ -71,9 +71,9 @@ public class MouseMenuItem : AMenuItem {
 	}
 	
 	public override void SetColor(Color c) {
-		// SetColor, SetAlph and Bless need On(true) to have run first, since mouseButton starts
-		// null.
-		mouseButton.Color = c;
+		// SetAlph and Bless need On(true) to have run first, since mouseButton starts null; a colour
+		// set before then (a pulsing entry's Update) is dropped.
+		if(mouseButton != null) mouseButton.Color = c;
 	}
 	
 	public override void SetAlph(float a) {

@@ -837,7 +837,9 @@ scoreMod = amt;
 
 public virtual float DelayRemaining()
 {
-return (GameState.paused ? pauseLag : nextRelease - Time.timeSinceLevelLoad);
+// An overdue (or not yet scheduled) wave has no delay left; a negative value could read as
+// TimeRemaining's -1, "nothing to report", which stops the wave timers.
+return Mathf.Max(0, GameState.paused ? pauseLag : nextRelease - Time.timeSinceLevelLoad);
 }
 
 public virtual void ShortCircuit()

@@ -25,7 +25,7 @@ public class TeleportNode : TutorialNode
 		if (select && portOnSelect)
 		{
 			if (destination)
-				((Interface) GameObject.FindWithTag("Interface").GetComponent(typeof(Interface))).Teleport(destination, switchPaths);
+				ScriptDepot.theInterface.StartCoroutine(((Interface) GameObject.FindWithTag("Interface").GetComponent(typeof(Interface))).Teleport(destination, switchPaths));
 		}
 		else
 		{

@@ -46,7 +46,7 @@ public virtual IEnumerator StartTutorial () {
 		CloseReminder();
 	yield return StartCoroutine(OpenGuide("ROTATING\nThat’s all well and good, but just sliding to the left lacks a certain panache; sometimes you want to see where you’re going, too. You can turn left or right using these keys:\n\nQ - turn left\nE - turn right\n\nGive it a go."));
 		UnlockInterface();
-		StartCoroutine(Reminder("REMINDER\nYou can use Q to Rotate Left and R to Rotate Right."));
+		StartCoroutine(Reminder("REMINDER\nYou can use Q to Rotate Left and E to Rotate Right."));
 	yield return StartCoroutine(CheckForRotation());
 		LockInterface();
 		CloseReminder();

@@ -133,7 +133,8 @@ public class WaveManager : MonoBehaviour {
 	public virtual void HurryWave ( bool force  ) {
 		ReadyThyself();
 		CheckForRelease();
-		if(CanHurry() || force) {
+		// Nothing to hurry once the last packet is out (or all are done).
+		if(curPacket < numPackets && (curPacket+1 < numPackets || !packets[curPacket].released) && (CanHurry() || force)) {
 			ScriptDepot.achMon.WaveHurry();
 			// The bonus grows with the time skipped: 50 seconds left with scoreMod 200 gives a
 			// 1.25 multiplier.
@@ -248,7 +249,7 @@ public class WaveManager : MonoBehaviour {
 	public virtual int CurPacket () {
 		int wh = 0;
 		// Once the current packet is out, the HUD shows the next one as the upcoming wave.
-		if(packets[curPacket].released)
+		if(curPacket < numPackets && packets[curPacket].released)
 			wh = curPacket + 1;
 		else
 			wh = curPacket;

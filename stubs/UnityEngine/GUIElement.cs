@@ -13,11 +13,15 @@ namespace UnityEngine
         internal virtual string Kind => "GUIElement";
         internal virtual string Shown => "";
 
-        // Enabled elements of active objects, back (low z) to front.
+        // Enabled elements of active objects, back (low z) to front; those wholly off the screen do not show.
         internal static void Collect(List<ScreenItem> into)
         {
             foreach (GUIElement e in FindObjectsOfType(typeof(GUIElement)).Cast<GUIElement>().Where(e => e.enabled).OrderBy(e => e.transform.position.z))
-                into.Add(new ScreenItem { Kind = e.Kind, Rect = e.GetScreenRect(), Text = e.Shown });
+            {
+                Rect r = e.GetScreenRect();
+                if (r.xMax < 0 || r.x > Screen.width || r.yMax < 0 || r.y > Screen.height) continue;
+                into.Add(new ScreenItem { Kind = e.Kind, Rect = r, Text = e.Shown });
+            }
         }
     }
 

@@ -366,6 +366,8 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(AnyInstance))
                 {
                     if (f.IsDefined(typeof(NoCopyAttribute), false)) continue;
+                    // The game's own fields are copied as the serializer keeps them; the engine's all.
+                    if (t.Assembly != typeof(Host).Assembly && !Serializer.Kept(f)) continue;
                     f.SetValue(to, Remap(f.GetValue(from), map));
                 }
         }

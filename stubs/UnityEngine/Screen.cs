@@ -29,7 +29,7 @@ namespace UnityEngine
         public static Resolution[] resolutions => new[]
         {
             new Resolution { width = 1024, height = 768, refreshRate = 60 },
-            new Resolution { width = 1280, height = 720, refreshRate = 60 },
+            new Resolution { width = 1280, height = 800, refreshRate = 60 },
             new Resolution { width = 1280, height = 1024, refreshRate = 60 },
             new Resolution { width = 1600, height = 900, refreshRate = 60 },
             new Resolution { width = 1920, height = 1080, refreshRate = 60 },

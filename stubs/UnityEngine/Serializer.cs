@@ -1,5 +1,5 @@
-// Stand-in for the engine's serializer defaults (UnityEngine): a fresh component's serialized fields left
-// null get "" (strings), empty arrays and lists, and new instances of [Serializable] classes.
+// Stand-in for the engine's serializer (UnityEngine): a fresh component's serialized fields left null get ""
+// (strings), empty arrays and lists, and new instances of [Serializable] classes; Instantiate copies only what it keeps.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -38,6 +38,20 @@ namespace UnityEngine
                     }
                     else if (depth < MaxDepth && PlainClass(ft) && v.GetType() == ft) Fill(v, depth + 1);
                 }
+        }
+
+        /// <summary>
+        /// Whether Instantiate copies a field of a game component: the serializer keeps only public fields
+        /// of the types it can store; the copy keeps what its own constructor gave for the rest (so lists
+        /// and other working state are never shared between an original and its copies).
+        /// </summary>
+        internal static bool Kept(FieldInfo f)
+        {
+            if (!f.IsPublic || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) return false;
+            Type t = f.FieldType;
+            if (t.IsArray) return t.GetArrayRank() == 1 && Serializable(t.GetElementType());
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Serializable(t.GetGenericArguments()[0]);
+            return Serializable(t);
         }
 
         // A [Serializable] class of the game or the engine that the serializer builds in place.
