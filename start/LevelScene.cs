@@ -116,7 +116,7 @@ public static class LevelScene
 
         Current = BuildMap();
 
-        Art.Wake(Art.Obj("Monitor")).AddComponent<Monitor>();
+        Tagged("Monitor", "Monitor").AddComponent<Monitor>();
         Tagged("RAM System", "RAMSystem").AddComponent<RAMSystem>();
 
         var state = Art.Obj("Game State");

@@ -8,8 +8,7 @@ public static class ProgramPrefabs
 {
     static Stuff[] made;
 
-    /// <summary>Offers the programs in the level scenes (LevelScene's hook), as soon as the start is loaded.</summary>
-    [System.Runtime.CompilerServices.ModuleInitializer]
+    /// <summary>Offers the programs in the level scenes (LevelScene's hook).</summary>
     internal static void Register() => LevelScene.Programs = Make;
 
     // Each prefab's levels and range while it is being built.

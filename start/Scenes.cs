@@ -13,6 +13,7 @@ public static class Scenes
         Host.RegisterScene("Game Lobby", LobbyScene.Build);
         Host.RegisterScene("NeedSteam", BuildNeedSteam);
         LevelScene.Register();
+        ProgramPrefabs.Register();
         TutorialScenes.Register();
         SystemSetup.Register();
     }

@@ -106,7 +106,6 @@ public static class TutorialScenes
     {
         var map = LevelScene.Current;
         var p = ProgramPrefabs.Make();
-        ScriptDepot.monitor.gameObject.tag = "Monitor";   // HoneyPot.Start finds it by tag
         var t = go.AddComponent<ProgramTutorial>();
         t.fragMem = map.side[0, 1];
         map.side[0, 1].Orphan(true);

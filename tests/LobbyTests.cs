@@ -45,11 +45,7 @@ public class LobbyTests : IDisposable
         SteamSetup.SetEnv("STEAM_OFFLINE", null);
         SteamSetup.SetEnv("STEAM_PERSONA_NAME", "Tester");
         foreach (var f in typeof(ScriptDepot).GetFields(BindingFlags.Static | BindingFlags.Public)) f.SetValue(null, null);
-        foreach (var f in new[] { "achievements", "apiNameToAchievement" })
-        {
-            object store = typeof(UserStatsStore).GetField(f, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            store.GetType().GetMethod("Clear").Invoke(store, null);
-        }
+        SteamSetup.ClearAchievementStore();
         Monitor.vecColors = null;
         Level.scoreSub = false;
         if (difficulty.HasValue) PlayerPrefs.SetInt("Difficulty", difficulty.Value);

@@ -38,13 +38,10 @@ public class OptionsTests : IDisposable
         Host.Reset();
         SteamAPI.ShutDown();
         SteamSetup.SetEnv("STEAM_OFFLINE", null);
+        SteamSetup.SetEnv("STEAM_PERSONA_NAME", null);
         // SteamAM registers its achievements by name in 003's process-wide store, once a run:
         // a second start in the same process must find it empty, as a new run would.
-        foreach (var f in new[] { "achievements", "apiNameToAchievement" })
-        {
-            object store = typeof(UserStatsStore).GetField(f, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            store.GetType().GetMethod("Clear").Invoke(store, null);
-        }
+        SteamSetup.ClearAchievementStore();
         Scenes.Register();
         Host.LoadScene(Scenes.Boot);
         Run(10, "2 key Space");

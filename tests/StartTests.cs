@@ -43,11 +43,7 @@ public class StartTests : IDisposable
         SteamSetup.SetEnv("STEAM_OFFLINE", offline ? "1" : null);
         SteamSetup.SetEnv("STEAM_PERSONA_NAME", persona);
         foreach (var f in typeof(ScriptDepot).GetFields(BindingFlags.Static | BindingFlags.Public)) f.SetValue(null, null);
-        foreach (var f in new[] { "achievements", "apiNameToAchievement" })
-        {
-            object store = typeof(UserStatsStore).GetField(f, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            store.GetType().GetMethod("Clear").Invoke(store, null);
-        }
+        SteamSetup.ClearAchievementStore();
         Scenes.Register();
         Host.LoadScene(Scenes.Boot);
     }

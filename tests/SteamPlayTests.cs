@@ -51,11 +51,7 @@ public class SteamPlayTests : IDisposable
         SteamAPI.ShutDown();
         SteamSetup.SetEnv("STEAM_OFFLINE", null);
         SteamSetup.SetEnv("STEAM_PERSONA_NAME", "Tester");
-        foreach (var f in new[] { "achievements", "apiNameToAchievement" })
-        {
-            object store = typeof(UserStatsStore).GetField(f, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            store.GetType().GetMethod("Clear").Invoke(store, null);
-        }
+        SteamSetup.ClearAchievementStore();
         if (difficulty.HasValue) PlayerPrefs.SetInt("Difficulty", difficulty.Value);
         PlayerPrefs.SetInt("SubmitScores", submitScores ? 1 : 0);
         Scenes.Register();

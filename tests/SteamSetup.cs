@@ -1,6 +1,8 @@
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using MelbeTix.Steam;
+using MelbeTix.Steam.Stats.User;
 using Xunit;
 
 // The engine stand-in and the native Steam stand-in hold process-wide state: tests run one at a time.
@@ -28,6 +30,19 @@ public static class SteamSetup
         SetEnv("STEAM_PERSONA_NAME", personaName);
         SteamAPI.ShutDown();
         SteamAPI.Initialize();
+    }
+
+    /// <summary>
+    /// Empties the achievements that SteamAM registers in 003's process-wide store, so a second
+    /// start in the same process finds it as a new run would.
+    /// </summary>
+    public static void ClearAchievementStore()
+    {
+        foreach (var f in new[] { "achievements", "apiNameToAchievement" })
+        {
+            object store = typeof(UserStatsStore).GetField(f, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            store.GetType().GetMethod("Clear").Invoke(store, null);
+        }
     }
 
     /// <summary>Pumps Steam's callbacks (and whatever else is given) until done, at most 200 times.</summary>

@@ -42,11 +42,7 @@ public class TutorialTests : IDisposable
     {
         SteamSetup.Start("Tester");
         foreach (var f in typeof(ScriptDepot).GetFields(BindingFlags.Static | BindingFlags.Public)) f.SetValue(null, null);
-        foreach (var f in new[] { "achievements", "apiNameToAchievement" })
-        {
-            object store = typeof(UserStatsStore).GetField(f, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            store.GetType().GetMethod("Clear").Invoke(store, null);
-        }
+        SteamSetup.ClearAchievementStore();
         Scenes.Register();
         Scenes.Start(scene);
         Run(2);
