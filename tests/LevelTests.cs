@@ -1,64 +1,26 @@
-using System;
-using System.IO;
-using System.Linq;
-using MelbeTix.Steam;
-using UnityEngine;
-using Xunit;
-
 /// <summary>
 /// Jobs J11 (play a level), J14 (camera), J18 (game over) and the level's part of J21 (music) through
 /// the start's builders: the boot scene, the lobby and the level scene "Level01". Each test keeps its
 /// prefs in a file of its own.
 /// </summary>
-public class LevelTests : IDisposable
+public class LevelTests : GameTest
 {
-    readonly string prefs = Path.Combine(Path.GetTempPath(), "level-prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+    public LevelTests() : base("level") { }
 
-    public LevelTests()
-    {
-        Host.Reset();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", prefs);
-    }
-
-    public void Dispose()
-    {
-        Host.Reset();
-        SteamAPI.ShutDown();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", null);
-        File.Delete(prefs);
-    }
-
-    static void Run(int frames, params string[] script) => Program.Run(new InputScript(script), frames, TextWriter.Null);
-
-    /// <summary>Starts the game as the start does and skips the boot screen into the lobby.</summary>
-    static void Boot()
-    {
-        SteamSetup.Start("Tester");
-        Scenes.Register();
-        Host.LoadScene(Scenes.Boot);
-        Run(5);
-        Run(2, "0 key Space");
-        Assert.Equal("Game Lobby", Application.loadedLevelName);
-    }
-
-    /// <summary>Boots, then loads the level at the given difficulty (2: Normal) and runs its first frames.</summary>
+    /// <summary>Boots into the lobby, then loads the level at the given difficulty (2: Normal) and runs its first frames.</summary>
     static void OpenLevel(int difficulty = 2)
     {
-        Boot();
+        BootToLobby();
         PlayerPrefs.SetInt("Difficulty", difficulty);
         Host.LoadScene(LevelScene.Name);
         Run(2);
     }
 
-    static string Shown(string start) => Host.Screen.Select(i => i.Text).LastOrDefault(t => t.StartsWith(start));
-
-    static Critter[] Viruses => UnityEngine.Object.FindObjectsOfType(typeof(Critter)).Cast<Critter>().ToArray();
-
-    static void ClickAt(Vector3 p) => Run(2, $"0 click {(int)p.x} {(int)p.y}");
+    static void ClickAt(Vector3 p) => ClickAt((int)p.x, (int)p.y);
 
     static void Click(string kind, string text)
     {
-        var b = Host.Screen.Last(i => i.Kind == kind && i.Text == text);
+        var b = Item(kind, text);
         ClickAt(new Vector3(b.Rect.x + b.Rect.width / 2, b.Rect.y + b.Rect.height / 2));
     }
 
@@ -73,16 +35,10 @@ public class LevelTests : IDisposable
 
     static int CurrentPacket => (int)typeof(WaveManager).GetField("curPacket", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(ScriptDepot.waveManager);
 
-    static void RunUntil(Func<bool> done, int limit = 6000)
-    {
-        for (int i = 0; i < limit && !done(); i++) Run(1);
-        Assert.True(done());
-    }
-
     [Fact]
     public void J11_ALevelPlaysFromItsLobbyNode()
     {
-        Boot();
+        BootToLobby();
         PlayerPrefs.SetInt("Difficulty", 2);
         // The lobby's node for the level, then its PLAY button.
         var node = UnityEngine.Object.FindObjectsOfType(typeof(LevelInfo)).Cast<LevelInfo>().Single(l => l.levelLoadName == LevelScene.Name);
@@ -111,7 +67,7 @@ public class LevelTests : IDisposable
         Assert.Equal("Level 1 – 7.86 %", Shown("Level 1"));   // 10 x 1.1 of 140 points
 
         // The others walk the track to the DataCore and cost integrity there.
-        RunUntil(() => Shown("Integrity") != "Integrity: 20 / 20");
+        RunUntil(() => Shown("Integrity") != "Integrity: 20 / 20", 6000);
         Assert.Equal("Integrity: 19 / 20", Shown("Integrity"));
         Run(2);
         Assert.Contains(Host.Screen, i => i.Text == "Data Breach");
@@ -264,7 +220,7 @@ public class LevelTests : IDisposable
         // Viruses reaching the core raise the danger layer: each lost integrity point adds 1/20,
         // each virus about 1/100.
         Run(2, "0 key H");
-        RunUntil(() => Shown("Integrity") == "Integrity: 17 / 20");
+        RunUntil(() => Shown("Integrity") == "Integrity: 17 / 20", 6000);
         Run(15);
         Assert.Equal(0.5f * (1 - 17 / 20f + 0.01f * (Viruses.Length - 10)), danger.volume, 3);
         Assert.True(danger.volume > 0);
@@ -323,12 +279,12 @@ public class LevelTests : IDisposable
         NextWave();
         Run(30);
         Assert.StartsWith("Wave 3 / 3", Shown("Wave"));
-        RunUntil(() => CurrentPacket == 3);
+        RunUntil(() => CurrentPacket == 3, 6000);
         Assert.False(GameState.gameOver);
         NextWave();
         Run(30);
         Assert.DoesNotContain(Host.Log.Skip(log), l => l.Contains("Exception"));
-        RunUntil(() => GameState.gameOver);
+        RunUntil(() => GameState.gameOver, 6000);
         Run(30);
         Assert.Equal("Victory", Shown("Victory"));
         Assert.Equal("Integrity: 8 / 20", Shown("Integrity"));
@@ -344,7 +300,7 @@ public class LevelTests : IDisposable
         Run(100);
         NextWave();
         // The waves after the first still come on their timers, and the level ends.
-        RunUntil(() => GameState.gameOver);
+        RunUntil(() => GameState.gameOver, 6000);
         Assert.All(ScriptDepot.waveManager.packets, p => Assert.True(p.released));
         Run(30);
         Assert.Equal("Victory", Shown("Victory"));

@@ -1,93 +1,31 @@
-using System;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using MelbeTix.Steam;
 using MelbeTix.Steam.Leaderboards;
-using MelbeTix.Steam.Stats.User;
 using MelbeTix.Steam.Wrapper;
-using UnityEngine;
-using Xunit;
 
 /// <summary>
 /// Jobs J3 (level select), J4 (Quick Reference) and the lobby half of J19 (a level's board per
 /// difficulty) through the start's "Game Lobby" builder, and the lobby's faults: what a lobby
 /// entered before any level must still do. Each test keeps its prefs in a file of its own.
 /// </summary>
-public class LobbyTests : IDisposable
+public class LobbyTests : GameTest
 {
-    readonly string prefs = Path.Combine(Path.GetTempPath(), "lobby-prefs-" + Guid.NewGuid().ToString("N") + ".txt");
-
-    public LobbyTests()
-    {
-        Host.Reset();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", prefs);
-    }
-
-    public void Dispose()
-    {
-        Host.Reset();
-        SteamAPI.ShutDown();
-        SteamSetup.SetEnv("STEAM_PERSONA_NAME", null);
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", null);
-        File.Delete(prefs);
-    }
+    public LobbyTests() : base("lobby") { }
 
     /// <summary>
-    /// Starts the game in the lobby as `--scene "Game Lobby"` does, as fresh as a new run: Steam
-    /// online with empty stores, the game's depot emptied, and what a played level leaves in statics
-    /// (the virus colours, the board flag) cleared, so the lobby gets no help from an earlier test.
+    /// Starts the game in the lobby as `--scene "Game Lobby"` does, as fresh as a new run, and with
+    /// what a played level leaves in statics cleared, so the lobby gets no help from an earlier test.
     /// </summary>
     static void StartLobby(int? difficulty = null)
     {
-        Host.Reset();
-        SteamAPI.ShutDown();
-        SteamSetup.SetEnv("STEAM_OFFLINE", null);
-        SteamSetup.SetEnv("STEAM_PERSONA_NAME", "Tester");
-        foreach (var f in typeof(ScriptDepot).GetFields(BindingFlags.Static | BindingFlags.Public)) f.SetValue(null, null);
-        SteamSetup.ClearAchievementStore();
-        Monitor.vecColors = null;
-        Level.scoreSub = false;
-        if (difficulty.HasValue) PlayerPrefs.SetInt("Difficulty", difficulty.Value);
-        Scenes.Register();
-        Scenes.Start("Game Lobby");
+        StartGame("Game Lobby", difficulty: difficulty, clearLevelStatics: true);
         Run(5);
-    }
-
-    static void Run(int frames)
-    {
-        for (int i = 0; i < frames; i++) Host.Step();
-    }
-
-    static void RunUntil(Func<bool> done, int frames)
-    {
-        for (int i = 0; i < frames && !done(); i++) Host.Step();
-        Assert.True(done(), Host.DumpScreen());
     }
 
     /// <summary>Where the lobby camera sees a level's node (index into LobbyScene.Levels).</summary>
     static Vector3 Node(int level) => Camera.main.WorldToScreenPoint(LobbyScene.Levels[level].pos);
 
-    static void Click(float x, float y)
-    {
-        Host.Click(x, y, 0);
-        Host.Step();
-        Host.Step();
-    }
+    static void Click(string kind, string text) => ClickOn(Item(kind, text));
 
-    static void Click(string kind, string text)
-    {
-        Rect r = Host.Screen.Last(i => i.Kind == kind && i.Text == text).Rect;
-        Click(r.x + r.width / 2, r.y + r.height / 2);
-    }
-
-    static void Key(KeyCode k)
-    {
-        Host.PressKey(k);
-        Host.Step();
-    }
-
-    static bool Shown(string kind, string text) => Host.Screen.Any(i => i.Kind == kind && i.Text == text);
+    static void Key(KeyCode k) => Run(1, "0 key " + k);
 
     static bool Focused => Shown("Button", "PLAY");
 
@@ -101,7 +39,7 @@ public class LobbyTests : IDisposable
         Assert.True(Shown("Label", "Level 1"));
         Assert.False(Focused);
 
-        Click(at.x, at.y);
+        ClickAt(at.x, at.y);
         Run(30);
         Assert.True(Focused);
         Assert.True(Shown("Label", "A small server under attack. Hold the line until the last wave has passed."));
@@ -118,7 +56,7 @@ public class LobbyTests : IDisposable
         Assert.True(Vector3.Distance(LobbyScene.CameraPosition, Camera.main.transform.position) < 0.01f);
 
         at = Node(6);
-        Click(at.x, at.y);
+        ClickAt(at.x, at.y);
         Run(30);
         Assert.True(Shown("Label", "Credits   -  Easy"));
         Key(KeyCode.Escape);
@@ -127,7 +65,7 @@ public class LobbyTests : IDisposable
         Assert.False(Shown("Box", "Options"));   // Escape with a level focused only drops it
 
         at = Node(0);
-        Click(at.x, at.y);
+        ClickAt(at.x, at.y);
         Run(30);
         Click("Button", "PLAY");
         Assert.Equal(LevelScene.Name, Application.loadedLevelName);
@@ -162,7 +100,7 @@ public class LobbyTests : IDisposable
     {
         StartLobby();
         Vector3 ground = Camera.main.WorldToScreenPoint(new Vector3(-6, 0, 3));
-        Click(ground.x, ground.y);
+        ClickAt(ground.x, ground.y);
         Run(30);
         Assert.False(Focused);
         Assert.False(Shown("Box", "SysAdmin Brag Board"));
@@ -229,7 +167,7 @@ public class LobbyTests : IDisposable
         StoreScore("Tutorial 5~4", 42000, 4, 3);   // a win: one wave past the total
 
         Vector3 at = Node(5);   // boards of its own: the stand-in Steam keeps boards for the whole test run
-        Click(at.x, at.y);
+        ClickAt(at.x, at.y);
         RunUntil(() => Shown("Label", "SysAdmin\n\nTester\n"), 100);
         Assert.True(Shown("Label", "Tutorial 5   -  Normal"));
         Assert.Equal("Progress\n\n2 / 3\n", Board("Progress"));
@@ -271,7 +209,7 @@ public class LobbyTests : IDisposable
     {
         StartLobby();
         Vector3 at = Node(0);
-        Click(at.x, at.y);
+        ClickAt(at.x, at.y);
         Run(30);
         Click("Button", "Options");
         Run(30);

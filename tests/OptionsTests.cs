@@ -1,73 +1,23 @@
-using System;
-using System.Globalization;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using MelbeTix.Steam;
-using MelbeTix.Steam.Stats.User;
-using UnityEngine;
-using Xunit;
-
 /// <summary>
 /// Jobs J5 to J10, the option pages, through the start's own scene builders: the game boots, the
 /// lobby opens Options (Escape or its Options button), a page is picked, changed and closed, and
 /// the prefs file, the objects the page applies to and a second start are checked. Each test keeps
 /// its prefs in a file of its own.
 /// </summary>
-public class OptionsTests : IDisposable
+public class OptionsTests : GameTest
 {
-    readonly string prefs = Path.Combine(Path.GetTempPath(), "options-prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+    public OptionsTests() : base("options") { }
 
-    public OptionsTests()
-    {
-        Host.Reset();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", prefs);
-    }
-
-    public void Dispose()
-    {
-        Host.Reset();
-        SteamAPI.ShutDown();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", null);
-        File.Delete(prefs);
-    }
-
-    /// <summary>Starts the game as `dotnet run --project start` does and skips the boot screen into the lobby.</summary>
-    static void ToLobby()
-    {
-        Host.Reset();
-        SteamAPI.ShutDown();
-        SteamSetup.SetEnv("STEAM_OFFLINE", null);
-        SteamSetup.SetEnv("STEAM_PERSONA_NAME", null);
-        // SteamAM registers its achievements by name in 003's process-wide store, once a run:
-        // a second start in the same process must find it empty, as a new run would.
-        SteamSetup.ClearAchievementStore();
-        Scenes.Register();
-        Host.LoadScene(Scenes.Boot);
-        Run(10, "2 key Space");
-        Assert.Equal("Game Lobby", Application.loadedLevelName);
-    }
-
-    static void Run(int frames, params string[] script) => Program.Run(new InputScript(script), frames, TextWriter.Null);
-
-    static string Num(float v) => v.ToString(CultureInfo.InvariantCulture);
-
-    static ScreenItem Item(string kind, string text) => Host.Screen.Last(i => i.Kind == kind && i.Text == text);
+    /// <summary>Starts the game as `dotnet run --project start` does, with no persona name set, and skips the boot screen into the lobby.</summary>
+    static void ToLobby() => BootToLobby(persona: null, spaceAt: 2, frames: 10);
 
     static ScreenItem Toggle(string text) => Host.Screen.Last(i => i.Kind == "Toggle" && i.Text.EndsWith("] " + text));
 
     static bool On(string toggle) => Toggle(toggle).Text.StartsWith("[x]");
 
-    /// <summary>Clicks an item at a fraction of its width (the middle of its height), then runs a few frames.</summary>
-    static void ClickOn(ScreenItem item, float across = 0.5f, int frames = 3)
-    {
-        Rect r = item.Rect;
-        Run(frames, "0 click " + Num(r.x + across * r.width) + " " + Num(r.y + r.height / 2));
-    }
+    static void Click(string button) => ClickOn(Item("Button", button), frames: 3);
 
-    static void Click(string button) => ClickOn(Item("Button", button));
-
-    static void Flip(string toggle) => ClickOn(Toggle(toggle));
+    static void Flip(string toggle) => ClickOn(Toggle(toggle), frames: 3);
 
     /// <summary>Opens Options from the lobby with Escape and picks a page from its list.</summary>
     static void OpenPage(string page)
@@ -81,7 +31,7 @@ public class OptionsTests : IDisposable
     {
         var node = UnityEngine.Object.FindObjectsOfType(typeof(LobbyNode)).Cast<LobbyNode>().Single(n => n.level.levelName == LevelScene.LevelName);
         Vector3 at = Camera.main.WorldToScreenPoint(node.transform.position);
-        Run(30, "0 click " + Num(at.x) + " " + Num(at.y));
+        ClickAt(at.x, at.y, 30);
     }
 
     /// <summary>From the lobby: focuses "Level 1" and starts it.</summary>
@@ -104,8 +54,8 @@ public class OptionsTests : IDisposable
         Run(3, "0 key Escape");
         Assert.Contains(Host.Screen, i => i.Kind == "Box" && i.Text == "Audio Options");
         var sliders = Host.Screen.Where(i => i.Kind == "HorizontalSlider").ToList(); // effects, then music
-        ClickOn(sliders[1], 0.25f);
-        ClickOn(sliders[0], 0.75f);
+        ClickOn(sliders[1], 0.25f, frames: 3);
+        ClickOn(sliders[0], 0.75f, frames: 3);
         Flip("Use Dynamic Music");
         Flip("Play Effects");
 
@@ -252,7 +202,7 @@ public class OptionsTests : IDisposable
         Run(30);
         float centred = Item("Label", "Level Name").Rect.x;
         Assert.True(centred > 0);   // spread 1 (the default): the status panel near the centre
-        ClickOn(Host.Screen.Single(i => i.Kind == "HorizontalSlider"), 0f);
+        ClickOn(Host.Screen.Single(i => i.Kind == "HorizontalSlider"), 0f, frames: 3);
         Assert.Equal(0f, PlayerPrefs.GetFloat("IntSpread"));
         Assert.Equal(0f, Item("Label", "Level Name").Rect.x);   // spread 0: at the screen's edge
         Assert.Equal("0", Host.Screen.Single(i => i.Kind == "HorizontalSlider").Text);
@@ -272,7 +222,7 @@ public class OptionsTests : IDisposable
         ScriptDepot.sysGUI.OpenOptions(false);
         Run(3);
         Click("Layout");
-        ClickOn(Host.Screen.Single(i => i.Kind == "HorizontalSlider"), 0.999f);
+        ClickOn(Host.Screen.Single(i => i.Kind == "HorizontalSlider"), 0.999f, frames: 3);
         Assert.Equal(1f, PlayerPrefs.GetFloat("IntSpread"), 2);
         Assert.Equal(centred, Host.Screen.Single(i => i.Kind == "Label" && i.Text.StartsWith(LevelScene.LevelName + " ")).Rect.x, 0);
     }

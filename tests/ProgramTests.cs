@@ -1,10 +1,3 @@
-using System;
-using System.IO;
-using System.Linq;
-using MelbeTix.Steam;
-using UnityEngine;
-using Xunit;
-
 /// <summary>
 /// Jobs J12 (build, upgrade, reclaim and activate programs with the mouse) and J13 (each program's
 /// work on viruses) through the start's builders: the level scene "Level01" with the start's program
@@ -12,42 +5,18 @@ using Xunit;
 /// level's DataPort (Entrance.SpawnCritter) onto the track along z = 0. Each test keeps its prefs in a
 /// file of its own.
 /// </summary>
-public class ProgramTests : IDisposable
+public class ProgramTests : GameTest
 {
-    readonly string prefs = Path.Combine(Path.GetTempPath(), "program-prefs-" + Guid.NewGuid().ToString("N") + ".txt");
-
-    public ProgramTests()
-    {
-        Host.Reset();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", prefs);
-    }
-
-    public void Dispose()
-    {
-        Host.Reset();
-        SteamAPI.ShutDown();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", null);
-        File.Delete(prefs);
-    }
+    public ProgramTests() : base("program") { }
 
     // ---------- the shared helper ----------
 
     /// <summary>Starts the level as `--scene Level01` does, with the given cache.</summary>
     static void Load(float cache = 1000)
     {
-        SteamAPI.ShutDown();
-        Scenes.Register();
-        Scenes.Start(LevelScene.Name);
+        StartGame(LevelScene.Name);
         Run(5);
         GameState.G.ChangeMoney(cache - GameState.G.GetMoney());
-    }
-
-    static void Run(int frames, params string[] script) => Program.Run(new InputScript(script), frames, TextWriter.Null);
-
-    static void RunUntil(Func<bool> done, int limit = 1000)
-    {
-        for (int i = 0; i < limit && !done(); i++) Run(1);
-        Assert.True(done());
     }
 
     static MapNode Node(int x, int z) => LevelScene.Current.main[x, z];
@@ -80,29 +49,20 @@ public class ProgramTests : IDisposable
         return c;
     }
 
-    static Critter[] Viruses => UnityEngine.Object.FindObjectsOfType(typeof(Critter)).Cast<Critter>().ToArray();
-
     static int Count<T>() => UnityEngine.Object.FindObjectsOfType(typeof(T)).Length;
-
-    static string Shown(string start) => Host.Screen.Select(i => i.Text).LastOrDefault(t => t.StartsWith(start));
 
     static int NumbersRising => ScriptDepot.numberBleed.GetComponent<ParticleEmitter>().particles.Length;
 
     static T Child<T>(Component c) where T : Component => (T)c.GetComponentsInChildren(typeof(T)).First();
 
     /// <summary>Points at a node (leaving the dashboard), then clicks it.</summary>
-    static void Click(MapNode n)
-    {
-        Vector3 p = Camera.main.WorldToScreenPoint(n.transform.position);
-        Run(2, $"0 mouse {(int)p.x} {(int)p.y}");
-        Run(2, $"0 click {(int)p.x} {(int)p.y}");
-    }
+    static void Click(MapNode n) => MoveAndClick(Camera.main.WorldToScreenPoint(n.transform.position));
 
     /// <summary>Clicks one of the dashboard's six buttons (1..3 top row, 4..6 bottom row).</summary>
     static void Dash(int button)
     {
         var b = Host.Screen.Where(i => i.Kind == "Button" && i.Rect.width == 64).OrderByDescending(i => i.Rect.y > 50).ThenBy(i => i.Rect.x).ElementAt(button - 1);
-        Run(2, $"0 click {(int)(b.Rect.x + 32)} {(int)(b.Rect.y + 32)}");
+        ClickAt((int)(b.Rect.x + 32), (int)(b.Rect.y + 32));
     }
 
     // ---------- J12 ----------
@@ -119,7 +79,7 @@ public class ProgramTests : IDisposable
         Assert.Equal("Cache: 30.00", Shown("Cache"));
         Assert.Equal("Free Apps: 7", Shown("Free Apps"));
         var ping = (PingCannon)Node(2, 1).GetStuff();
-        RunUntil(() => ping.GetStatus() == StuffStatus.OPERATING);
+        RunUntil(() => ping.GetStatus() == StuffStatus.OPERATING, 1000);
         Assert.Equal(0, Count<StuffTransition>());
 
         Dash(2);                                            // Upgrade
@@ -127,14 +87,14 @@ public class ProgramTests : IDisposable
         string firstModel = Child<UpgradeModel>(ping).name;
         Click(Node(2, 1));
         Assert.Equal("Cache: 15.00", Shown("Cache"));
-        RunUntil(() => ping.GetStatus() == StuffStatus.OPERATING);
+        RunUntil(() => ping.GetStatus() == StuffStatus.OPERATING, 1000);
         Assert.Equal(1, ping.currentModel.level);
         Assert.NotEqual(firstModel, Child<UpgradeModel>(ping).name);
 
         Dash(3);                                            // Reclaim
         Assert.Contains(Host.Screen, i => i.Text == "Cursor Reclaim");
         Click(Node(2, 1));
-        RunUntil(() => !Node(2, 1).HasStuff());
+        RunUntil(() => !Node(2, 1).HasStuff(), 1000);
         Run(1);
         Assert.Equal("Cache: 27.00", Shown("Cache"));
         Assert.Equal("Free Apps: 8", Shown("Free Apps"));
@@ -143,11 +103,11 @@ public class ProgramTests : IDisposable
         Dash(2);                                            // Scan Bomb
         Click(Node(1, 0));
         var bomb = (ScanBomb)Node(1, 0).GetStuff();
-        RunUntil(() => bomb.GetStatus() == StuffStatus.OPERATING);
+        RunUntil(() => bomb.GetStatus() == StuffStatus.OPERATING, 1000);
         Dash(1);                                            // Activate
         Assert.Contains(Host.Screen, i => i.Text == "Cursor Activate");
         Click(Node(1, 0));
-        RunUntil(() => !Node(1, 0).HasStuff());             // the bomb went off and is used up
+        RunUntil(() => !Node(1, 0).HasStuff(), 1000);             // the bomb went off and is used up
         Assert.Equal("Cache: 12.00", Shown("Cache"));
     }
 
@@ -196,7 +156,7 @@ public class ProgramTests : IDisposable
         var near = Build<PingCannon>(ProgramType.Ping, 0, 1);
         var far = Build<PingCannon>(ProgramType.Ping, 4, 1);
         var c = Virus(walking: false);
-        RunUntil(() => c.GetHP() < 10);
+        RunUntil(() => c.GetHP() < 10, 1000);
         Assert.True(near.myRange.CritterInRange(c));
         Assert.False(far.myRange.CrittersInRange());
     }
@@ -210,13 +170,13 @@ public class ProgramTests : IDisposable
         var ping = Build<PingCannon>(ProgramType.Ping, 2, 1);
         ping.currentModel.specialEffectChance = 1;          // every burst stuns
         var c = Virus();
-        RunUntil(() => Count<PingBurst>() > 0);
-        RunUntil(() => c.GetHP() < 10);
+        RunUntil(() => Count<PingBurst>() > 0, 1000);
+        RunUntil(() => c.GetHP() < 10, 1000);
         Assert.True(NumbersRising > 0);
         Vector3 at = c.transform.position;
         Run(10);
         Assert.Equal(at, c.transform.position);             // stunned
-        RunUntil(() => !c);
+        RunUntil(() => !c, 1000);
     }
 
     [Fact]
@@ -226,7 +186,7 @@ public class ProgramTests : IDisposable
         Load();
         Build<PingCannon>(ProgramType.Ping, 2, 1);
         var c = Virus();
-        RunUntil(() => c.GetHP() < 10);
+        RunUntil(() => c.GetHP() < 10, 1000);
         Assert.Equal(0, NumbersRising);
     }
 
@@ -237,8 +197,8 @@ public class ProgramTests : IDisposable
         var mult = Build<Multiplexer>(ProgramType.Mult, 1, 1);
         Upgrade(mult, 4);
         var six = Enumerable.Range(0, 6).Select(i => Virus(walking: false)).ToArray();
-        RunUntil(() => Count<CornerLaser>() > 0);
-        RunUntil(() => six.Count(c => c.GetHP() < 10) == 5);
+        RunUntil(() => Count<CornerLaser>() > 0, 1000);
+        RunUntil(() => six.Count(c => c.GetHP() < 10) == 5, 1000);
         Run(20);
         Assert.Equal(5, six.Count(c => c && c.GetHP() < 10));
     }

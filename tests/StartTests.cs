@@ -1,61 +1,20 @@
-using System;
-using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
-using MelbeTix.Steam;
-using MelbeTix.Steam.Stats.User;
 using MelbeTix.Steam.Wrapper;
-using UnityEngine;
-using Xunit;
 
 /// <summary>
 /// Jobs J1, J2 and the start of J21 through the start's own scene builders: the boot scene, the
 /// NeedSteam screen and the lobby's music. Each test keeps its prefs in a file of its own.
 /// </summary>
-public class StartTests : IDisposable
+public class StartTests : GameTest
 {
-    readonly string prefs = Path.Combine(Path.GetTempPath(), "start-prefs-" + Guid.NewGuid().ToString("N") + ".txt");
-
-    public StartTests()
-    {
-        Host.Reset();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", prefs);
-    }
-
-    public void Dispose()
-    {
-        Host.Reset();
-        SteamAPI.ShutDown();
-        SteamSetup.SetEnv("STEAM_OFFLINE", null);
-        SteamSetup.SetEnv("STEAM_PERSONA_NAME", null);
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", null);
-        File.Delete(prefs);
-    }
-
-    // Starts the game as `dotnet run --project start` does, with Steam online or not, in a state
-    // as fresh as a new run's: the game's depot of services and 003's store of achievements (which
-    // SteamAM fills by name once a run) are emptied.
-    static void Boot(string persona = "Tester", bool offline = false)
-    {
-        Host.Reset();
-        SteamAPI.ShutDown();
-        SteamSetup.SetEnv("STEAM_OFFLINE", offline ? "1" : null);
-        SteamSetup.SetEnv("STEAM_PERSONA_NAME", persona);
-        foreach (var f in typeof(ScriptDepot).GetFields(BindingFlags.Static | BindingFlags.Public)) f.SetValue(null, null);
-        SteamSetup.ClearAchievementStore();
-        Scenes.Register();
-        Host.LoadScene(Scenes.Boot);
-    }
-
-    static void Run(int frames, params string[] script) => Program.Run(new InputScript(script), frames, TextWriter.Null);
+    public StartTests() : base("start") { }
 
     static string BootText => Host.Screen.Where(i => i.Kind == "GUIText").Select(i => i.Text).FirstOrDefault() ?? "";
 
     [Fact]
     public void BootShowsTheTerminalTextAndAnyKeyOpensTheLobby()
     {
-        Boot();
+        StartGame(Scenes.Boot);
         Run(30);
         Assert.Contains("$ netboot activated...", BootText);
         Assert.DoesNotContain("adverbially presents", BootText);
@@ -79,7 +38,7 @@ public class StartTests : IDisposable
     public void SignInTakesThePersonaNameAndItsChanges()
     {
         Global.pName = "";
-        Boot("Ada");
+        StartGame(Scenes.Boot, "Ada");
         Run(5);
         Assert.Equal("Ada", Global.pName);
         Run(2, "0 key Return");
@@ -88,9 +47,7 @@ public class StartTests : IDisposable
 
         // The name changes on Steam's side; the persona change reaches GameUserBehavior through
         // the user callbacks that its Start connected.
-        SteamSetup.SetEnv("STEAM_PERSONA_NAME", "Grace");
-        SteamAPI.ShutDown();
-        SteamAPI.Initialize();
+        SteamSetup.Start("Grace");
         var broadcaster = (UserCallbackAdapter)typeof(SteamUserBehaviour)
             .GetField("broadcaster", BindingFlags.Instance | BindingFlags.NonPublic)
             .GetValue(GameUserBehavior.GUB);
@@ -110,7 +67,7 @@ public class StartTests : IDisposable
     [Fact]
     public void WithoutSteamTheNeedSteamScreenQuitsOnAKey()
     {
-        Boot(offline: true);
+        StartGame(Scenes.Boot, offline: true);
         Run(3);
         Assert.Equal("NeedSteam", Application.loadedLevelName);
         Assert.Contains(Host.Screen, i => i.Kind == "GUIText" && i.Text.StartsWith("SYSTEM PROTOCOL ONE\nRequires STEAM to run."));
@@ -124,7 +81,7 @@ public class StartTests : IDisposable
     {
         PlayerPrefs.SetFloat("MusicVol", 0.7f);
         PlayerPrefs.SetInt("MusicOn", 1);
-        Boot();
+        StartGame(Scenes.Boot);
         Run(2);
         // The channels are built at boot, under the AudioManager that survives the loads.
         var channels = AudioManager.am.gameObject.GetComponentsInChildren(typeof(AudioChannel));
@@ -139,7 +96,7 @@ public class StartTests : IDisposable
         Assert.Equal(0.7f, lead.volume, 3);
 
         PlayerPrefs.SetInt("MusicOn", 0);
-        Boot();
+        StartGame(Scenes.Boot);
         Run(3, "1 key Space");
         lead = AudioManager.am.transform.Find("Music Lead").GetComponent<AudioSource>();
         Assert.Equal("Lobby Music", lead.clip?.name);

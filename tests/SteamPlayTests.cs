@@ -1,14 +1,6 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using MelbeTix.Steam;
 using MelbeTix.Steam.Leaderboards;
-using MelbeTix.Steam.Stats.User;
 using MelbeTix.Steam.Wrapper;
-using UnityEngine;
-using Xunit;
 
 /// <summary>
 /// Jobs J19 (the submit half: a finished level's score on the stand-in Steam board, then shown in
@@ -16,74 +8,43 @@ using Xunit;
 /// the start's own scene builders, and the counting rules of AchievementMonitor. Each test keeps its
 /// prefs in a file of its own.
 /// </summary>
-public class SteamPlayTests : IDisposable
+public class SteamPlayTests : GameTest
 {
-    readonly string prefs = Path.Combine(Path.GetTempPath(), "steamplay-prefs-" + Guid.NewGuid().ToString("N") + ".txt");
     readonly List<string> stored = new List<string>();
     readonly UserAchievementStoredHandler onStored;
 
-    public SteamPlayTests()
+    public SteamPlayTests() : base("steamplay")
     {
-        Host.Reset();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", prefs);
         onStored = ev => stored.Add(ev.Achievement.ApiName);
         UserStatsStore.AchievementStored += onStored;
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         UserStatsStore.AchievementStored -= onStored;
-        Host.Reset();
-        SteamAPI.ShutDown();
-        SteamSetup.SetEnv("STEAM_PERSONA_NAME", null);
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", null);
-        File.Delete(prefs);
+        base.Dispose();
     }
 
     /// <summary>
     /// Starts the game in the scene as `--scene NAME` does, with Steam online and empty stores, as
-    /// fresh as a new run: 003's store of achievements (which SteamAM fills by name once a run) is
-    /// emptied, as the other tests do. A null difficulty leaves the pref unset, as on a first start.
+    /// fresh as a new run, with the "SubmitScores" pref as given. A null difficulty leaves the pref
+    /// unset, as on a first start.
     /// </summary>
     static void Start(string scene, int? difficulty, bool submitScores = true)
     {
-        Host.Reset();
-        SteamAPI.ShutDown();
-        SteamSetup.SetEnv("STEAM_OFFLINE", null);
-        SteamSetup.SetEnv("STEAM_PERSONA_NAME", "Tester");
-        SteamSetup.ClearAchievementStore();
-        if (difficulty.HasValue) PlayerPrefs.SetInt("Difficulty", difficulty.Value);
         PlayerPrefs.SetInt("SubmitScores", submitScores ? 1 : 0);
-        Scenes.Register();
-        Scenes.Start(scene);
+        StartGame(scene, difficulty: difficulty);
         RunUntil(() => SteamAM.AM && SteamAM.AM.achievementsReady, 20);
     }
 
     static void StartLevel(int difficulty, bool submitScores = true) => Start(LevelScene.Name, difficulty, submitScores);
 
-    static void RunUntil(Func<bool> done, int frames, Action each = null)
-    {
-        for (int i = 0; i < frames && !done(); i++)
-        {
-            each?.Invoke();
-            Host.Step();
-        }
-        Assert.True(done(), Host.DumpScreen());
-    }
+    static void Click(Rect r) => ClickAt(r.x + r.width / 2, r.y + r.height / 2);
 
-    static void Click(Rect r)
-    {
-        Host.Click(r.x + r.width / 2, r.y + r.height / 2, 0);
-        Host.Step();
-        Host.Step();
-    }
-
-    static void Click(string button) => Click(Host.Screen.Last(i => i.Kind == "Button" && i.Text == button).Rect);
+    static void Click(string button) => ClickOn(Item("Button", button));
 
     /// <summary>The Next Wave button of the HUD (the button under the hurry icon).</summary>
-    static void Hurry() => Click(Host.Screen.Last(i => i.Kind == "Texture" && i.Text.StartsWith("Hurry Icon")).Rect);
-
-    static bool Shown(string kind, string text) => Host.Screen.Any(i => i.Kind == kind && i.Text == text);
+    static void Hurry() => ClickOn(Host.Screen.Last(i => i.Kind == "Texture" && i.Text.StartsWith("Hurry Icon")));
 
     static bool Over => Shown("Label", "Victory");
 

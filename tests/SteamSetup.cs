@@ -1,9 +1,4 @@
-using System;
-using System.Reflection;
 using System.Runtime.InteropServices;
-using MelbeTix.Steam;
-using MelbeTix.Steam.Stats.User;
-using Xunit;
 
 // The engine stand-in and the native Steam stand-in hold process-wide state: tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -34,7 +29,9 @@ public static class SteamSetup
 
     /// <summary>
     /// Empties the achievements that SteamAM registers in 003's process-wide store, so a second
-    /// start in the same process finds it as a new run would.
+    /// start in the same process finds it as a new run would. A store still in flight or asked
+    /// for is dropped too: its result never comes once Steam is shut down, and 003 would wait
+    /// for it, sending no store again in this process.
     /// </summary>
     public static void ClearAchievementStore()
     {
@@ -43,6 +40,8 @@ public static class SteamSetup
             object store = typeof(UserStatsStore).GetField(f, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             store.GetType().GetMethod("Clear").Invoke(store, null);
         }
+        foreach (var f in new[] { "storing", "needsStore" })
+            typeof(UserStatsStore).GetField(f, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
     }
 
     /// <summary>Pumps Steam's callbacks (and whatever else is given) until done, at most 200 times.</summary>

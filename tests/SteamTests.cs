@@ -1,9 +1,5 @@
-using MelbeTix.Steam;
 using MelbeTix.Steam.Leaderboards;
-using MelbeTix.Steam.Stats.User;
 using MelbeTix.Steam.Wrapper;
-using UnityEngine;
-using Xunit;
 
 public class SteamTests
 {
@@ -81,9 +77,10 @@ public class SteamTests
     {
         SteamSetup.Start("Tester");
         var board = new Leaderboard("Test Level~1", ELeaderboardSortMethod.k_ELeaderboardSortMethodDescending, ELeaderboardDisplayType.k_ELeaderboardDisplayTypeNumeric, 2);
-        LeaderboardScoreUploadedEvent uploaded = null;
+        // An uploaded event reads the callback's data, which lives only while the callback runs: read there.
+        (bool changed, int rankNew)? uploaded = null;
         LeaderboardEntry[] entries = null;
-        board.LeaderboardStored += (b, ev) => uploaded = ev;
+        board.LeaderboardStored += (b, ev) => uploaded = (ev.ScoreChanged, ev.GlobalRankNew);
         board.LeaderboardScoresLoaded += (b, e) => entries = e;
 
         board.PopulateIfNeeded();
@@ -92,13 +89,13 @@ public class SteamTests
 
         Assert.True(board.StoreScore(ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodKeepBest, 500, new[] { 7, 10 }));
         SteamSetup.RunUntil(() => uploaded != null);
-        Assert.True(uploaded.ScoreChanged);
-        Assert.Equal(1, uploaded.GlobalRankNew);
+        Assert.True(uploaded.Value.changed);
+        Assert.Equal(1, uploaded.Value.rankNew);
 
         uploaded = null;
         Assert.True(board.StoreScore(ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodKeepBest, 200, new[] { 3, 10 }));
         SteamSetup.RunUntil(() => uploaded != null);
-        Assert.False(uploaded.ScoreChanged);
+        Assert.False(uploaded.Value.changed);
 
         Assert.True(board.DownloadEntries(ELeaderboardDataRequest.k_ELeaderboardDataRequestGlobal, 1, 10));
         SteamSetup.RunUntil(() => entries != null);

@@ -1,45 +1,16 @@
-using System;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using MelbeTix.Steam;
-using UnityEngine;
-using Xunit;
-
 /// <summary>
 /// Jobs J15 (the system menu in a level), J16 (the change log) and J17 (the credits) through the
 /// start's builders: the boot scene, the lobby, the level scene "Level01" and the "Credits" scene.
 /// Each test keeps its prefs in a file of its own.
 /// </summary>
-public class SystemTests : IDisposable
+public class SystemTests : GameTest
 {
-    readonly string prefs = Path.Combine(Path.GetTempPath(), "system-prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+    public SystemTests() : base("system") { }
 
-    public SystemTests()
-    {
-        Host.Reset();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", prefs);
-    }
-
-    public void Dispose()
-    {
-        Host.Reset();
-        SteamAPI.ShutDown();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", null);
-        File.Delete(prefs);
-    }
-
-    static void Run(int frames, params string[] script) => Program.Run(new InputScript(script), frames, TextWriter.Null);
-
-    /// <summary>Boots as the start does, skips into the lobby, then loads the level and runs its first frames.</summary>
+    /// <summary>Boots into the lobby, then loads the level and runs its first frames.</summary>
     static void OpenLevel()
     {
-        SteamSetup.Start("Tester");
-        Scenes.Register();
-        Host.LoadScene(Scenes.Boot);
-        Run(5);
-        Run(2, "0 key Space");
-        Assert.Equal("Game Lobby", Application.loadedLevelName);
+        BootToLobby();
         Host.LoadScene(LevelScene.Name);
         Run(2);
     }
@@ -51,7 +22,7 @@ public class SystemTests : IDisposable
     static bool Shows(string text) => Entry(text) != null;
 
     static void Click(ScreenItem b, int frames = 30) =>
-        Run(frames, $"0 click {(int)(b.Rect.x + b.Rect.width / 2)} {(int)(b.Rect.y + b.Rect.height / 2)}");
+        ClickAt((int)(b.Rect.x + b.Rect.width / 2), (int)(b.Rect.y + b.Rect.height / 2), frames);
 
     static void Choose(string entry, int frames = 30)
     {
@@ -118,7 +89,7 @@ public class SystemTests : IDisposable
             Assert.Contains(Host.Screen, i => i.Kind == "Button" && i.Text == page);
         Assert.DoesNotContain(Host.Screen, i => i.Text == "Gameplay");
         // The options window's own Back closes it and returns to the root menu.
-        Click(Host.Screen.Last(i => i.Kind == "Button" && i.Text == "Back"));
+        Click(Item("Button", "Back"));
         Assert.DoesNotContain(Host.Screen, i => i.Text == "Audio");
         Assert.True(Shows("Options"));
 
@@ -176,7 +147,7 @@ public class SystemTests : IDisposable
         Assert.Contains(Host.Screen, i => i.Kind == "TextArea" && i.Text.Contains(Preloader.version));
         Assert.False(Field<bool>(ChangeLogEntry, "pulse"));
 
-        Click(Host.Screen.Last(i => i.Kind == "Button" && i.Text == "X"));
+        Click(Item("Button", "X"));
         Assert.Empty(UnityEngine.Object.FindObjectsOfType(typeof(ChangeLog)));
         Assert.DoesNotContain(Host.Screen, i => i.Kind == "TextArea");
         Assert.Equal(1, PlayerPrefs.GetInt("ChangeLog/" + Preloader.version));

@@ -1,50 +1,18 @@
-using System;
-using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
-using MelbeTix.Steam;
-using MelbeTix.Steam.Stats.User;
-using UnityEngine;
-using Xunit;
 
 /// <summary>
 /// Job J22 (tutorials 1 to 5) through the start's builders: each tutorial scene from its start, its
 /// guide windows ("n/m"), the steps it waits for, and at its end the win recorded and the next part
 /// loaded; the lobby's node then shows the part as won. Each test keeps its prefs in a file of its own.
 /// </summary>
-public class TutorialTests : IDisposable
+public class TutorialTests : GameTest
 {
-    readonly string prefs = Path.Combine(Path.GetTempPath(), "tutorial-prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+    public TutorialTests() : base("tutorial") { }
 
-    public TutorialTests()
-    {
-        Host.Reset();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", prefs);
-    }
-
-    public void Dispose()
-    {
-        Host.Reset();
-        SteamAPI.ShutDown();
-        SteamSetup.SetEnv("PLAYERPREFS_FILE", null);
-        File.Delete(prefs);
-    }
-
-    static void Run(int frames, params string[] script) => Program.Run(new InputScript(script), frames, TextWriter.Null);
-
-    /// <summary>
-    /// Starts the game in the given scene as the start does (`--scene NAME`), as fresh as a new run:
-    /// the game's depot of services and 003's store of achievements (filled by SteamAM once a run)
-    /// are emptied; then runs its first frames.
-    /// </summary>
+    /// <summary>Starts the game in the given scene as the start does (`--scene NAME`), as fresh as a new run, then runs its first frames.</summary>
     static void Open(string scene)
     {
-        SteamSetup.Start("Tester");
-        foreach (var f in typeof(ScriptDepot).GetFields(BindingFlags.Static | BindingFlags.Public)) f.SetValue(null, null);
-        SteamSetup.ClearAchievementStore();
-        Scenes.Register();
-        Scenes.Start(scene);
+        StartGame(scene);
         Run(2);
     }
 
@@ -60,29 +28,17 @@ public class TutorialTests : IDisposable
         Assert.True(done(), Host.DumpScreen());
     }
 
-    static void RunUntil(Func<bool> done, int limit = 2000)
-    {
-        for (int i = 0; i < limit && !done(); i++) Run(1);
-        Assert.True(done(), Host.DumpScreen());
-    }
-
     static void Key(string key) => Run(3, "0 key " + key);
 
-    /// <summary>Moves the mouse onto a point, then clicks it there (button 1: right).</summary>
-    static void ClickAt(Vector3 p, int button = 0)
-    {
-        Run(2, $"0 mouse {(int)p.x} {(int)p.y}");
-        Run(3, $"0 click {(int)p.x} {(int)p.y} {button}");
-    }
-
-    static void ClickNode(MapNode n, int button = 0) => ClickAt(Camera.main.WorldToScreenPoint(n.transform.position), button);
+    /// <summary>Moves the mouse onto a node, then clicks it there (button 1: right).</summary>
+    static void ClickNode(MapNode n, int button = 0) => MoveAndClick(Camera.main.WorldToScreenPoint(n.transform.position), 3, button);
 
     /// <summary>The dashboard's six action buttons (top row 0-2, bottom row 3-5).</summary>
     static void ClickDash(int index)
     {
         var b = Host.Screen.Where(i => i.Kind == "Button" && Math.Round(i.Rect.width) == 64 && Math.Round(i.Rect.height) == 64)
             .OrderByDescending(i => Math.Round(i.Rect.y / 10)).ThenBy(i => i.Rect.x).ElementAt(index);
-        ClickAt(new Vector3(b.Rect.x + b.Rect.width / 2, b.Rect.y + b.Rect.height / 2));
+        MoveAndClick(new Vector3(b.Rect.x + b.Rect.width / 2, b.Rect.y + b.Rect.height / 2), 3);
     }
 
     static bool Won(string name) => PlayerPrefs.GetInt("Win/" + name) == 1;
@@ -99,15 +55,15 @@ public class TutorialTests : IDisposable
         Assert.True(Shows("MOVEMENT"));
         EnterUntil(() => Shows("REMINDER\nMove"));
         foreach (var k in new[] { "W", "A", "S", "D" }) Key(k);
-        RunUntil(() => Progress == "3/6");
+        RunUntil(() => Progress == "3/6", 2000);
         Assert.True(Shows("ROTATING"));
         EnterUntil(() => Shows("REMINDER\nYou can use Q"));
         Key("Q");
         Key("E");
-        RunUntil(() => Progress == "4/6");
+        RunUntil(() => Progress == "4/6", 2000);
         EnterUntil(() => Shows("PERSPECTIVE"));
         foreach (var k in new[] { "Tab", "Equals", "Minus" }) Key(k);
-        RunUntil(() => Progress == "5/6");
+        RunUntil(() => Progress == "5/6", 2000);
 
         EnterUntil(() => Application.loadedLevelName == "Tutorial02");
         Assert.True(Won("Tutorial 1"));
@@ -140,7 +96,7 @@ public class TutorialTests : IDisposable
         Run(60);
         Assert.Null(Progress);                          // three of the four directions are not enough
         Key("D");
-        RunUntil(() => Progress == "3/6");
+        RunUntil(() => Progress == "3/6", 2000);
     }
 
     [Fact]
@@ -149,7 +105,7 @@ public class TutorialTests : IDisposable
         Open("Tutorial02");
         Assert.Equal("1/13", Progress);
         EnterUntil(() => Progress == "2/13");
-        RunUntil(() => Shows("Callout Arrow"));
+        RunUntil(() => Shows("Callout Arrow"), 2000);
         EnterUntil(() => Progress == "7/13");
         Assert.True(Shows("Callout Arrow"));
         EnterUntil(() => Application.loadedLevelName == "Tutorial03");
@@ -176,7 +132,7 @@ public class TutorialTests : IDisposable
         EnterUntil(() => Progress == null, 100);
         Run(20);
         ClickNode(t.gap);
-        RunUntil(() => t.gap.GetStuff() is Wall);
+        RunUntil(() => t.gap.GetStuff() is Wall, 2000);
 
         // Activating: right-click the Compressor and the Scan Bomb (used up by it).
         EnterUntil(() => Progress == "17/35");
@@ -185,7 +141,7 @@ public class TutorialTests : IDisposable
         ClickNode(t.activate, 1);
         ClickNode(t.scanBomb.transform.parent.GetComponent<MapNode>(), 1);
         Assert.True(t.hammer.activated);
-        RunUntil(() => !t.scanBomb);
+        RunUntil(() => !t.scanBomb, 2000);
 
         // Upgrading twice, then reclaiming the Multiplexer.
         EnterUntil(() => Progress == "19/35");
@@ -193,26 +149,26 @@ public class TutorialTests : IDisposable
         Run(20);
         ClickDash(1);
         ClickNode(t.upgrade);
-        RunUntil(() => multiplexer.currentModel.level == 1);
+        RunUntil(() => multiplexer.currentModel.level == 1, 2000);
         EnterUntil(() => Progress == "20/35");
         EnterUntil(() => Progress == null, 100);
         Run(20);
         ClickDash(1);
         ClickNode(t.upgrade);
-        RunUntil(() => multiplexer.currentModel.level == 2);
+        RunUntil(() => multiplexer.currentModel.level == 2, 2000);
         EnterUntil(() => Progress == "22/35");
         EnterUntil(() => Progress == null, 100);
         Run(20);
         ClickDash(2);
         ClickNode(t.upgrade);
-        RunUntil(() => !multiplexer);
+        RunUntil(() => !multiplexer, 2000);
 
         // The dashboard tour: select the Ping Cannon, then the labels one by one.
         EnterUntil(() => Progress == "26/35");
         EnterUntil(() => Progress == null, 100);
         Run(20);
         ClickNode(t.dashDemo);
-        RunUntil(() => Progress == "27/35");
+        RunUntil(() => Progress == "27/35", 2000);
         Assert.True(t.pingCannong.IsSelected());
 
         EnterUntil(() => Application.loadedLevelName == "Tutorial04");
@@ -229,7 +185,7 @@ public class TutorialTests : IDisposable
         Run(200, "0 key Return", "50 key Space");      // the wrong keys: the step stays
         Assert.Null(Progress);
         Key("BackQuote");
-        RunUntil(() => Progress == "11/16");
+        RunUntil(() => Progress == "11/16", 2000);
         Assert.True(Shows("It’s a neat trick"));
         EnterUntil(() => Application.loadedLevelName == "Tutorial05");
         Assert.True(Won("Tutorial 4"));
