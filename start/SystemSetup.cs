@@ -59,26 +59,48 @@ public static class SystemSetup
         return info;
     }
 
-    /// <summary>The credits: a camera facing the Credits piece, whose title and name texts show both ways.</summary>
+    /// <summary>
+    /// The credits: the level's map (start/LevelScene.cs: its systems, HUD, mouse and system menu),
+    /// without win or loss or score boards, with the Credits piece standing on a node of the back
+    /// row and, next to the start, a note whose activation (TutorialNode.activateQuits) leads back
+    /// to the lobby. The waves wait for the player as in any level; with no win or loss they decide nothing.
+    /// </summary>
     static void BuildCredits()
     {
-        var camGo = Art.Obj("Main Camera");
-        camGo.tag = "MainCamera";
-        camGo.transform.position = new Vector3(0, 1, -20);
-        camGo.AddComponent<Camera>();
-        camGo.AddComponent<AudioListener>();
-        Art.Wake(camGo);
+        TutorialScenes.MakePrefabs();
+        LevelScene.Build(level =>
+        {
+            level.levelName = Credits;
+            level.submitScores = false;
+            level.skipWinLose = true;
+        });
+        var map = LevelScene.Current;
 
-        var go = Art.Obj("Credits");
-        var title = Text("Title", go.transform, new Vector3(-2, 2, -0.5f));
+        var node = map.main[2, 1];
+        var go = Art.Obj("Credits", node.transform);
+        go.transform.localPosition = Vector3.zero;
+        var title = Text("Title", go.transform, new Vector3(-0.4f, 2, -0.3f));
         title.text = "Credits";
-        var name = Text("Name", go.transform, new Vector3(-2, 0.5f, -0.5f));
+        var name = Text("Name", go.transform, new Vector3(-0.4f, 1, -0.3f));
+        var v1 = new GameObject("Credits v1");
+        v1.transform.parent = go.transform;
+        var model = v1.AddComponent<StuffModel>();
+        model.codeName = "Credits";
         var c = go.AddComponent<Credits>();
         c.modelName = "Credits";
+        c.stuffModels = new[] { model };
+        c.currentModel = model;     // Credits.Awake leaves Stuff's out; the dashboard reads it on selection
+        c.previewTx = Art.Tex("Credits Preview");
         c.titleCred = title;
         c.nameCred = name;
         c.nameList = NameList;
+        c.SetLocation(node);
+        node.startingStuff = c;
         Art.Wake(go);
+
+        var quit = TutorialScenes.Note(map.main[1, 1], "Thanks for playing. Activate this note to go back to the level select.", null);
+        quit.levelOnActivate = false;
+        quit.activateQuits = true;
     }
 
     static TextMesh Text(string name, Transform parent, Vector3 at)

@@ -151,7 +151,7 @@ public static class TutorialScenes
     }
 
     /// <summary>A note on a node: selecting it opens its text; activating it loads the scene named.</summary>
-    static TutorialNode Note(MapNode node, string text, string load)
+    public static TutorialNode Note(MapNode node, string text, string load)
     {
         var go = Art.Obj("Note", node.transform);
         go.transform.localPosition = Vector3.zero;
@@ -178,7 +178,7 @@ public static class TutorialScenes
     }
 
     /// <summary>The guide window, the reminder, the callout arrow and the note window (made once, kept).</summary>
-    static void MakePrefabs()
+    public static void MakePrefabs()
     {
         if (guide) return;
         guide = Scenes.Prefab<TutorialGuide>("Tutorial Guide");

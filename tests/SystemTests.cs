@@ -159,7 +159,7 @@ public class SystemTests : GameTest
     }
 
     [Fact]
-    public void AboutLoadsTheCreditsWhichCycleTheirNames()
+    public void AboutLoadsTheCreditsWhichCycleTheirNamesAndTheirNoteLeadsBackToTheLobby()
     {
         OpenLevel();
         Escape();
@@ -174,6 +174,20 @@ public class SystemTests : GameTest
             Run(101);
             Assert.Equal(names[i % names.Length], Credit);
         }
+
+        // Escape opens the level's system menu here too.
+        Escape();
+        Assert.True(Shows("Back to Level Select"));
+        Escape();
+        Assert.False(ScriptDepot.sysGUI.isOn);
+
+        // The note beside the start: selecting it shows its text; activating it (right-click) loads the lobby.
+        var note = UnityEngine.Object.FindObjectsOfType(typeof(TutorialNode)).Cast<TutorialNode>().Single(n => n.activateQuits);
+        var p = Camera.main.WorldToScreenPoint(note.transform.position);
+        MoveAndClick(p, 20);
+        Assert.NotNull(Shown("Thanks for playing."));
+        MoveAndClick(p, 2, 1);
+        Assert.Equal("Game Lobby", Application.loadedLevelName);
     }
 
     [Fact]
