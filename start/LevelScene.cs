@@ -16,18 +16,6 @@ public static class LevelScene
     public const int NodeLayer = 9;
     public const int MaxLives = 20;
 
-    /// <summary>
-    /// Hook for the program prefabs the player may build here (ActionManager.programs): the start's
-    /// program builder (start/ProgramPrefabs.cs) sets it; by default the level offers none.
-    /// </summary>
-    public static System.Func<Stuff[]> Programs = () => new Stuff[0];
-
-    /// <summary>
-    /// Hook for the system menu's entries: fills the level's SystemGUI before it wakes (the start's
-    /// system menu builder, start/SystemSetup.cs, sets it); by default the menu holds Resume only.
-    /// </summary>
-    public static System.Action<SystemGUI> SystemMenu;
-
     /// <summary>The virus kinds: name, hit points, speed, cache, points, armor, regeneration.</summary>
     static readonly (CritterType type, string name, float hp, float speed, float reward, float points, float armor, float regen)[] Viruses =
     {
@@ -145,7 +133,7 @@ public static class LevelScene
 
         var actions = Art.Obj("Action Manager");
         var am = actions.AddComponent<ActionManager>();
-        am.programs = Programs?.Invoke() ?? new Stuff[0];
+        am.programs = ProgramPrefabs.Make();
         am.activateIcon = Art.Tex("Activate Icon");
         am.upgradeIcon = Art.Tex("Upgrade Icon");
         am.reclaimIcon = Art.Tex("Reclaim Icon");
@@ -170,7 +158,7 @@ public static class LevelScene
         sg.genericMenuTexture = Art.Tex("System Menu");
         sg.squareFrame = Art.Tex("Square Frame");
         sg.infoFrame = Art.Tex("Info Frame");
-        SystemMenu?.Invoke(sg);
+        SystemSetup.Fill(sg);
         Art.Wake(sys);
 
         Art.Wake(Interface());

@@ -8,9 +8,6 @@ public static class ProgramPrefabs
 {
     static Stuff[] made;
 
-    /// <summary>Offers the programs in the level scenes (LevelScene's hook).</summary>
-    internal static void Register() => LevelScene.Programs = Make;
-
     // Each prefab's levels and range while it is being built.
     static readonly Dictionary<GameObject, StuffModel[]> levels = new Dictionary<GameObject, StuffModel[]>();
     static readonly Dictionary<GameObject, StuffRange> ranges = new Dictionary<GameObject, StuffRange>();

@@ -13,7 +13,6 @@ public static class Scenes
         Host.RegisterScene("Game Lobby", LobbyScene.Build);
         Host.RegisterScene("NeedSteam", BuildNeedSteam);
         LevelScene.Register();
-        ProgramPrefabs.Register();
         TutorialScenes.Register();
         SystemSetup.Register();
     }

@@ -9,12 +9,8 @@ public static class SystemSetup
     /// <summary>The names the credits cycle through ("*" and "**" print them smaller).</summary>
     public const string NameList = "The Development Team,*Design and Programming,*Art and Models,*Music and Sound,**Testing,**And You";
 
-    /// <summary>Registers the credits scene and hooks the filler into the level scene's builder.</summary>
-    public static void Register()
-    {
-        Host.RegisterScene(Credits, BuildCredits);
-        LevelScene.SystemMenu = Fill;
-    }
+    /// <summary>Registers the credits scene.</summary>
+    public static void Register() => Host.RegisterScene(Credits, BuildCredits);
 
     /// <summary>
     /// Fills the level's SystemGUI before it wakes: every entry of the in-level menu but "Enter Serial #"

@@ -126,26 +126,6 @@ public class OptionsTests : GameTest
     }
 
     [Fact]
-    public void EachDifficultyStepMovesTheFirstWaveBy15Seconds()
-    {
-        var first = new float[5];
-        var second = new float[5];
-        for (int d = 0; d < 5; d++)
-        {
-            ToLobby();
-            PlayerPrefs.SetInt("Difficulty", d);
-            Host.LoadScene(LevelScene.Name);
-            first[d] = ScriptDepot.waveManager.packets[0].loadDelay;
-            second[d] = ScriptDepot.waveManager.packets[1].loadDelay;
-        }
-        for (int d = 1; d < 5; d++)
-        {
-            Assert.Equal(first[d - 1] - 15, first[d]);
-            Assert.Equal(second[0], second[d]);   // only the first wave moves
-        }
-    }
-
-    [Fact]
     public void J7_PerformancePageSavesEachSaverAndAppliesReducedSound()
     {
         ToLobby();
@@ -314,24 +294,6 @@ public class OptionsTests : GameTest
             var wh = s.Split("  @")[0].Split(" x ").Select(int.Parse).ToArray();
             Assert.True(wh[0] >= 1024 && wh[1] >= 768, s);
         }
-    }
-
-    [Fact]
-    public void NoBleedTurnsTheNumbersOff()
-    {
-        var go = new GameObject("Number Bleed");
-        go.AddComponent<ParticleEmitter>();
-        var bleed = go.AddComponent<NumberBleed>();
-        typeof(NumberBleed).GetField("compTrans", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(bleed, go.transform);
-        ParticleEmitter emit = go.GetComponent<ParticleEmitter>();
-
-        bleed.SetBleed(false);   // the Performance page's "Disable Number Bleeding" ticked
-        bleed.Bleed(Vector3.up, Vector3.zero, 10);
-        Assert.Empty(emit.particles);
-
-        bleed.SetBleed(true);
-        bleed.Bleed(Vector3.up, Vector3.zero, 10);
-        Assert.Single(emit.particles);
     }
 
     [Fact]

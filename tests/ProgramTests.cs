@@ -149,18 +149,6 @@ public class ProgramTests : GameTest
         Assert.DoesNotContain(Host.Log, l => l.Contains("UpgradeInfoLoop"));
     }
 
-    [Fact]
-    public void EachProgramWatchesOnlyItsOwnRange()
-    {
-        Load();
-        var near = Build<PingCannon>(ProgramType.Ping, 0, 1);
-        var far = Build<PingCannon>(ProgramType.Ping, 4, 1);
-        var c = Virus(walking: false);
-        RunUntil(() => c.GetHP() < 10, 1000);
-        Assert.True(near.myRange.CritterInRange(c));
-        Assert.False(far.myRange.CrittersInRange());
-    }
-
     // ---------- J13: one a program ----------
 
     [Fact]

@@ -81,7 +81,6 @@ public class SystemTests : GameTest
     public void OptionsTutorialAndSelectLevelOpenTheirPagesAndScenes()
     {
         OpenLevel();
-        if (!Host.SceneNames.Contains("Tutorial01")) Host.RegisterScene("Tutorial01", () => { });
         Escape();
         Choose("Options");
         Assert.True(Shows("<< Go Back <<"));

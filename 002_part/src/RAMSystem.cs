@@ -837,8 +837,7 @@ scoreMod = amt;
 
 public virtual float DelayRemaining()
 {
-// An overdue (or not yet scheduled) wave has no delay left; a negative value could read as
-// TimeRemaining's -1, "nothing to report", which stops the wave timers.
+// An overdue (or not yet scheduled) wave has no delay left.
 return Mathf.Max(0, GameState.paused ? pauseLag : nextRelease - Time.timeSinceLevelLoad);
 }
 

@@ -3,7 +3,7 @@
  * STEAM_OFFLINE is set; the persona name is STEAM_PERSONA_NAME or "Player". Both are read at each
  * SteamAPI_Init, which also starts from empty stores. Results and callbacks are queued and delivered
  * in SteamAPI_RunCallbacks through the delegates that the adapters' director_connect hands in.
- * Only the entry points that the game reaches, plus those that load-time initialisers call.
+ * Only the entry points that the game reaches.
  * bool crosses as a 4-byte int, strings as char*. */
 #include <pthread.h>
 #include <stdint.h>
@@ -17,10 +17,8 @@ typedef uint64_t u64;
 enum { APP_ID = 480, NAME_MAX_LEN = 128, DETAILS_MAX = 64, RESULT_OK = 1 };
 enum { SORT_ASCENDING = 1, UPLOAD_FORCE = 2, REQUEST_GLOBAL = 0, REQUEST_AROUND_USER = 1 };
 /* Callback ids: base of the range plus offset. */
-enum { CB_USER = 100, CB_FRIENDS = 300, CB_USERSTATS = 1100 };
+enum { CB_USERSTATS = 1100 };
 enum {
-  ID_PERSONA_STATE_CHANGE = CB_FRIENDS + 4, ID_OVERLAY_ACTIVATED = CB_FRIENDS + 31,
-  ID_SERVER_CHANGE_REQUESTED = CB_FRIENDS + 32, ID_LOBBY_JOIN_REQUESTED = CB_FRIENDS + 33,
   ID_STATS_RECEIVED = CB_USERSTATS + 1, ID_STATS_STORED = CB_USERSTATS + 2, ID_ACHIEVEMENT_STORED = CB_USERSTATS + 3,
   ID_FIND_RESULT = CB_USERSTATS + 4, ID_SCORES_DOWNLOADED = CB_USERSTATS + 5, ID_SCORE_UPLOADED = CB_USERSTATS + 6
 };
@@ -29,7 +27,6 @@ static const u64 LOCAL_ID = (1ULL << 56) | (1ULL << 52) | (1ULL << 32) | 1ULL;
 
 typedef struct { u64 id; } CSteamID;
 typedef struct { u64 m_ulSteamID; int m_nChangeFlags; } PersonaStateChange_t;
-typedef struct { uint8_t m_bActive; } GameOverlayActivated_t;
 typedef struct { u64 m_nGameID; int m_eResult; CSteamID m_steamIDUser; } UserStatsReceived_t;
 typedef struct { u64 m_nGameID; int m_eResult; } UserStatsStored_t;
 typedef struct { u64 m_nGameID; int m_bGroupAchievement; char m_rgchAchievementName[NAME_MAX_LEN]; uint32_t m_nCurProgress, m_nMaxProgress; } UserAchievementStored_t;
@@ -71,76 +68,6 @@ static void makeLock(void) {
 }
 static void lockState(void) { pthread_once(&lockOnce, makeLock); pthread_mutex_lock(&lock); }
 static void unlockState(void) { pthread_mutex_unlock(&lock); }
-
-/* ---- SWIG registration: the managed exception and string helpers hand in their callbacks ---- */
-typedef void (*ExceptionCallback)(const char *);
-typedef void (*ExceptionArgumentCallback)(const char *, const char *);
-typedef char *(*StringCallback)(const char *);
-static ExceptionCallback exceptionCallbacks[11];
-static ExceptionArgumentCallback argumentCallbacks[3];
-static StringCallback stringCallback;
-
-API void SWIGRegisterExceptionCallbacks_TorviVan(ExceptionCallback application, ExceptionCallback arithmetic,
-    ExceptionCallback divideByZero, ExceptionCallback indexOutOfRange, ExceptionCallback invalidCast,
-    ExceptionCallback invalidOperation, ExceptionCallback io, ExceptionCallback nullReference,
-    ExceptionCallback outOfMemory, ExceptionCallback overflow, ExceptionCallback system) {
-  ExceptionCallback all[11] = { application, arithmetic, divideByZero, indexOutOfRange, invalidCast,
-    invalidOperation, io, nullReference, outOfMemory, overflow, system };
-  memcpy(exceptionCallbacks, all, sizeof all);
-}
-API void SWIGRegisterExceptionArgumentCallbacks_TorviVan(ExceptionArgumentCallback argument,
-    ExceptionArgumentCallback argumentNull, ExceptionArgumentCallback argumentOutOfRange) {
-  argumentCallbacks[0] = argument; argumentCallbacks[1] = argumentNull; argumentCallbacks[2] = argumentOutOfRange;
-}
-API void SWIGRegisterStringCallback_TorviVan(StringCallback callback) { stringCallback = callback; }
-
-/* A null reference argument becomes a pending ArgumentNullException on the managed side. */
-static int nullArgument(const void *p) {
-  if (p) return 0;
-  if (argumentCallbacks[1]) argumentCallbacks[1]("CSteamID const & reference is null", 0);
-  return 1;
-}
-
-/* ---- constants read by the wrapper's static initialisers ---- */
-API int CSharp_QUERY_PORT_NOT_INITIALIZED_get(void) { return 0xFFFF; }
-API int CSharp_QUERY_PORT_ERROR_get(void) { return 0xFFFE; }
-API int CSharp_k_iSteamUserCallbacks_get(void) { return CB_USER; }
-API int CSharp_k_iSteamGameServerCallbacks_get(void) { return 200; }
-API int CSharp_k_iSteamFriendsCallbacks_get(void) { return CB_FRIENDS; }
-API int CSharp_k_iSteamBillingCallbacks_get(void) { return 400; }
-API int CSharp_k_iSteamMatchmakingCallbacks_get(void) { return 500; }
-API int CSharp_k_iSteamContentServerCallbacks_get(void) { return 600; }
-API int CSharp_k_iSteamUtilsCallbacks_get(void) { return 700; }
-API int CSharp_k_iClientFriendsCallbacks_get(void) { return 800; }
-API int CSharp_k_iClientUserCallbacks_get(void) { return 900; }
-API int CSharp_k_iSteamAppsCallbacks_get(void) { return 1000; }
-API int CSharp_k_iSteamUserStatsCallbacks_get(void) { return CB_USERSTATS; }
-API int CSharp_k_iSteamNetworkingCallbacks_get(void) { return 1200; }
-API int CSharp_k_iClientRemoteStorageCallbacks_get(void) { return 1300; }
-API int CSharp_k_iSteamUserItemsCallbacks_get(void) { return 1400; }
-API int CSharp_k_iSteamGameServerItemsCallbacks_get(void) { return 1500; }
-API int CSharp_k_iClientUtilsCallbacks_get(void) { return 1600; }
-API int CSharp_k_iSteamGameCoordinatorCallbacks_get(void) { return 1700; }
-API int CSharp_k_iSteamGameServerStatsCallbacks_get(void) { return 1800; }
-API int CSharp_k_iSteam2AsyncCallbacks_get(void) { return 1900; }
-API int CSharp_k_iSteamGameStatsCallbacks_get(void) { return 2000; }
-API int CSharp_k_iClientHTTPCallbacks_get(void) { return 2100; }
-API int CSharp_k_cchLeaderboardNameMax_get(void) { return NAME_MAX_LEN; }
-API int CSharp_k_cLeaderboardDetailsMax_get(void) { return DETAILS_MAX; }
-API int CSharp_k_cchPersonaNameMax_get(void) { return NAME_MAX_LEN; }
-API int CSharp_k_cwchPersonaNameMax_get(void) { return 32; }
-API int CSharp_k_cchStatNameMax_get(void) { return NAME_MAX_LEN; }
-API int CSharp_k_nMaxLobbyKeyLength_get(void) { return 255; }
-API int CSharp_PersonaStateChange_t_k_iCallback_get(void) { return ID_PERSONA_STATE_CHANGE; }
-API int CSharp_GameOverlayActivated_t_k_iCallback_get(void) { return ID_OVERLAY_ACTIVATED; }
-API int CSharp_GameServerChangeRequested_t_k_iCallback_get(void) { return ID_SERVER_CHANGE_REQUESTED; }
-API int CSharp_GameLobbyJoinRequested_t_k_iCallback_get(void) { return ID_LOBBY_JOIN_REQUESTED; }
-API int CSharp_UserStatsReceived_t_k_iCallback_get(void) { return ID_STATS_RECEIVED; }
-API int CSharp_UserStatsStored_t_k_iCallback_get(void) { return ID_STATS_STORED; }
-API int CSharp_UserAchievementStored_t_k_iCallback_get(void) { return ID_ACHIEVEMENT_STORED; }
-API int CSharp_LeaderboardFindResult_t_k_iCallback_get(void) { return ID_FIND_RESULT; }
-API int CSharp_LeaderboardScoresDownloaded_t_k_iCallback_get(void) { return ID_SCORES_DOWNLOADED; }
-API int CSharp_LeaderboardScoreUploaded_t_k_iCallback_get(void) { return ID_SCORE_UPLOADED; }
 
 /* ---- the queue ---- */
 /* A call result goes to its proxy's director slot, a callback to that slot of every adapter. */
@@ -238,20 +165,11 @@ API void *CSharp_SteamUtils(void) { return initialized ? &interfaces[3] : 0; }
 API void *CSharp_new_CSteamID__SWIG_3(u64 id) { CSteamID *c = malloc(sizeof *c); c->id = id; return c; }
 API void CSharp_delete_CSteamID(void *c) { free(c); }
 API u64 CSharp_CSteamID_ConvertToUint64(CSteamID *c) { return c ? c->id : 0; }
-API int CSharp_CSteamID_equals(CSteamID *a, CSteamID *b) {
-  if (nullArgument(b)) return 0;
-  return a && a->id == b->id;
-}
+API int CSharp_CSteamID_equals(CSteamID *a, CSteamID *b) { return a && b && a->id == b->id; }
 
 /* ---- user, friends, utils ---- */
 API void *CSharp_ISteamUser_GetSteamID(void *self) { (void)self; return CSharp_new_CSteamID__SWIG_3(LOCAL_ID); }
 API const char *CSharp_ISteamFriends_GetPersonaName(void *self) { (void)self; return personaName; }
-/* The local user is the only one known here. */
-API const char *CSharp_ISteamFriends_GetFriendPersonaName(void *self, CSteamID *id) {
-  (void)self;
-  if (nullArgument(id)) return 0;
-  return id->id == LOCAL_ID ? personaName : "";
-}
 API uint32_t CSharp_ISteamUtils_GetAppID(void *self) { (void)self; return APP_ID; }
 
 /* ---- callback adapters ---- */
@@ -279,7 +197,6 @@ API void *CSharp_UserCallbackAdapter_SWIGUpcast(void *a) { return a; }
 /* Slots: persona state change, overlay activated, game server change requested, lobby join requested. */
 API void CSharp_UserCallbackAdapter_director_connect(Adapter *a, Director1 d0, Director1 d1, Director1 d2, Director1 d3) { connectAdapter(a, d0, d1, d2, d3); }
 API void *CSharp_new_UserStatsCallbackAdapter(void) { return newAdapter(1); }
-API void CSharp_delete_UserStatsCallbackAdapter(Adapter *a) { deleteAdapter(a); }
 API void *CSharp_UserStatsCallbackAdapter_SWIGUpcast(void *a) { return a; }
 /* Slots: stats received, stats stored, achievement stored. */
 API void CSharp_UserStatsCallbackAdapter_director_connect(Adapter *a, Director1 d0, Director1 d1, Director1 d2) { connectAdapter(a, d0, d1, d2, 0); }
@@ -287,26 +204,17 @@ API void CSharp_UserStatsCallbackAdapter_director_connect(Adapter *a, Director1 
 /* ---- callback struct fields ---- */
 API u64 CSharp_PersonaStateChange_t_m_ulSteamID_get(PersonaStateChange_t *p) { return p->m_ulSteamID; }
 API int CSharp_PersonaStateChange_t_m_nChangeFlags_get(PersonaStateChange_t *p) { return p->m_nChangeFlags; }
-API uint8_t CSharp_GameOverlayActivated_t_m_bActive_get(GameOverlayActivated_t *p) { return p->m_bActive; }
 API u64 CSharp_UserStatsReceived_t_m_nGameID_get(UserStatsReceived_t *p) { return p->m_nGameID; }
 API int CSharp_UserStatsReceived_t_m_eResult_get(UserStatsReceived_t *p) { return p->m_eResult; }
 API CSteamID *CSharp_UserStatsReceived_t_m_steamIDUser_get(UserStatsReceived_t *p) { return &p->m_steamIDUser; }
 API u64 CSharp_UserStatsStored_t_m_nGameID_get(UserStatsStored_t *p) { return p->m_nGameID; }
 API int CSharp_UserStatsStored_t_m_eResult_get(UserStatsStored_t *p) { return p->m_eResult; }
-API u64 CSharp_UserAchievementStored_t_m_nGameID_get(UserAchievementStored_t *p) { return p->m_nGameID; }
-API int CSharp_UserAchievementStored_t_m_bGroupAchievement_get(UserAchievementStored_t *p) { return p->m_bGroupAchievement; }
 API const char *CSharp_UserAchievementStored_t_m_rgchAchievementName_get(UserAchievementStored_t *p) { return p->m_rgchAchievementName; }
-API uint32_t CSharp_UserAchievementStored_t_m_nCurProgress_get(UserAchievementStored_t *p) { return p->m_nCurProgress; }
-API uint32_t CSharp_UserAchievementStored_t_m_nMaxProgress_get(UserAchievementStored_t *p) { return p->m_nMaxProgress; }
 API u64 CSharp_LeaderboardFindResult_t_m_hSteamLeaderboard_get(LeaderboardFindResult_t *p) { return p->m_hSteamLeaderboard; }
 API uint8_t CSharp_LeaderboardFindResult_t_m_bLeaderboardFound_get(LeaderboardFindResult_t *p) { return p->m_bLeaderboardFound; }
 API uint8_t CSharp_LeaderboardScoreUploaded_t_m_bSuccess_get(LeaderboardScoreUploaded_t *p) { return p->m_bSuccess; }
-API u64 CSharp_LeaderboardScoreUploaded_t_m_hSteamLeaderboard_get(LeaderboardScoreUploaded_t *p) { return p->m_hSteamLeaderboard; }
-API int CSharp_LeaderboardScoreUploaded_t_m_nScore_get(LeaderboardScoreUploaded_t *p) { return p->m_nScore; }
 API uint8_t CSharp_LeaderboardScoreUploaded_t_m_bScoreChanged_get(LeaderboardScoreUploaded_t *p) { return p->m_bScoreChanged; }
 API int CSharp_LeaderboardScoreUploaded_t_m_nGlobalRankNew_get(LeaderboardScoreUploaded_t *p) { return p->m_nGlobalRankNew; }
-API int CSharp_LeaderboardScoreUploaded_t_m_nGlobalRankPrevious_get(LeaderboardScoreUploaded_t *p) { return p->m_nGlobalRankPrevious; }
-API u64 CSharp_LeaderboardScoresDownloaded_t_m_hSteamLeaderboard_get(LeaderboardScoresDownloaded_t *p) { return p->m_hSteamLeaderboard; }
 API u64 CSharp_LeaderboardScoresDownloaded_t_m_hSteamLeaderboardEntries_get(LeaderboardScoresDownloaded_t *p) { return p->m_hSteamLeaderboardEntries; }
 API int CSharp_LeaderboardScoresDownloaded_t_m_cEntryCount_get(LeaderboardScoresDownloaded_t *p) { return p->m_cEntryCount; }
 API void *CSharp_new_LeaderboardEntry_t(void) { return calloc(1, sizeof(LeaderboardEntry_t)); }
@@ -314,7 +222,6 @@ API void CSharp_delete_LeaderboardEntry_t(void *p) { free(p); }
 API CSteamID *CSharp_LeaderboardEntry_t_m_steamIDUser_get(LeaderboardEntry_t *p) { return &p->m_steamIDUser; }
 API int CSharp_LeaderboardEntry_t_m_nGlobalRank_get(LeaderboardEntry_t *p) { return p->m_nGlobalRank; }
 API int CSharp_LeaderboardEntry_t_m_nScore_get(LeaderboardEntry_t *p) { return p->m_nScore; }
-API int CSharp_LeaderboardEntry_t_m_cDetails_get(LeaderboardEntry_t *p) { return p->m_cDetails; }
 
 /* ---- user stats: achievements ---- */
 static Achievement *achievement(const char *name) {
@@ -450,7 +357,6 @@ static int find(Proxy *p, const char *name, int create, int sort, int display) {
   unlockState();
   return ok;
 }
-API int CSharp_LeaderboardProxy_FindLeaderboard(Proxy *p, const char *name) { return find(p, name, 0, 0, 0); }
 API int CSharp_LeaderboardProxy_FindOrCreateLeaderboard(Proxy *p, const char *name, int sort, int display) { return find(p, name, 1, sort, display); }
 
 API int CSharp_LeaderboardProxy_UploadLeaderboardScore(Proxy *p, u64 handle, int method, int score, const int *details, int nDetails) {

@@ -17,14 +17,13 @@ namespace UnityEngine
         /// <summary>Seconds into the clip.</summary>
         public float time;
         public bool isPlaying { get; private set; }
-        /// <summary>Stand-in only: the last clip given to PlayOneShot, and its volume scale.</summary>
+        /// <summary>Stand-in only: the last clip given to PlayOneShot.</summary>
         public AudioClip lastOneShot;
-        public float lastOneShotVolume;
 
         public void Play() { if (clip == null) return; time = 0; isPlaying = true; }
         public void Stop() { isPlaying = false; time = 0; }
         public void PlayOneShot(AudioClip clip) => PlayOneShot(clip, 1f);
-        public void PlayOneShot(AudioClip clip, float volumeScale) { lastOneShot = clip; lastOneShotVolume = volumeScale; }
+        public void PlayOneShot(AudioClip clip, float volumeScale) { lastOneShot = clip; }
 
         // One frame of play for every source of an active object.
         internal static void AdvanceAll()

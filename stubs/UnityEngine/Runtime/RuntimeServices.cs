@@ -164,7 +164,6 @@ namespace Boo.Lang.Runtime
         }
 
         public static int UnboxInt32(object value) { return (int)Coerce(value, typeof(int)); }
-        public static float UnboxSingle(object value) { return (float)Coerce(value, typeof(float)); }
 
         // ---- operators ----
 
