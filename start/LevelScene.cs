@@ -73,8 +73,8 @@ public static class LevelScene
 
     public static void Build() => Build(null);
 
-    /// <summary>Builds the level; setup (if any) changes the Level's fields before anything wakes.</summary>
-    public static void Build(System.Action<Level> setup)
+    /// <summary>Builds the level; setup (if any) changes the Level's fields before anything wakes; firstDelay (if any) is the first packet's delay.</summary>
+    public static void Build(System.Action<Level> setup, float? firstDelay = null)
     {
         MakePrefabs();
 
@@ -124,7 +124,7 @@ public static class LevelScene
         state.AddComponent<GameState>().dbsign = Art.Tex("Data Breach");
         Art.Wake(state);
 
-        BuildWaves(Current.entrance);
+        BuildWaves(Current.entrance, firstDelay);
 
         Tagged("Foreman", "Foreman").AddComponent<Foreman>();
         var info = Art.Obj("Info");
@@ -336,7 +336,7 @@ public static class LevelScene
 
     // ---------- the waves ----------
 
-    static void BuildWaves(Entrance entrance)
+    static void BuildWaves(Entrance entrance, float? firstDelay)
     {
         // The packets wake (and start) before the manager, whose Awake takes their box under it.
         var box = Art.Obj("Packets");
@@ -358,7 +358,7 @@ public static class LevelScene
                 wave.delays[i] = spec.gap;
             }
             var packet = pg.AddComponent<WavePacket>();
-            packet.loadDelay = spec.loadDelay;
+            packet.loadDelay = p == 0 && firstDelay.HasValue ? firstDelay.Value : spec.loadDelay;
             packet.entrances = new[] { entrance };
             packet.waves = new[] { wave };
             packets[p] = packet;

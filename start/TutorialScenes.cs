@@ -4,6 +4,7 @@
 // and callout prefabs and the map nodes it shows. Parts 3 and 5 also stand programs on the map (from
 // start/ProgramPrefabs.cs): the ones the dashboard lesson has the player activate, upgrade, reclaim
 // and select, and one of each kind for the programs tour, with a note (TutorialNode) beside them.
+// In parts 3 and 4, whose lessons speak of the viruses, the first wave leaves soon after the waves start.
 using UnityEngine;
 
 public static class TutorialScenes
@@ -13,6 +14,13 @@ public static class TutorialScenes
 
     /// <summary>The server's name on the HUD in each part (Level.levelName; each part also records it as won on start).</summary>
     public static readonly string[] ServerNames = { "Boot Camp", "Heads Up", "Dashboard", "Viruses", "Programs" };
+
+    /// <summary>
+    /// The first packet's delay in parts 3 and 4 once the waves start (at once in part 4, after the
+    /// wall in part 3), whatever the difficulty: WaveManager.Awake adds 15 s to it a step below
+    /// Normal and takes 15 a step above, so the builder gives it that much the other way.
+    /// </summary>
+    const float FirstWave = 2;
 
     static TutorialGuide guide;
     static TutorialReminder reminder;
@@ -36,6 +44,7 @@ public static class TutorialScenes
     static void Build(int part, System.Func<GameObject, Tutorial> make)
     {
         MakePrefabs();
+        float? firstDelay = part == 2 || part == 3 ? FirstWave + (PlayerPrefs.GetInt("Difficulty") - 2) * 15 : null;
         LevelScene.Build(level =>
         {
             level.levelName = ServerNames[part];
@@ -43,7 +52,7 @@ public static class TutorialScenes
             level.skipWinLose = true;
             level.autoplay = part == 3;                 // the virus tour: the waves run at once
             if (part == 2) level.money = 150;           // the dashboard lesson: a wall, two upgrades, a Scan Bomb
-        });
+        }, firstDelay);
 
         var go = Art.Obj("Tutorial " + (part + 1));
         var t = make(go);

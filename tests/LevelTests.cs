@@ -269,6 +269,8 @@ public class LevelTests : GameTest
     public void HurryingWithNoWaveLeftChangesNothing()
     {
         OpenLevel();
+        Run(3, "0 key RightBracket");                   // ] hurries as H does
+        Assert.StartsWith("Wave 1 / 3", Shown("Wave"));
         // Bring each wave forward as soon as the one before is out.
         for (int i = 0; i < 1000 && ScriptDepot.waveManager.CurPacket() < 3; i++) Run(2, "0 key H");
         Assert.All(ScriptDepot.waveManager.packets, p => Assert.True(p.released));

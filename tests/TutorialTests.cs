@@ -176,9 +176,11 @@ public class TutorialTests : GameTest
     }
 
     [Fact]
-    public void Tutorial4_WaitsForTheColourKey_ThenLoadsPart5()
+    public void Tutorial4_VirusesComeDuringTheTour_WaitsForTheColourKey_ThenLoadsPart5()
     {
         Open("Tutorial04");
+        Assert.Equal("1/16", Progress);
+        RunUntil(() => Viruses.Length > 0, 250);        // on Easy (a new player's difficulty), under the first guide
         Assert.Equal("1/16", Progress);
         EnterUntil(() => Shows("COLOR VIEW"));
         EnterUntil(() => Progress == null, 100);

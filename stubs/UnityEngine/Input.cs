@@ -102,7 +102,7 @@ namespace UnityEngine
             }
         }
 
-        // The engine's key names: "a", "1", "[1]", "up", "space", "left shift", "f1", "`", "mouse 0"...
+        // The engine's key names: "a", "1", "[1]", "up", "space", "left shift", "f1", "`", "mouse 0"...; "comma" for "," (which splits a line's keys).
         internal static KeyCode KeyFromName(string name)
         {
             name = name.ToLowerInvariant();
@@ -127,7 +127,7 @@ namespace UnityEngine
             {
                 case "up": return KeyCode.UpArrow; case "down": return KeyCode.DownArrow;
                 case "left": return KeyCode.LeftArrow; case "right": return KeyCode.RightArrow;
-                case "space": return KeyCode.Space; case "return": return KeyCode.Return; case "enter": return KeyCode.KeypadEnter;
+                case "space": return KeyCode.Space; case "comma": return KeyCode.Comma; case "return": return KeyCode.Return; case "enter": return KeyCode.KeypadEnter;
                 case "escape": return KeyCode.Escape; case "backspace": return KeyCode.Backspace; case "tab": return KeyCode.Tab;
                 case "delete": return KeyCode.Delete; case "clear": return KeyCode.Clear; case "insert": return KeyCode.Insert;
                 case "home": return KeyCode.Home; case "end": return KeyCode.End; case "page up": return KeyCode.PageUp; case "page down": return KeyCode.PageDown;
