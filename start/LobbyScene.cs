@@ -96,7 +96,9 @@ public static class LobbyScene
         editor.AddComponent<EditorSupport>();
         Art.Wake(editor);
         LevelScene.BuildMap();
-        Art.Wake(Art.Obj("Monitor")).AddComponent<Monitor>();
+        var monitor = Art.Obj("Monitor");
+        monitor.tag = "Monitor";   // HoneyPot looks it up, as in the level
+        Art.Wake(monitor).AddComponent<Monitor>();
         var ram = Art.Obj("RAM System");
         ram.tag = "RAMSystem";
         ram.AddComponent<RAMSystem>();
@@ -117,19 +119,13 @@ public static class LobbyScene
     }
 
     /// <summary>
-    /// The Quick Reference ring (a prefab, made once and kept): a floater for some programs, each
-    /// showing a copy of the program as scenery, and one for each kind of virus with its model.
+    /// The Quick Reference ring (a prefab, made once and kept): a floater for each of the twelve
+    /// programs, each showing a scenery copy of the level's program, and one for each kind of virus with its model.
     /// </summary>
     static HelpCluster QuickReference()
     {
         if (quickRef) return quickRef;
-        programs = new[]
-        {
-            Program<Wall>("Wall"),
-            Program<Multiplexer>("Multiplexer"),
-            Program<RAMUpgrade>("RAM Upgrade"),
-            Program<ProcessMonitor>("Process Monitor"),
-        };
+        programs = ProgramPrefabs.Build(true);
         (CritterType type, string name, string text)[] viruses =
         {
             (CritterType.Normal, "Stock Virus", "Plain viruses with no special features; they come in numbers."),
@@ -160,18 +156,6 @@ public static class LobbyScene
         quickRef = root.AddComponent<HelpCluster>();
         quickRef.floaters = floaters;
         return quickRef;
-    }
-
-    /// <summary>A program's display copy: scenery (never joins a level's RAM), one model level, one part.</summary>
-    static Stuff Program<T>(string name) where T : Stuff
-    {
-        var s = Scenes.Prefab<T>(name);
-        s.modelName = name;
-        s.scenery = true;
-        s.stuffModels = new[] { Child<StuffModel>(name + " v1", s.transform) };
-        s.stuffModels[0].codeName = name;
-        s.modelComponents = new[] { Art.Model(name + " Model", s.transform).gameObject };
-        return s;
     }
 
     static T Child<T>(string name, Transform parent) where T : Component

@@ -1,6 +1,7 @@
 // The start: the program prefabs a level offers through its ActionManager, one for each ProgramType,
 // with the fields each program's file reads (its models a level, range, info window, and its own shot,
-// beam, strike, snippet, ring, bolt, wave and dashboard prefabs), all blank placeholder art.
+// beam, strike, snippet, ring, bolt, wave and dashboard prefabs), all blank placeholder art; and a
+// scenery set of them for the lobby's Quick Reference.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -23,14 +24,24 @@ public static class ProgramPrefabs
     public static Stuff[] Make()
     {
         if (made != null && System.Array.TrueForAll(made, s => s)) return made;
+        return made = Build(false);
+    }
+
+    /// <summary>The twelve made afresh; scenery ones (the lobby's Quick Reference shows them) never join a level's RAM.</summary>
+    public static Stuff[] Build(bool scenery)
+    {
         var info = Scenes.Prefab<StuffStatusInfo>("Stuff Info Window");
         info.statusPanel = Art.Tex("Status Panel");
         info.upgradePanel = Art.Tex("Upgrade Panel");
-        made = new Stuff[] { Ping(), Mult(), Comp(), Pyr(), Sudo(), Honey(), Scan(), Code(), Cap(), Wal(), Ram(), Pro() };
-        foreach (Stuff s in made) s.stuffInfoWindow = info;
+        var a = new Stuff[] { Ping(), Mult(), Comp(), Pyr(), Sudo(), Honey(), Scan(), Code(), Cap(), Wal(), Ram(), Pro() };
+        foreach (Stuff s in a)
+        {
+            s.stuffInfoWindow = info;
+            s.scenery = scenery;
+        }
         levels.Clear();
         ranges.Clear();
-        return made;
+        return a;
     }
 
     // ---------- the programs ----------

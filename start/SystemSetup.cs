@@ -44,7 +44,7 @@ public static class SystemSetup
         if (!sg.GetComponent<OptionSelect>()) sg.gameObject.AddComponent<OptionSelect>();
     }
 
-    /// <summary>A level entry's LevelInfo (on an object of its own in the level scene), named and described as on the lobby map.</summary>
+    /// <summary>A level entry's LevelInfo (on an object of its own in the level scene), named, described and shown as on the lobby map.</summary>
     static LevelInfo Level(string load)
     {
         string name = load, text = "";
@@ -54,6 +54,7 @@ public static class SystemSetup
         var info = go.AddComponent<LevelInfo>();
         info.levelName = name;
         info.levelDescription = text;
+        info.levelScreen = new MovieTexture { name = name + " Movie" };
         info.levelLoadName = load;
         Art.Wake(go);
         return info;

@@ -127,12 +127,20 @@ public class LobbyTests : GameTest
     {
         StartLobby();   // no level played in this run: the virus colours come from the lobby's own level
         Click("Button", "Quick Reference");
-        RunUntil(() => Shown("Label", "Wall"), 100);   // the first floater's help shows when the ring has opened
+        RunUntil(() => Shown("Label", "Ping Cannon"), 100);   // the first floater's help shows when the ring has opened
         Assert.True(Shown("Button", "Back To Lobby"));
 
-        var virus = UnityEngine.Object.FindObjectsOfType(typeof(HelpFloater)).Cast<HelpFloater>().Single(f => f.virusName == "Hardened Virus");
+        var floaters = UnityEngine.Object.FindObjectsOfType(typeof(HelpFloater)).Cast<HelpFloater>().ToArray();
+        Assert.Equal(12, floaters.Count(f => f.stuff));
+        Vector3 at = Camera.main.WorldToScreenPoint(floaters.Single(f => f.stuff && f.stuff.modelName == "Honey Pot").transform.position);
+        Host.SetMouse(at.x, at.y);
+        Run(2);
+        Assert.True(Shown("Label", "Honey Pot"));
+        Assert.StartsWith("Honey Pots are sandboxed environments", Shown("Honey Pots"));
+
+        var virus = floaters.Single(f => f.virusName == "Hardened Virus");
         Assert.True(virus.renVirus.enabled);
-        Vector3 at = Camera.main.WorldToScreenPoint(virus.transform.position);
+        at = Camera.main.WorldToScreenPoint(virus.transform.position);
         Host.SetMouse(at.x, at.y);
         Run(2);
         Assert.True(Shown("Label", "Hardened Virus"));

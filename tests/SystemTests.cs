@@ -96,7 +96,11 @@ public class SystemTests : GameTest
         Choose("Select Level");
         Assert.True(Shows("Special Levels"));
         Choose("Easy Levels");
-        Choose("Level 1");
+        var level = Entry("Level 1");
+        Run(30, $"0 mouse {(int)(level.Rect.x + 10)} {(int)(level.Rect.y + 10)}");
+        Assert.Contains(Host.Screen, i => i.Text == "Level Panel" && i.Rect.width == 520);   // the frame behind the movie
+        Assert.True(Shown("GUITexture", "Level 1 Movie"));
+        Click(level);
         Assert.Equal(LevelScene.Name, Application.loadedLevelName);
         Assert.False(GameState.paused);
 

@@ -42,16 +42,23 @@ public class LevelInfo : MonoBehaviour {
 		text.transform.localPosition = new Vector3(-.46f,.42f,0.1f);
 		WrapText(text as GUIText, levelDescription);
 		
-
+		// The picture: a backing frame and the level's movie in front of it, parked off screen.
+		var frameDimensions = Dimensions(520,300);
+		panel = new GameObject(levelName + " Panel").AddComponent(typeof(GUITexture)) as GUITexture;
+		panel.enabled = false;
+		panel.texture = Global.levelPanelBack;
+		panel.transform.localScale = new Vector3(frameDimensions.x,frameDimensions.y,0);
+		panel.transform.localPosition = offScreen;
+		var movieDimensions = Dimensions(480,270);
+		movie = new GameObject(levelName + " Movie").AddComponent(typeof(GUITexture)) as GUITexture;
+		movie.enabled = false;
+		movie.texture = levelScreen;
+		movie.transform.localScale = new Vector3(movieDimensions.x,movieDimensions.y,0);
+		movie.transform.localPosition = offScreen+movieOffset;
 
 	}
 	public virtual Vector3 Dimensions(float x, float y) {
 		return new Vector3(x/Screen.width,y/Screen.height,0);
-	}
-	// The node's display (LobbyNode) makes the panel's frame and movie and hands them over here.
-	public virtual void SetScreens(GUITexture frame, GUITexture screen) {
-		panel = frame;
-		movie = screen;
 	}
 	public virtual  IEnumerator OpenPanel() {
 		if (!panel) yield break;

@@ -33,17 +33,6 @@ public class LobbyNode : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// The picture of the level panel: a backing frame and the level's movie in front of it,
-		// parked off screen like the LevelInfo's text panel. LevelInfo slides and fades them.
-		if (level.levelScreen is MovieTexture)
-		{
-			GUITexture panel = NewTexture(level.levelName + " Panel", Global.levelPanelBack, 520, 300);
-			GUITexture movie = NewTexture(level.levelName + " Movie", level.levelScreen, 480, 270);
-			panel.transform.localPosition = new Vector3(1.5f, 0.45f, 0);
-			movie.transform.localPosition = new Vector3(1.5f, 0.45f, 0.1f);
-			level.SetScreens(panel, movie);
-		}
-
 		frame = new LevelInfoFrame();
 		frame.Skin = Global.lobbySkin;
 		frame.Rect = new Rect(10, 10, frame.Rect.width, frame.Rect.height);
@@ -54,15 +43,6 @@ public class LobbyNode : MonoBehaviour
 		scores = (LobbyScoreDisplay)gameObject.AddComponent(typeof(LobbyScoreDisplay));
 		scores.enabled = false;
 		SetAlph(0);
-	}
-
-	public virtual GUITexture NewTexture(string nam, Texture tex, float w, float h)
-	{
-		GUITexture g = (GUITexture)new GameObject(nam).AddComponent(typeof(GUITexture));
-		g.texture = tex;
-		g.enabled = false;
-		g.transform.localScale = level.Dimensions(w, h);
-		return g;
 	}
 
 	/// <summary>
