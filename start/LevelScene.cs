@@ -1,10 +1,10 @@
 // The start: the builder of the level scene "Level01" (loaded by the lobby's "Level 1" node). A small
 // server: a 6 x 2 grid of MapNodes with the infected DataPort (Entrance) at one end of the front row and
 // the DataCore (Exit) at the other, a 2 x 2 side room reached through a link (TeleportNode) from each
-// side, the camera rails (NodePaths: a row and a column through every node), three waves of viruses,
-// and the level's systems (GameState, WaveManager, RAM, HUD, menus, mouse, camera), each on its own
-// object with the tags the scripts look up. Built switched off and woken in the order the scripts'
-// Awakes read each other, as the engine wakes a loaded scene.
+// side and holding a Switch, the camera rails (NodePaths: a row and a column through every node),
+// three waves of viruses, and the level's systems (GameState, WaveManager, RAM, HUD, menus, mouse,
+// camera), each on its own object with the tags the scripts look up. Built switched off and woken in
+// the order the scripts' Awakes read each other, as the engine wakes a loaded scene.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -14,7 +14,7 @@ public static class LevelScene
     /// <summary>The level's name: the lobby's LevelInfo.levelName for this scene (wins and boards are kept under it).</summary>
     public const string LevelName = "Level 1";
     public const int NodeLayer = 9;
-    public const int MaxLives = 20;
+    public const int MaxLives = 10;
 
     /// <summary>
     /// Hook for the program prefabs the player may build here (ActionManager.programs): the start's
@@ -50,6 +50,7 @@ public static class LevelScene
     static CritterModel[] models;
     static Critter[] critterPrefabs;
     static MouseInterfacePrefabs mousePrefabs;
+    static UpgradeModel switchModel;
 
     class MouseInterfacePrefabs { public CustomCursor cursor; public GameObject glow; }
 
@@ -114,7 +115,7 @@ public static class LevelScene
         mg.hotkeyicons = Art.Texs("Hot Key Icon", 10);
         Art.Wake(menu);
 
-        Current = BuildMap();
+        Current = BuildMap(lv.levelName == LevelName);
 
         Tagged("Monitor", "Monitor").AddComponent<Monitor>();
         Tagged("RAM System", "RAMSystem").AddComponent<RAMSystem>();
@@ -192,10 +193,11 @@ public static class LevelScene
     // ---------- the map ----------
 
     /// <summary>
-    /// The nodes, their neighbours (the viruses' ways), the starting stuff (DataPort, DataCore and the
-    /// two links) and the camera rails; every node lies on two rails, so the camera can turn anywhere.
+    /// The nodes, their neighbours (the viruses' ways), the starting stuff (DataPort, DataCore, the
+    /// two links and, in the level itself, the switch) and the camera rails; every node lies on two
+    /// rails, so the camera can turn anywhere.
     /// </summary>
-    public static Map BuildMap()
+    public static Map BuildMap(bool withSwitch = false)
     {
         var map = new Map { main = Grid("Node", 6, 2, Vector3.zero), side = Grid("Side Node", 2, 2, new Vector3(10, 0, 3)) };
         var paths = new List<NodePath>();
@@ -207,6 +209,7 @@ public static class LevelScene
         map.exit = Exit(map.main[5, 0]);
         map.toSide = Link(map.main[5, 1], map.side[0, 0]);
         map.toMain = Link(map.side[1, 1], map.main[5, 1]);
+        if (withSwitch) Switch(map.side[1, 0]);
         map.main[0, 1].startNode = true;
 
         foreach (MapNode n in map.main) Art.Wake(n.gameObject);
@@ -334,6 +337,12 @@ public static class LevelScene
         return t;
     }
 
+    /// <summary>A switch, activated once (Switch): its model's body blinks and its plunger drops.</summary>
+    static void Switch(MapNode node)
+    {
+        Piece<Switch>(node, "Switch", 0).upgradeModels = new[] { switchModel };
+    }
+
     // ---------- the waves ----------
 
     static void BuildWaves(Entrance entrance)
@@ -403,6 +412,13 @@ public static class LevelScene
         glow.AddComponent<MeshFilter>().sharedMesh = new Mesh { name = "Mouse Glow" };
         glow.AddComponent<MeshRenderer>().sharedMaterial = Art.Mat("Mouse Glow");
         mousePrefabs = new MouseInterfacePrefabs { cursor = cursor, glow = glow };
+
+        // The Switch's model: the body that blinks and the plunger that drops.
+        var sw = Host.Prefab("Switch Model");
+        switchModel = sw.AddComponent<UpgradeModel>();
+        switchModel.model = Art.Model("Switch Body", sw.transform);
+        switchModel.animComp = new GameObject("Switch Plunger").transform;
+        switchModel.animComp.parent = sw.transform;
     }
 
     // ---------- camera and selector ----------

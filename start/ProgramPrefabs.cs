@@ -104,7 +104,7 @@ public static class ProgramPrefabs
     static Stuff Sudo()
     {
         var go = Body("Sudo Kill Command", out var models, range: true);
-        Levels(go, ram: 1, cost: new float[] { 45, 35, 45, 55, 65 }, sell: new float[] { 22, 40, 62, 90, 122 },
+        Levels(go, ram: 1, cost: new float[] { 40, 35, 45, 55, 65 }, sell: new float[] { 22, 40, 62, 90, 122 },
             cooldown: new[] { 6f, 5.5f, 5f, 4.5f, 4f }, damage: new float[] { 0, 0, 0, 0, 0 },
             range: new[] { 4f, 4f, 4.25f, 4.25f, 4.5f });
         var beam = Art.Model("Beam", go.transform).gameObject;

@@ -47,7 +47,7 @@ public class LevelTests : GameTest
         Click("Button", "PLAY");
         Run(2);
         Assert.Equal(LevelScene.Name, Application.loadedLevelName);
-        Assert.Equal("Integrity: 20 / 20", Shown("Integrity"));
+        Assert.Equal("Integrity: 10 / 10", Shown("Integrity"));
         Assert.Equal("Cache: 40.00", Shown("Cache"));
         Assert.StartsWith("Wave 0 / 3", Shown("Wave"));
 
@@ -67,8 +67,8 @@ public class LevelTests : GameTest
         Assert.Equal("Level 1 – 7.86 %", Shown("Level 1"));   // 10 x 1.1 of 140 points
 
         // The others walk the track to the DataCore and cost integrity there.
-        RunUntil(() => Shown("Integrity") != "Integrity: 20 / 20", 6000);
-        Assert.Equal("Integrity: 19 / 20", Shown("Integrity"));
+        RunUntil(() => Shown("Integrity") != "Integrity: 10 / 10", 6000);
+        Assert.Equal("Integrity: 9 / 10", Shown("Integrity"));
         Run(2);
         Assert.Contains(Host.Screen, i => i.Text == "Data Breach");
 
@@ -185,13 +185,16 @@ public class LevelTests : GameTest
         Run(2);
         Assert.Equal(LevelScene.Name, Application.loadedLevelName);
         Assert.False(GameState.gameOver);
-        Assert.Equal("Integrity: 20 / 20", Shown("Integrity"));
+        Assert.Equal("Integrity: 10 / 10", Shown("Integrity"));
         Assert.DoesNotContain(Host.Screen, i => i.Text == "Victory");
 
-        // Integrity lost: Defeat; Main Menu goes to the lobby.
-        for (int i = 0; i < 20; i++) ScriptDepot.gameState.CritterEscape(false);
+        // Undefended, the waves take the integrity: Defeat, none of the viruses killed; Main Menu goes to the lobby.
+        Run(2, "0 key H");
+        RunUntil(() => GameState.gameOver, 6000);
         Run(30);
         Assert.Equal("Defeat", Shown("Defeat"));
+        Assert.Equal("Efficiency: 0.00 %", Shown("Efficiency"));
+        Assert.Equal("\n0 / 5\n0 / 2\n0 / 2\n0 / 1\n0 / 1\n0 / 1\n\n0 / 12", Shown("\n0 /"));
         Click("Button", "Main Menu");
         Run(2);
         Assert.Equal("Game Lobby", Application.loadedLevelName);
@@ -217,18 +220,18 @@ public class LevelTests : GameTest
         Assert.StartsWith("Danger Track", danger.clip.name);
         Assert.Equal(0f, danger.volume, 3);
 
-        // Viruses reaching the core raise the danger layer: each lost integrity point adds 1/20,
+        // Viruses reaching the core raise the danger layer: each lost integrity point adds 1/10,
         // each virus about 1/100.
         Run(2, "0 key H");
-        RunUntil(() => Shown("Integrity") == "Integrity: 17 / 20", 6000);
+        RunUntil(() => Shown("Integrity") == "Integrity: 7 / 10", 6000);
         Run(15);
-        Assert.Equal(0.5f * (1 - 17 / 20f + 0.01f * (Viruses.Length - 10)), danger.volume, 3);
+        Assert.Equal(0.5f * (1 - 7 / 10f + 0.01f * (Viruses.Length - 10)), danger.volume, 3);
         Assert.True(danger.volume > 0);
         // The breach alarm sounded on an effect channel.
         Assert.Contains(UnityEngine.Object.FindObjectsOfType(typeof(AudioSource)).Cast<AudioSource>(), s => s.clip && s.clip.name == "Alarm");
 
-        // The loss: the music fades out and the lose theme plays.
-        while (!GameState.gameOver) ScriptDepot.gameState.CritterEscape(false);
+        // The loss to the waves: the music fades out and the lose theme plays.
+        RunUntil(() => GameState.gameOver, 6000);
         Run(200);
         Assert.Equal(0f, lead.volume, 3);
         var theme = GameObject.Find("Temp Music").GetComponent<AudioSource>();
@@ -250,10 +253,10 @@ public class LevelTests : GameTest
     public void IntegrityAtZeroIsALossEvenWithWavesToCome()
     {
         OpenLevel();
-        for (int i = 0; i < 19; i++) ScriptDepot.gameState.CritterEscape(false);
+        for (int i = 0; i < 9; i++) ScriptDepot.gameState.CritterEscape(false);
         Run(2);
         Assert.False(GameState.gameOver);
-        Assert.Equal("Integrity: 1 / 20", Shown("Integrity"));
+        Assert.Equal("Integrity: 1 / 10", Shown("Integrity"));
         ScriptDepot.gameState.CritterEscape(true);   // a boss costs two
         Run(30);
         Assert.True(GameState.gameOver);
@@ -275,7 +278,7 @@ public class LevelTests : GameTest
         int log = Host.Log.Count;
 
         // The last wave is out: Next Wave hurries nothing, before and after the last packet is spent,
-        // and the level still ends when the last virus is gone.
+        // and the level still ends when the last virus is gone (the ones left shot down).
         NextWave();
         Run(30);
         Assert.StartsWith("Wave 3 / 3", Shown("Wave"));
@@ -284,10 +287,10 @@ public class LevelTests : GameTest
         NextWave();
         Run(30);
         Assert.DoesNotContain(Host.Log.Skip(log), l => l.Contains("Exception"));
-        RunUntil(() => GameState.gameOver, 6000);
+        RunUntil(() => GameState.gameOver, 6000, () => { foreach (var v in Viruses) v.TakeDamage(new Damage { source = ProgramType.Ping, damage = 50 }); });
         Run(30);
         Assert.Equal("Victory", Shown("Victory"));
-        Assert.Equal("Integrity: 8 / 20", Shown("Integrity"));
+        Assert.Equal("Integrity: 7 / 10", Shown("Integrity"));
     }
 
     [Fact]
@@ -299,10 +302,10 @@ public class LevelTests : GameTest
         Assert.False(GameState.paused);
         Run(100);
         NextWave();
-        // The waves after the first still come on their timers, and the level ends.
+        // The waves after the first still come on their timers, and the level ends: undefended, lost.
         RunUntil(() => GameState.gameOver, 6000);
         Assert.All(ScriptDepot.waveManager.packets, p => Assert.True(p.released));
         Run(30);
-        Assert.Equal("Victory", Shown("Victory"));
+        Assert.Equal("Defeat", Shown("Defeat"));
     }
 }

@@ -232,7 +232,8 @@ public class ProgramTests : GameTest
     [Fact]
     public void SudoKillBeamsTheStrongestVirus()
     {
-        Load();
+        StartGame(LevelScene.Name);                         // the level's own 40 cache
+        Run(5);
         Build<SudoKill>(ProgramType.Sudo, 1, 1);
         var weak = Virus(CritterType.Normal, walking: false);
         var strong = Virus(CritterType.Armor, walking: false);

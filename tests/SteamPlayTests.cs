@@ -149,10 +149,10 @@ public class SteamPlayTests : GameTest
         StartLevel(2);
         // Only the first wave hurried, and hurries with no wave left do not count: no In a Rush.
         Hurry();
-        RunUntil(() => WaveManagerDone, 6000);
+        RunUntil(() => WaveManagerDone, 6000, KillStockViruses);
         Hurry();
         Hurry();
-        RunUntil(() => Over, 3000);
+        RunUntil(() => Over, 3000, KillStockViruses);
         RunUntil(() => stored.Contains("ach_certified_average"), 50);   // a win on Normal
         Host.Step();
         Assert.False(HeldBySteam(18));
@@ -161,12 +161,28 @@ public class SteamPlayTests : GameTest
         // Replayed with every wave hurried with the Next Wave button: In a Rush, and the win's
         // achievement is asked again but kept once.
         Click("Replay Level");
-        RunUntil(() => Over, 6000, () => { if (Host.Frame % 50 == 0 && !Over) Hurry(); });
+        RunUntil(() => Over, 6000, () => { KillStockViruses(); if (Host.Frame % 50 == 0 && !Over) Hurry(); });
         RunUntil(() => stored.Contains("ach_in_a_rush"), 50);
         Assert.True(HeldBySteam(18) && HeldBySteam(23));
         Assert.False(HeldBySteam(19));
         Assert.Equal(2, Host.Log.Count(l => l == "Attempting to unlock Certified Average achievement..."));
         Assert.Single(stored, "ach_certified_average");
+    }
+
+    [Fact]
+    public void J20_TheSideRoomSwitchTurnedOnByMouseIsSwitchMasterAndStaysOn()
+    {
+        StartLevel(2);
+        var map = LevelScene.Current;
+        MoveAndClick(Camera.main.WorldToScreenPoint(map.main[5, 1].transform.position));   // the link to the side room
+        Run(100);
+        ClickOn(Item("Texture", "Activate Icon"));
+        MoveAndClick(Camera.main.WorldToScreenPoint(map.side[1, 0].transform.position));
+        RunUntil(() => stored.Contains("ach_switch"), 50);
+
+        Host.LoadScene(LevelScene.Name);
+        Run(2);
+        Assert.False(LevelScene.Current.side[1, 0].GetStuff().CanActivate());   // on already
     }
 
     static bool WaveManagerDone => ScriptDepot.waveManager.CurPacket() >= ScriptDepot.waveManager.numPackets;
