@@ -108,6 +108,25 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void J6_TheDifficultyScalesAVirusHealthAndPoints()
+    {
+        // A Stock Virus (10 hp, 10 of the level's 140 points) from the DataPort: at Frumious it has
+        // 12.5 hp and pays 12 points, at Easy 7.5 hp and 8 points.
+        foreach (var (difficulty, hp, score) in new[] { (4, 12.5f, "8.57 %"), (0, 7.5f, "5.71 %") })
+        {
+            Host.Reset();
+            OpenLevel(difficulty);
+            var before = Viruses;
+            LevelScene.Current.entrance.SpawnCritter(CritterType.Normal, null, 1);
+            var v = Viruses.Except(before).Single();
+            Assert.Equal(hp, v.GetHP());
+            v.TakeDamage(new Damage { source = ProgramType.Ping, damage = 100 });
+            Run(1);
+            Assert.Equal("Level 1 – " + score, Shown("Level 1"));
+        }
+    }
+
+    [Fact]
     public void J14_TheCameraZoomsTurnsPansAndTeleports()
     {
         OpenLevel();

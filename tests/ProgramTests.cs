@@ -11,10 +11,10 @@ public class ProgramTests : GameTest
 
     // ---------- the shared helper ----------
 
-    /// <summary>Starts the level as `--scene Level01` does, with the given cache.</summary>
+    /// <summary>Starts the level as `--scene Level01` does, at Normal, with the given cache.</summary>
     static void Load(float cache = 1000)
     {
-        StartGame(LevelScene.Name);
+        StartGame(LevelScene.Name, difficulty: 2);
         Run(5);
         GameState.G.ChangeMoney(cache - GameState.G.GetMoney());
     }
@@ -278,14 +278,16 @@ public class ProgramTests : GameTest
         Build<CodeInjector>(ProgramType.Code, 2, 0);
         RunUntil(() => Count<CodeBomb>() == 1, 50);
         Run(220);                                           // the snippet grows for 4 s
-        var c = Virus(CritterType.Armor);
+        var c = Virus();                                    // 10 hp; the snippet's poison is 10 over 3 s
         RunUntil(() => c.Drugged(), 200);
         var snippet = (CodeBomb)UnityEngine.Object.FindObjectsOfType(typeof(CodeBomb)).Cast<CodeBomb>().First(b => b.attached);
         Assert.Same(c.transform, snippet.transform.parent);
-        RunUntil(() => c.GetHP() < 12, 100);
+        RunUntil(() => c.GetHP() < 10, 100);
         Vector3 at = c.transform.position;
         Run(25);
-        Assert.InRange(Vector3.Distance(at, c.transform.position), 0.2f, 0.3f); // slowed: 0.375 a half second unslowed
+        Assert.InRange(Vector3.Distance(at, c.transform.position), 0.3f, 0.4f); // slowed: 0.5 a half second unslowed
+        Run(130);
+        Assert.False(c);                                    // the whole 10 dealt: dead of it
     }
 
     [Fact]
@@ -345,5 +347,19 @@ public class ProgramTests : GameTest
         Assert.False(pro.Activate());                                   // toggles the display off
         Run(30);
         Assert.DoesNotContain(Host.Screen, i => i.Text == "Process Monitor Panel");
+    }
+
+    [Fact]
+    public void AProcessMonitorBuiltByMouseKeepsUpdatingToTheLevelsEnd()
+    {
+        Load();
+        Dash(6);                                            // Utilities
+        Dash(3);                                            // Process Monitor
+        Click(Node(3, 1));
+        int log = Host.Log.Count;
+        // Every wave hurried out; the monitor looks ahead past the last one until the level ends.
+        for (int i = 0; i < 1000 && ScriptDepot.waveManager.CurPacket() < 3; i++) Run(2, "0 key H");
+        RunUntil(() => GameState.gameOver, 6000);
+        Assert.DoesNotContain(Host.Log.Skip(log), l => l.Contains("Exception"));
     }
 }

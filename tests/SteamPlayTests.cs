@@ -115,11 +115,13 @@ public class SteamPlayTests : GameTest
         string efficiency = Host.Screen.Last(i => i.Kind == "Label" && i.Text.StartsWith("Efficiency: ")).Text;
         RunUntil(() => Host.Log.Contains("Leaderboard scores for Level 1~0 successfully saved!"), 50);
 
-        // The score as a share of the level's best (the five Stock Viruses of twelve, the first
-        // wave's worth more for the hurry) in 100000ths: what the game-over screen shows.
+        // The score as a share of the level's best (the five Stock Viruses of twelve, paying 0.8 of
+        // their points at Easy, the first wave's worth more for the hurry) in 100000ths: what the
+        // game-over screen shows.
         LeaderboardEntry entry = Assert.Single(Board("Level 1~0"));
-        Assert.InRange(entry.Score, 35714, 99999);
-        Assert.Equal(efficiency, "Efficiency: " + (entry.Score / 100000f).ToString("P2"));
+        Assert.InRange(entry.Score, 28571, 99999);
+        // The screen rounds to 0.01 %, the board keeps the 100000ths cut down.
+        Assert.Equal(double.Parse(efficiency.Split(' ')[1]) * 1000, entry.Score, 6.0);
         Assert.Equal(new[] { 4, 3 }, entry.Details);   // a win: one past the three waves
         Assert.Equal("Tester", entry.PersonaName);
         Assert.Equal(1, entry.GlobalRank);

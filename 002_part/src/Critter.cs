@@ -25,6 +25,7 @@ public class Critter : MonoBehaviour
 	private int track;
 	private Color destColor;
 	private float scoreMod = 1;
+	private float speedMod = 1;
 	// The node the critter counts as on (it changes halfway between two nodes) and the node whose
 	// centre it is walking to.
 	private MapNode currentNode;
@@ -40,6 +41,7 @@ public class Critter : MonoBehaviour
 	private float slowAmount;
 	private float poisonLeft;
 	private float poisonRate;
+	private float poisonOwed;
 	private ProgramType poisonSource;
 	private Component[] rends;
 	// Ranges and strikes whose trigger it is inside; they are told when it dies or escapes.
@@ -50,17 +52,20 @@ public class Critter : MonoBehaviour
 	/// <summary>
 	/// Places the critter on its entrance node and starts it on the track. A missing model falls
 	/// back on the prefab's first one. scoreMod multiplies the points it pays (a hurried wave pays
-	/// more, the endless spawns after a loss nothing).
+	/// more, the endless spawns after a loss nothing). Each difficulty step from Normal (2) adds
+	/// 12.5 % health, 2.5 % speed and 10 % points, each step down takes as much off.
 	/// </summary>
 	public virtual void Prep(CritterModel m, MapNode location, int track, Color col, ColorMode colors, bool moving, float scoreMod)
 	{
 		if (m == null && myCritterModels.Length > 0) m = myCritterModels[0];
 		if (m == null) m = new CritterModel();
 		model = m;
-		maxHP = model.hp;
+		int offset = ScriptDepot.gameState.diffValue - 2;
+		maxHP = model.hp * (1 + 0.125f * offset);
 		hp = maxHP;
+		speedMod = 1 + 0.025f * offset;
 		this.track = track;
-		this.scoreMod = scoreMod;
+		this.scoreMod = scoreMod * (1 + 0.1f * offset);
 		gameObject.tag = "Critter";
 		// Taken before any effect is parented to it, so recolouring leaves those alone.
 		rends = GetComponentsInChildren(typeof(Renderer));
@@ -86,10 +91,12 @@ public class Critter : MonoBehaviour
 		float dt = Time.deltaTime;
 		if (poisonLeft > 0)
 		{
-			float step = Mathf.Min(dt, poisonLeft);
+			// The last step deals all that is still owed, so the whole total is dealt.
+			float step = poisonLeft > dt ? poisonRate * dt : poisonOwed;
 			poisonLeft -= dt;
+			poisonOwed -= step;
 			// Poison is damage, not hits, so it does not wear down a Refurb virus.
-			if (cType != CritterType.Refurb) Hurt(poisonRate * step, poisonSource, false);
+			if (cType != CritterType.Refurb) Hurt(step, poisonSource, false);
 			if (dead) return;
 		}
 		if (slowLeft > 0) slowLeft -= dt;
@@ -102,7 +109,7 @@ public class Critter : MonoBehaviour
 			return;
 		}
 		if (!mobile) return;
-		float speed = model.speed;
+		float speed = model.speed * speedMod;
 		if (slowLeft > 0) speed = speed * (1 - slowAmount);
 		Walk(speed * dt);
 	}
@@ -176,6 +183,7 @@ public class Critter : MonoBehaviour
 			// The total is spread evenly: 30 over 10 s is 3 a second.
 			poisonRate = d.overTime.x / d.overTime.y;
 			poisonLeft = d.overTime.y;
+			poisonOwed = d.overTime.x;
 			poisonSource = d.source;
 			effectPending = false;
 		}

@@ -276,7 +276,7 @@ public class WaveManager : MonoBehaviour {
 
 	public virtual int[] GetPreview ( int wavesAhead  ) {
 		// An unreleased current packet counts as one wave ahead already.
-		if(!packets[curPacket].released)
+		if(curPacket < numPackets && !packets[curPacket].released)
 			wavesAhead--;
 		if(curPacket + wavesAhead < numPackets)
 			return packets[curPacket + wavesAhead].GetPreview();
