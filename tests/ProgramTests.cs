@@ -220,7 +220,7 @@ public class ProgramTests : GameTest
     [Fact]
     public void SudoKillBeamsTheStrongestVirus()
     {
-        StartGame(LevelScene.Name);                         // the level's own 40 cache
+        StartGame(LevelScene.Name, difficulty: 2);          // the level's own 40 cache
         Run(5);
         Build<SudoKill>(ProgramType.Sudo, 1, 1);
         var weak = Virus(CritterType.Normal, walking: false);
