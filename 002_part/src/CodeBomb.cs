@@ -94,7 +94,7 @@ public class CodeBomb:MonoBehaviour{
 		StartCoroutine(Waddle());
 		// PrimeSpin and Waddle run together: this loop sets only x and z, Waddle sets only y, so
 		// each re-reads localPosition before writing its own axis.
-		while(state == SnippetState.PRIMED){
+		while(state == SnippetState.PRIMED && !attached){
 			transform.localRotation = transform.localRotation * Quaternion.Euler(125*Time.deltaTime,450*Time.deltaTime,50*Time.deltaTime);
 			Vector3 p = transform.localPosition;
 			p.x = 0.3f*Mathf.Sin((Time.time + orb) * 2*Mathf.PI);
