@@ -187,7 +187,7 @@ public class Compressor : Stuff
                 if (thigh <= 0)
                 {
                     ++achieveTest;
-                    if (drugRes) ScriptDepot.achMon.YouLineEmUp();
+                    if (drugRes && ScriptDepot.achMon) ScriptDepot.achMon.YouLineEmUp();
                 }
             }
         }
