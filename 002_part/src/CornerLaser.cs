@@ -175,6 +175,8 @@ public virtual void FixedUpdate(){
 	}	
 
 	if (finish) {
+		finish = false;
+		enabled = false;
 		turret.LaserCallback(crit);
 		Destroy(gameObject);
 	}
