@@ -2,6 +2,7 @@ using UnityEngine;
 using Boo.Lang;
 using System.IO;
 using System;
+using System.Globalization;
 using Array = UnityScript.Lang.Array;
 
 [System.Serializable]
@@ -56,8 +57,8 @@ public class CustomLoader : MonoBehaviour {
         // Any error flag, even one from an earlier load, falls back to the defaults.
         if (err) tmp = defArray;
         
-        // The colours are always built from defArray, so values read into tmp are not applied.
-        Color[] tColors = ConvertArrayToColor(defArray);
+        // The colours are built from tmp, which holds either the custom values or the defaults.
+        Color[] tColors = ConvertArrayToColor(tmp);
         
         // Slots 0-5 become vecColors, 6-8 the three single colours and 9-18 the ten entColors.
         vecColors = new Color[6];
@@ -120,9 +121,9 @@ public class CustomLoader : MonoBehaviour {
                 if (l.Length > 2)
                 {
                     // Components are clamped to 0..1, so "2^0^0" reads as pure red.
-                    trip.x = Mathf.Clamp01(float.Parse(l[0] as string));
-                    trip.y = Mathf.Clamp01(float.Parse(l[1] as string));
-                    trip.z = Mathf.Clamp01(float.Parse(l[2] as string));
+                    trip.x = Mathf.Clamp01(float.Parse(l[0] as string, CultureInfo.InvariantCulture));
+                    trip.y = Mathf.Clamp01(float.Parse(l[1] as string, CultureInfo.InvariantCulture));
+                    trip.z = Mathf.Clamp01(float.Parse(l[2] as string, CultureInfo.InvariantCulture));
                 }
                 else
                 {
