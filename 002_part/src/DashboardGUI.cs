@@ -547,6 +547,7 @@ public class DashboardGUI : MonoBehaviour
 		GameAction gameAction = ScriptDepot.menuGUI.MouseOver(but);
 		if (gameAction == this.curAction)
 		{
+			this.curAction = null;
 			this.SetAction(null);
 		}
 		if (this.blessAction)
