@@ -210,6 +210,8 @@ public class GameLeaderboardBehaviour : MelbeTix.Steam.SteamLeaderboardBehaviour
 	
 	override public void LeaderboardStoreFailed( MelbeTix.Steam.Leaderboards.Leaderboard leaderboard )
 	{
+		while (storing.Contains(leaderboard.Name))
+			storing.Remove(leaderboard.Name);
 		Debug.LogError("Leaderboard " + leaderboard.Name + " failed to store!");
 	}
 	
