@@ -335,7 +335,7 @@ public class GameState : MonoBehaviour {
         if (!skipWinLose) {
             // CheckWin only arms the test; the win fires on the first frame with no objects tagged
             // Critter.
-            if (checkWin) {
+            if (checkWin && !gameOver) {
                 GameObject[] critters = GameObject.FindGameObjectsWithTag("Critter");
                 if ((critters.Length == 0)) {
                     checkWin = false;
