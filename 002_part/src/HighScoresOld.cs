@@ -27,7 +27,7 @@ public class HighScoresOld : UnityEngine.MonoBehaviour
 	
 	public virtual void Start() {
 		// With no GameState in the scene this object only survives the scene change and loads
-		// nothing; scores load on a Start that finds one.
+		// nothing; scores load once a GameState is found, here or after a later scene load.
 		UnityEngine.GameObject test = UnityEngine.GameObject.FindWithTag( "GameState");
 		if ( !test )
 			UnityEngine.Object.DontDestroyOnLoad( gameObject );
@@ -42,6 +42,12 @@ public class HighScoresOld : UnityEngine.MonoBehaviour
 				ClearAllScores( ); // new score pref is initialized to gameVersion
 			LoadAllScores( );
 		}
+	}
+	
+	private void OnLevelWasLoaded( int level ) {
+		// Retry the lookup in each new scene until a GameState has been found once.
+		if ( (object)game == null )
+			Start( );
 	}
 	
 	public virtual void GenerateDefaultNames() {
