@@ -123,8 +123,8 @@ public class HotKey : MonoBehaviour {
 	
 	public IEnumerator FadeOutPrev() {
 		GUITexture obj = previewT;
-		float start = obj.color.a;
-		float timer = obj.color.a / 0.5f * alphaTime;
+		float start = obj != null ? obj.color.a : 0f;
+		float timer = start / 0.5f * alphaTime;
 		float t = 0;
 		while (t < 1f && obj != null) {
 			t += Time.deltaTime * (1f / timer);
