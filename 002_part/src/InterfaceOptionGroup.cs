@@ -114,15 +114,14 @@ public class InterfaceOptionGroup : OptionGroup
 		comboBoxItem = new ComboBoxItem("Confirm Selection");
 		arrayList.Add(comboBoxItem);
 		keyboardOptions.SpaceOptions.SetItemList(arrayList);
-		// Space index defaults to 0, and the stored default "Accept" matches no branch below, so
-		// it shows 0 rather than 1. Only "Close" yields 1, and "Pause" yields 2 though this list
-		// holds two items.
+		// Space index defaults to 0, and the stored default "Accept" yields 1, matching the save
+		// mapping. "Pause" yields 2 though this list holds two items.
 		keyboardOptions.SpaceOptions.Value = 0;
 		if (PlayerPrefs.GetString("SpaceBehavior") == "Back")
 		{
 			keyboardOptions.SpaceOptions.Value = 0;
 		}
-		else if (PlayerPrefs.GetString("SpaceBehavior") == "Close")
+		else if (PlayerPrefs.GetString("SpaceBehavior") == "Accept")
 		{
 			keyboardOptions.SpaceOptions.Value = 1;
 		}
