@@ -150,7 +150,7 @@ public class LightningEffect : MonoBehaviour {
 		}
 	}
 	public void SetStatic(int b, int f, float r) {
-		numBolt = Mathf.Min(1,b);
+		numBolt = Mathf.Clamp(b,1,10);
 		flux = Mathf.Clamp(f,0,5);
 		radiate = Mathf.Clamp(r,0f,.2f);
 		SyncLightning();
