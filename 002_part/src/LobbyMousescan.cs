@@ -63,7 +63,7 @@ public class LobbyMousescan : MonoBehaviour {
 		r.x = 0f;
 		options.Rect = r;
 		r = options.Rect;
-		r.y = 0f;
+		r.y = Screen.height - options.Rect.height;
 		options.Rect = r;
 	}
 	
