@@ -403,7 +403,7 @@ public class MenuGUI : MonoBehaviour {
 		}
 		
 		// Banned nodes skip the monitor query and count as failing it.
-		if(!node.Banned()) q= ScriptDepot.monitor.CoordinateQuery(node);
+		if(node && !node.Banned()) q= ScriptDepot.monitor.CoordinateQuery(node);
 		
 		if(Global.mouse){
 
