@@ -118,7 +118,7 @@ public class Monitor : MonoBehaviour
 					{
 						endPoints[Mathf.Max(0, Mathf.Min(exit.track, tracks.Length-1))].Add(mapNode);
 						exits[Mathf.Max(0, Mathf.Min(exit.track, tracks.Length-1))].Add(exit);
-						exitWeightedTracks.Add(exit.track);
+						exitWeightedTracks.Add(Mathf.Max(0, Mathf.Min(exit.track, tracks.Length-1)));
 					}
 				}
 				if (mapNode.IsOrphaned())
@@ -184,10 +184,10 @@ public class Monitor : MonoBehaviour
 		}
 		for (int i = 0; i < tracks.Length; i++)
 		{
-			// Returns at the first track without exits, so tracks after it are not rebuilt either.
+			// Tracks without exits are skipped; later tracks are still rebuilt.
 			if (endPoints[i].length == 0)
 			{
-				return;
+				continue;
 			}
 			foreach (MapNode mn in mapNodes)
 			{
@@ -256,9 +256,8 @@ public class Monitor : MonoBehaviour
 			//discard if there are no endpoints for track color
 			if (endPoints[t].length == 0)
 			{
-				// Stops checking at the first track without exits, which leaves later tracks
-				// unchecked.
-				break;
+				// Skips a track without exits and goes on checking later tracks.
+				continue;
 			}
 			
 			PQmapNodes.Clear();
@@ -323,7 +322,7 @@ public class Monitor : MonoBehaviour
 			//discard if there are no endpoints for track color//
 			if (endPoints[t].length == 0)
 			{
-				break;
+				continue;
 			}
 
 			PQmapNodes.Clear();
