@@ -13,6 +13,7 @@ public class MouseMenuCategory : MouseMenu {
 	private Color col;
 	
 	public override void Awake () {
+		base.Awake();
 		catButton = new GUIX.Button();								//Button top
 		catButton.Text = string.Empty;
 		catButton.ClickEvent = delegate { ButtonClick(); };
