@@ -20,7 +20,7 @@ void LoadLastPlayer () {
 	if (PlayerPrefs.HasKey("LastPlayer") && LoadPlayer(PlayerPrefs.GetString("LastPlayer"))) {
 	 } }
 public static bool LoadPlayer (string pl) {string s;
-	if (PlayerPrefs.HasKey("Players"+d2+pl)) {s=PlayerPrefs.GetString(pl);
+	if (PlayerPrefs.HasKey("Players"+d2+pl)) {s=PlayerPrefs.GetString("Players"+d2+pl);
 	} else { Debug.LogError("player can't be loaded: "+pl); return false; }
 	//~ if not there, create to make sure we don't have a crash of any kind
 	var g=GameObject.FindWithTag("Player"); if (!g) { g=new GameObject("Player");
