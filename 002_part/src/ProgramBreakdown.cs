@@ -253,7 +253,7 @@ public class ProgramBreakdown : GUIX.Canvas
 
 		KillTitle = new GUIX.Label(this);
 		KillTitle.ElementName = "KillTitle";
-		KillTitle.Rect = new Rect (48f, 12f, 15f, 80f);
+		KillTitle.Rect = new Rect (48f, 12f, 15f, 20f);
 		KillTitle.LayoutMode = GUIX.ElementBase.ElementLayoutMode.Calc;
 		KillTitle.Text = "Kills";
 		KillTitle.ClickEvent = _logicHandler.KillTitle_Click;
@@ -298,7 +298,7 @@ public class ProgramBreakdown : GUIX.Canvas
 
 		CacheTitle = new GUIX.Label(this);
 		CacheTitle.ElementName = "CacheTitle";
-		CacheTitle.Rect = new Rect (63f, 12f, 15f, 80f);
+		CacheTitle.Rect = new Rect (63f, 12f, 15f, 20f);
 		CacheTitle.LayoutMode = GUIX.ElementBase.ElementLayoutMode.Calc;
 		CacheTitle.Text = "CacheEarned";
 		CacheTitle.ClickEvent = _logicHandler.CacheTitle_Click;
