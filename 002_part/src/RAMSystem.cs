@@ -853,9 +853,8 @@ if (stopped) return;
 if (critterCount > 0) {
 wp.Released();
 CritterType critter = critters[currentCritter % critterCount];
-// The census is decremented before the placeholder check, so a placeholder type index would go out
-// of range here.
-census[(int)critter] = census[(int)critter] - 1;
+// Placeholders are not counted in the census, since their type index would go out of range here.
+if ((int)critter > -100) census[(int)critter] = census[(int)critter] - 1;
 float delay = delays[currentCritter % critterCount];
 CritterModel cModel = critterModels[currentCritter % critterCount];
 // A zero delay is treated as 0.5 s so consecutive critters never release in the same step.
