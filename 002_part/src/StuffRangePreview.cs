@@ -35,6 +35,10 @@ this.transform.localRotation = Quaternion.Euler(0, Time.time*rotSpeed, 0);
 if (Vector3.Distance(transform.position, Camera.main.transform.position) > Vector3.Distance(transform.TransformPoint(new Vector3(0,0.5f,0)), Camera.main.transform.position))
 this.renderer.material.renderQueue = 3002;
 else this.renderer.material.renderQueue = 3000;
+if (grow) {
+curScale = MathS.Vector3Lerp(curScale, tarScale, scaleSlide*Time.deltaTime);
+this.transform.localScale = curScale;
+}
 }
 
 public virtual void Lights (bool on) {
