@@ -139,11 +139,13 @@ public class VertMenuItem : AMenuItem {
 	/// This shows the badge at once, whatever state On last set.
 	/// </summary>
 	public override void HKOn(string t) {
+		hkOn = true;
 		hkLabel.enabled = true;
 		hkText.enabled = true;
 		hkText.text = t;
 	}
 	public override void HKOff() {
+		hkOn = false;
 		hkLabel.enabled = false;
 		hkText.enabled = false;
 	}
