@@ -26,6 +26,7 @@ public class VideoManager : MonoBehaviour
         // Survives scene loads, so the subscriber list and static resolution stay in one place.
         DontDestroyOnLoad(this);
         GameObject noiseObj = new GameObject();
+        DontDestroyOnLoad(noiseObj);
         aud = (AudioSource) noiseObj.AddComponent(typeof(AudioSource));
         ScriptDepot.videoManager = this;
         // Skipped in the editor so the editor window is not resized.
