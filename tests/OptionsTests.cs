@@ -277,6 +277,15 @@ public class OptionsTests : GameTest
         Assert.Equal(before, PlayerPrefs.GetString("Video"));
         Assert.Contains(Host.Screen, i => i.Kind == "Box" && i.Text == "Resolution and Display" && i.Rect.x == 1024 / 2 - 100);
 
+        // A second test left to run out goes back to the same old size, not to the size tried first.
+        Click("1600 x 900  @60Hz");
+        Click("1280 x 1024  @60Hz");
+        Click("Test Change");
+        Assert.Equal(1280, Screen.width);
+        Run(260);
+        Assert.Equal((1024, 768), (Screen.width, Screen.height));
+        Assert.Equal(before, PlayerPrefs.GetString("Video"));
+
         ToLobby();
         Assert.Equal((1024, 768), (Screen.width, Screen.height));
     }

@@ -157,9 +157,11 @@ public class VideoOptionGroup : OptionGroup
 			// UNDO
 			Screen.SetResolution(prevRes.width, prevRes.height, prevFS, prevRes.refreshRate);
 			VideoManager.SaveResolution(prevRes.width, prevRes.height, prevFS, prevRes.refreshRate);
-			// LockInRes reads the current combo index into prevRes. If the selection is not the
-			// reverted size, prevRes moves to it.
+			// LockInRes reads the current combo index into prevRes, so the reverted value is put
+			// back once it has run up to its first yield.
+			Resolution keepRes = prevRes;
 			StartCoroutine(LockInRes());
+			prevRes = keepRes;
 		}
 	}
 
@@ -230,7 +232,9 @@ public class VideoOptionGroup : OptionGroup
 			// UNDO
 			Screen.SetResolution(prevRes.width, prevRes.height, prevFS, prevRes.refreshRate);
 			VideoManager.SaveResolution(prevRes.width, prevRes.height, prevFS, prevRes.refreshRate);
+			Resolution keepRes = prevRes;
 			StartCoroutine(LockInRes());
+			prevRes = keepRes;
 		}
 	}
 
