@@ -65,6 +65,9 @@ public class LevelTests : GameTest
         Run(1);
         Assert.Equal("Cache: 41.00", Shown("Cache"));
         Assert.Equal("Level 1 – 7.86 %", Shown("Level 1"));   // 10 x 1.1 of 140 points
+        // Past the hurry's short pause the DataPort offers the next wave again.
+        Run(30);
+        Assert.True(((Entrance)UnityEngine.Object.FindObjectsOfType(typeof(Entrance)).Single()).CanActivate());
 
         // The others walk the track to the DataCore and cost integrity there.
         RunUntil(() => Shown("Integrity") != "Integrity: 10 / 10", 6000);

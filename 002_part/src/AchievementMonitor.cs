@@ -99,8 +99,6 @@ public class AchievementMonitor : MonoBehaviour
 	public virtual void WaveHurry()
 	{
 		// Only a hurry that brings a wave forward counts; a forced one with nothing left does not.
-		// (Not CanHurry: its busy flag stays set after the first hurry, so the mouse's forced
-		// hurries of the later waves would never count.)
 		if (ScriptDepot.waveManager.CurPacket() >= ScriptDepot.waveManager.numPackets) return;
 		hurries++;
 		if (hurries >= ScriptDepot.waveManager.numPackets) ScriptDepot.gameState.EnableRushAch();

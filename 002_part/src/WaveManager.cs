@@ -140,6 +140,7 @@ public class WaveManager : MonoBehaviour {
 			// 1.25 multiplier.
 			float scoreBonus = 1.0f + NextWaveTime() / scoreMod;
 			hurryBusy = true;
+			StartCoroutine(ClearHurryBusy());
 			if(packets[curPacket].released) {
 				// The released packet's own exhaustion must not advance curPacket a second time,
 				// so its callback is switched off before moving on.
@@ -168,6 +169,11 @@ public class WaveManager : MonoBehaviour {
 
 	public virtual void TriggerDelay () {
 		ScriptDepot.dashGUI.StartCoroutine(ScriptDepot.dashGUI.HurryDelay(hurryDelayPause));
+	}
+
+	private IEnumerator ClearHurryBusy () {
+		yield return new WaitForSeconds(hurryDelayPause);
+		hurryBusy = false;
 	}
 
 	public virtual bool CanHurry () {
