@@ -224,7 +224,7 @@ namespace MelbeTix.Steam.Stats.User
 
         /// <summary>
         /// Clearing storing for a failed store too lets LateUpdate send the next request; a failure
-        /// does not set needsStore again.
+        /// sets needsStore again so the store is retried.
         /// </summary>
         private static void UserStatsStored(UserStatsStoredEvent ev)
         {
@@ -235,6 +235,7 @@ namespace MelbeTix.Steam.Stats.User
                 storing = false;
                 if (ev.Error)
                 {
+                    needsStore = true;
                     if (StatsStoreFailed != null)
                         StatsStoreFailed(ev);
                 }
