@@ -230,7 +230,7 @@ public class HoneyPot : Trap
 		if(c)knowledge = startHP - c.GetHP();
 		else{
 			knowledge = startHP;
-			if(drugged)ScriptDepot.achMon.PerformanceEnhancing();
+			if(drugged && ScriptDepot.achMon)ScriptDepot.achMon.PerformanceEnhancing();
 		}
 		LearnFromThis(knowledge);
 		
@@ -304,7 +304,7 @@ public class HoneyPot : Trap
 		
 		ResetStuffInfo(true);
 		// Fires whenever basicDamage is above 49.9 after learning, not only the first time.
-		if(currentModel.basicDamage > 49.9f)ScriptDepot.achMon.LittleKnowledge();
+		if(currentModel.basicDamage > 49.9f && ScriptDepot.achMon)ScriptDepot.achMon.LittleKnowledge();
 	}
 	
 	public override String GetTip()

@@ -80,7 +80,7 @@ public class Multiplexer : Stuff
 	
 	public virtual void FireTurret(int tNum)
 	{
-		ScriptDepot.achMon.MultiplexFire();
+		if (ScriptDepot.achMon) ScriptDepot.achMon.MultiplexFire();
 		TriggerSound(FX.MULT);
 		var c = Instantiate(laser) as CornerLaser;
 		// The laser starts from the shared centre point and passes through this barrel's point on

@@ -55,7 +55,7 @@ public class PingBurst : MonoBehaviour {
 		b.transform.parent = target.transform;
 		b.transform.localPosition = new Vector3(0,0,.25f);
 		// score points
-		if (target.TakeDamage(dmg) < 0) ScriptDepot.achMon.AllsFair(); // got a kill!
+		if (target.TakeDamage(dmg) < 0 && ScriptDepot.achMon) ScriptDepot.achMon.AllsFair(); // got a kill!
 		Destroy(gameObject);
 	}
 }

@@ -139,7 +139,7 @@ public class PyramidStrike : MonoBehaviour
 				else
 					hp = ((Critter)critters [i]).TakeDamage (d);
 				
-				if (hp < 0)
+				if (hp < 0 && ScriptDepot.achMon)
 					ScriptDepot.achMon.RegisterPyramidKill ();
 			}
 
