@@ -132,8 +132,8 @@ public class DashboardGUI : MonoBehaviour
 		Rect dashRect = this.dash.Rect;
 		// The dashboard is laid out as 800 x 150 px, centred along the bottom edge. On a 1280-wide
 		// screen x = 240.
-		dashRect.x = ((float)Screen.width - 800f) / 2f;
-		dashRect.y = (float)Screen.height - 150f;
+		dashRect.x = (Screen.width - 800f) / 2f;
+		dashRect.y = Screen.height - 150f;
 		this.dash.Rect = dashRect;
 		this.dash.Skin = this.sk;
 		this.title = this.dash.StructureLabel;
@@ -260,7 +260,7 @@ public class DashboardGUI : MonoBehaviour
 		this.back.IsEnabled = false;
 		this.res = new ResourceDisplay();
 		Rect resRect = this.res.Rect;
-		resRect.x = (float)Screen.width - this.res.Rect.width;
+		resRect.x = Screen.width - this.res.Rect.width;
 		resRect.y = 0f;
 		this.res.Rect = resRect;
 		this.res.CacheLevel.Style = this.sk.customStyles[5];
@@ -305,7 +305,7 @@ public class DashboardGUI : MonoBehaviour
 		this.stat.DiffLevel.Style = this.sk.customStyles[6];
 		this.stat.DiffLevel.Color = new Color(0.8f, 0.8f, 1f);
 		this.levelName = ((Level)GameObject.FindWithTag("Level").GetComponent(typeof(Level))).levelName;
-		this.stat.TitleLabel.Text = (string)(this.levelName + " – " + "0.00%");
+		this.stat.TitleLabel.Text = this.levelName + " – " + "0.00%";
 		this.UpdateName();
 		// A missing key reads as 0, which shows as Easy. Values outside 0–4 leave text null, and
 		// the label then reads "Difficulty: ".
@@ -878,7 +878,7 @@ public class DashboardGUI : MonoBehaviour
 		this.resDisplayOn = false;
 		this.dashDisplayStatus = false;
 		Rect dashRect = this.dash.Rect;
-		dashRect.y = (float)(Screen.height + 50);
+		dashRect.y = Screen.height + 50;
 		this.dash.Rect = dashRect;
 		Rect resRect = this.res.Rect;
 		resRect.y = -100f;
@@ -934,7 +934,7 @@ public class DashboardGUI : MonoBehaviour
 	public virtual void PushScore(float s)
 	{
 		// P2 multiplies by 100, so s is a fraction: 0.4567 shows as 45.67%.
-		this.stat.TitleLabel.Text = (string)(this.levelName + " – " + s.ToString("P2"));
+		this.stat.TitleLabel.Text = this.levelName + " – " + s.ToString("P2");
 	}
 
 	public virtual void PushLives(int l, int max)
@@ -1154,10 +1154,10 @@ public class DashboardGUI : MonoBehaviour
 	public virtual void UpdateResolution()
 	{
 		Rect dashRect = this.dash.Rect;
-		dashRect.x = ((float)Screen.width - 800f) / 2f;
+		dashRect.x = (Screen.width - 800f) / 2f;
 		this.dash.Rect = dashRect;
 		dashRect = this.dash.Rect;
-		dashRect.y = (float)Screen.height - 150f;
+		dashRect.y = Screen.height - 150f;
 		this.dash.Rect = dashRect;
 		Rect resRect = this.res.Rect;
 		resRect.y = 0f;
@@ -1192,9 +1192,9 @@ public class DashboardGUI : MonoBehaviour
 			PlayerPrefs.SetFloat("IntSpread", 1f);
 		}
 		float statEdge = 0f;
-		float statCenter = (float)Screen.width / 2f - this.stat.Rect.width - 128f;
-		float resEdge = (float)Screen.width - this.res.Rect.width;
-		float resCenter = (float)Screen.width / 2f + 128f;
+		float statCenter = Screen.width / 2f - this.stat.Rect.width - 128f;
+		float resEdge = Screen.width - this.res.Rect.width;
+		float resCenter = Screen.width / 2f + 128f;
 		Rect statRect = this.stat.Rect;
 		statRect.x = MathS.Lerp(statEdge, statCenter, spread);
 		this.stat.Rect = statRect;
@@ -1220,11 +1220,11 @@ public class DashboardGUI : MonoBehaviour
 		}
 		else if (dashLoc == 1)
 		{
-			dashRect.x = ((float)Screen.width - 800f) / 2f;
+			dashRect.x = (Screen.width - 800f) / 2f;
 		}
 		else
 		{
-			dashRect.x = (float)Screen.width - this.dash.Rect.width;
+			dashRect.x = Screen.width - this.dash.Rect.width;
 		}
 		this.dash.Rect = dashRect;
 	}
@@ -1241,14 +1241,14 @@ public class DashboardGUI : MonoBehaviour
 			this.statDisplayOn = false;
 			float start = this.stat.Rect.y;
 			int end = -100;
-			float timer = Mathf.Abs((float)end - start) / 100f * tim;
+			float timer = Mathf.Abs(end - start) / 100f * tim;
 			float t = 0f;
 			// The loop stops as soon as a Show sets the flag back, so a reverse slide takes over
 			// from the current position.
 			while (t < 1f && !this.statDisplayOn)
 			{
 				t += Time.deltaTime / timer;
-				float y = MathS.Lerp(start, (float)end, t);
+				float y = MathS.Lerp(start, end, t);
 				Rect rect = this.stat.Rect;
 				rect.y = y;
 				this.stat.Rect = rect;
@@ -1269,12 +1269,12 @@ public class DashboardGUI : MonoBehaviour
 			this.statDisplayOn = true;
 			float start = this.stat.Rect.y;
 			int end = 0;
-			float timer = Mathf.Abs((float)end - start) / 100f * tim;
+			float timer = Mathf.Abs(end - start) / 100f * tim;
 			float t = 0f;
 			while (t < 1f && this.statDisplayOn)
 			{
 				t += Time.deltaTime / timer;
-				float y = MathS.Lerp(start, (float)end, t);
+				float y = MathS.Lerp(start, end, t);
 				Rect rect = this.stat.Rect;
 				rect.y = y;
 				this.stat.Rect = rect;
@@ -1291,12 +1291,12 @@ public class DashboardGUI : MonoBehaviour
 			this.resDisplayOn = false;
 			float start = this.res.Rect.y;
 			int end = -100;
-			float timer = Mathf.Abs((float)end - start) / 100f * tim;
+			float timer = Mathf.Abs(end - start) / 100f * tim;
 			float t = 0f;
 			while (t < 1f && !this.resDisplayOn)
 			{
 				t += Time.deltaTime / timer;
-				float y = MathS.Lerp(start, (float)end, t);
+				float y = MathS.Lerp(start, end, t);
 				Rect rect = this.res.Rect;
 				rect.y = y;
 				this.res.Rect = rect;
@@ -1336,12 +1336,12 @@ public class DashboardGUI : MonoBehaviour
 			this.dashDisplayStatus = false;
 			float start = this.dash.Rect.y;
 			int end = Screen.height + 50;
-			float timer = Mathf.Abs((float)end - start) / 200f * tim;
+			float timer = Mathf.Abs(end - start) / 200f * tim;
 			float t = 0f;
 			while (t < 1f && !this.dashDisplayStatus)
 			{
 				t += Time.deltaTime / timer;
-				float y = MathS.Lerp(start, (float)end, t);
+				float y = MathS.Lerp(start, end, t);
 				Rect rect = this.dash.Rect;
 				rect.y = y;
 				this.dash.Rect = rect;
@@ -1359,12 +1359,12 @@ public class DashboardGUI : MonoBehaviour
 			this.dashDisplayStatus = true;
 			float start = this.dash.Rect.y;
 			int end = Screen.height - 150;
-			float timer = Mathf.Abs((float)end - start) / 200f * tim;
+			float timer = Mathf.Abs(end - start) / 200f * tim;
 			float t = 0f;
 			while (t < 1f && this.dashDisplayStatus)
 			{
 				t += Time.deltaTime / timer;
-				float y = MathS.Lerp(start, (float)end, t);
+				float y = MathS.Lerp(start, end, t);
 				Rect rect = this.dash.Rect;
 				rect.y = y;
 				this.dash.Rect = rect;
