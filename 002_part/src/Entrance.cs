@@ -65,7 +65,7 @@ public class Entrance : Stuff
 		checkPoint =  transform.TransformPoint(new Vector3(0, 0.5f, 0));
 		// Keeps one model pair and destroys the other below, so dataPort and dBeam always point at
 		// the surviving pair.
-		if ((bool)infected)
+		if (infected)
 		{
 			dataPort = dPort;
 			dBeam = beam;
@@ -78,67 +78,67 @@ public class Entrance : Stuff
 		lr = ((LineRenderer) ( gameObject.GetComponent(typeof(LineRenderer))));
 		// Polyline for the virus shape. Every strand starts and ends at (0, 0.1, 0), so the line
 		// returns to the centre between strands.
-		if ((bool)infected)
+		if (infected)
 		{
-			lrPoints.Add((object)new Vector3(0, 0.1f, 0));
-			lrPoints.Add((object)new Vector3(-0.1f, 0.1f, 0.2f));
-			lrPoints.Add((object)new Vector3(-0.2f, 0.1f, 0.4f));
-			lrPoints.Add((object)new Vector3(-0.25f, 0.125f, 0.475f));
-			lrPoints.Add((object)new Vector3(-0.475f, 0.2f, 0.45f));
-			lrPoints.Add((object)new Vector3(-0.45f, 0.2f, 0.25f));
-			lrPoints.Add((object)new Vector3(-0.35f, 0.15f, 0.225f));
-			lrPoints.Add((object)new Vector3(-0.475f, 0.15f, 0.25f));
-			lrPoints.Add((object)new Vector3(-0.475f, 0.125f, 0.45f));
-			lrPoints.Add((object)new Vector3(-0.15f, 0.05f, 0.5f));
-			lrPoints.Add((object)new Vector3(-0.15f, 0.05f, 0.45f));
-			lrPoints.Add((object)new Vector3(-0.078f, 0.1f, 0.2f));
-			lrPoints.Add((object)new Vector3(0, 0.1f, 0));
-			lrPoints.Add((object)new Vector3(-0.25f, 0.1f, -0.02f));
-			lrPoints.Add((object)new Vector3(-0.475f, 0.15f, -0.25f));
-			lrPoints.Add((object)new Vector3(-0.475f, 0.15f, -0.475f));
-			lrPoints.Add((object)new Vector3(-0.225f, 0.3f, -0.475f));
-			lrPoints.Add((object)new Vector3(-0.25f, 0.45f, -0.4f));
-			lrPoints.Add((object)new Vector3(-0.46f, 0.6f, -0.2f));
-			lrPoints.Add((object)new Vector3(-0.475f, 0.75f, -0.475f));
-			lrPoints.Add((object)new Vector3(-0.225f, 0.9f, -0.475f));
-			lrPoints.Add((object)new Vector3(-0.235f, 1.05f, -0.35f));
-			lrPoints.Add((object)new Vector3(-0.225f, 0.825f, -0.475f));
-			lrPoints.Add((object)new Vector3(-0.465f, 0.65f, -0.475f));
-			lrPoints.Add((object)new Vector3(-0.465f, 0.5f, -0.25f));
-			lrPoints.Add((object)new Vector3(-0.35f, 0.35f, -0.325f));
-			lrPoints.Add((object)new Vector3(-0.225f, 0.2f, -0.45f));
-			lrPoints.Add((object)new Vector3(-0.475f, 0.075f, -0.475f));
-			lrPoints.Add((object)new Vector3(-0.475f, 0.065f, -0.25f));
-			lrPoints.Add((object)new Vector3(-0.25f, 0.1f, -0.05f));
-			lrPoints.Add((object)new Vector3(0, 0.1f, 0));
-			lrPoints.Add((object)new Vector3(-0.05f, 0.08f, -0.3f));
-			lrPoints.Add((object)new Vector3(0.15f, 0.35f, -0.45f));
-			lrPoints.Add((object)new Vector3(0.425f, 0.65f, -0.46f));
-			lrPoints.Add((object)new Vector3(0.45f, 0.643f, -0.35f));
-			lrPoints.Add((object)new Vector3(0.46f, 0.57f, -0.475f));
-			lrPoints.Add((object)new Vector3(0.25f, 0.3f, -0.45f));
-			lrPoints.Add((object)new Vector3(-0.02f, 0.075f, -0.3f));
-			lrPoints.Add((object)new Vector3(0, 0.1f, 0));
-			lrPoints.Add((object)new Vector3(0.2f, 0.08f, -0.1f));
-			lrPoints.Add((object)new Vector3(0.465f, 0.15f, -0.25f));
-			lrPoints.Add((object)new Vector3(0.465f, 0.25f, -0.465f));
-			lrPoints.Add((object)new Vector3(0.375f, 0.2f, -0.465f));
-			lrPoints.Add((object)new Vector3(0.465f, 0.15f, -0.465f));
-			lrPoints.Add((object)new Vector3(0.465f, 0.075f, -0.25f));
-			lrPoints.Add((object)new Vector3(0.22f, 0.09f, -0.125f));
-			lrPoints.Add((object)new Vector3(0, 0.1f, 0));
-			lrPoints.Add((object)new Vector3(0.2f, 0.1f, 0.2f));
-			lrPoints.Add((object)new Vector3(0.45f, 0.2f, 0.25f));
-			lrPoints.Add((object)new Vector3(0.465f, 0.25f, 0.465f));
-			lrPoints.Add((object)new Vector3(0.375f, 0.35f, 0.465f));
-			lrPoints.Add((object)new Vector3(0.275f, 0.35f, 0.465f));
-			lrPoints.Add((object)new Vector3(0.35f, 0.3f, 0.465f));
-			lrPoints.Add((object)new Vector3(0.465f, 0.15f, 0.465f));
-			lrPoints.Add((object)new Vector3(0.465f, 0.1f, 0.35f));
-			lrPoints.Add((object)new Vector3(0.465f, 0.1f, 0.2f));
-			lrPoints.Add((object)new Vector3(0.35f, 0.1f, 0.175f));
-			lrPoints.Add((object)new Vector3(0.2f, 0.1f, 0.175f));
-			lrPoints.Add((object)new Vector3(0, 0.1f, 0));
+			lrPoints.Add(new Vector3(0, 0.1f, 0));
+			lrPoints.Add(new Vector3(-0.1f, 0.1f, 0.2f));
+			lrPoints.Add(new Vector3(-0.2f, 0.1f, 0.4f));
+			lrPoints.Add(new Vector3(-0.25f, 0.125f, 0.475f));
+			lrPoints.Add(new Vector3(-0.475f, 0.2f, 0.45f));
+			lrPoints.Add(new Vector3(-0.45f, 0.2f, 0.25f));
+			lrPoints.Add(new Vector3(-0.35f, 0.15f, 0.225f));
+			lrPoints.Add(new Vector3(-0.475f, 0.15f, 0.25f));
+			lrPoints.Add(new Vector3(-0.475f, 0.125f, 0.45f));
+			lrPoints.Add(new Vector3(-0.15f, 0.05f, 0.5f));
+			lrPoints.Add(new Vector3(-0.15f, 0.05f, 0.45f));
+			lrPoints.Add(new Vector3(-0.078f, 0.1f, 0.2f));
+			lrPoints.Add(new Vector3(0, 0.1f, 0));
+			lrPoints.Add(new Vector3(-0.25f, 0.1f, -0.02f));
+			lrPoints.Add(new Vector3(-0.475f, 0.15f, -0.25f));
+			lrPoints.Add(new Vector3(-0.475f, 0.15f, -0.475f));
+			lrPoints.Add(new Vector3(-0.225f, 0.3f, -0.475f));
+			lrPoints.Add(new Vector3(-0.25f, 0.45f, -0.4f));
+			lrPoints.Add(new Vector3(-0.46f, 0.6f, -0.2f));
+			lrPoints.Add(new Vector3(-0.475f, 0.75f, -0.475f));
+			lrPoints.Add(new Vector3(-0.225f, 0.9f, -0.475f));
+			lrPoints.Add(new Vector3(-0.235f, 1.05f, -0.35f));
+			lrPoints.Add(new Vector3(-0.225f, 0.825f, -0.475f));
+			lrPoints.Add(new Vector3(-0.465f, 0.65f, -0.475f));
+			lrPoints.Add(new Vector3(-0.465f, 0.5f, -0.25f));
+			lrPoints.Add(new Vector3(-0.35f, 0.35f, -0.325f));
+			lrPoints.Add(new Vector3(-0.225f, 0.2f, -0.45f));
+			lrPoints.Add(new Vector3(-0.475f, 0.075f, -0.475f));
+			lrPoints.Add(new Vector3(-0.475f, 0.065f, -0.25f));
+			lrPoints.Add(new Vector3(-0.25f, 0.1f, -0.05f));
+			lrPoints.Add(new Vector3(0, 0.1f, 0));
+			lrPoints.Add(new Vector3(-0.05f, 0.08f, -0.3f));
+			lrPoints.Add(new Vector3(0.15f, 0.35f, -0.45f));
+			lrPoints.Add(new Vector3(0.425f, 0.65f, -0.46f));
+			lrPoints.Add(new Vector3(0.45f, 0.643f, -0.35f));
+			lrPoints.Add(new Vector3(0.46f, 0.57f, -0.475f));
+			lrPoints.Add(new Vector3(0.25f, 0.3f, -0.45f));
+			lrPoints.Add(new Vector3(-0.02f, 0.075f, -0.3f));
+			lrPoints.Add(new Vector3(0, 0.1f, 0));
+			lrPoints.Add(new Vector3(0.2f, 0.08f, -0.1f));
+			lrPoints.Add(new Vector3(0.465f, 0.15f, -0.25f));
+			lrPoints.Add(new Vector3(0.465f, 0.25f, -0.465f));
+			lrPoints.Add(new Vector3(0.375f, 0.2f, -0.465f));
+			lrPoints.Add(new Vector3(0.465f, 0.15f, -0.465f));
+			lrPoints.Add(new Vector3(0.465f, 0.075f, -0.25f));
+			lrPoints.Add(new Vector3(0.22f, 0.09f, -0.125f));
+			lrPoints.Add(new Vector3(0, 0.1f, 0));
+			lrPoints.Add(new Vector3(0.2f, 0.1f, 0.2f));
+			lrPoints.Add(new Vector3(0.45f, 0.2f, 0.25f));
+			lrPoints.Add(new Vector3(0.465f, 0.25f, 0.465f));
+			lrPoints.Add(new Vector3(0.375f, 0.35f, 0.465f));
+			lrPoints.Add(new Vector3(0.275f, 0.35f, 0.465f));
+			lrPoints.Add(new Vector3(0.35f, 0.3f, 0.465f));
+			lrPoints.Add(new Vector3(0.465f, 0.15f, 0.465f));
+			lrPoints.Add(new Vector3(0.465f, 0.1f, 0.35f));
+			lrPoints.Add(new Vector3(0.465f, 0.1f, 0.2f));
+			lrPoints.Add(new Vector3(0.35f, 0.1f, 0.175f));
+			lrPoints.Add(new Vector3(0.2f, 0.1f, 0.175f));
+			lrPoints.Add(new Vector3(0, 0.1f, 0));
 			points = ((Vector3[]) (lrPoints.ToBuiltin(typeof(Vector3))));
 			// Each vertex gets a jittered twin, at most 0.035 off per axis. Writhe blends between
 			// the rest shape and this twin.
@@ -157,13 +157,13 @@ public class Entrance : Stuff
 				randomPoints[b] =  (c = points[b] + new Vector3(Random.Range(-0.035f, 0.035f), Random.Range(-0.035f, 0.035f), Random.Range(-0.035f, 0.035f)));
 			}
 			// Vertex count must be set before SetPosition, or the indices are out of range.
-			lr.SetVertexCount((int) points.Length);
+			lr.SetVertexCount(points.Length);
 			for (int b = 0;  b < points.Length; b++)
 			{
 				lr.SetPosition(b, points[b]);
 			}
 		}
-		if ((bool)infected)
+		if (infected)
 		{
 			Object.Destroy(dPortClean);
 			Object.Destroy(beamClean);
@@ -186,7 +186,7 @@ public class Entrance : Stuff
 	{
 		col = c;
 		stuffTint = c;
-		if ((bool)infected)
+		if (infected)
 		{
 			lr.SetColors(c, c);
 			lr.material.SetColor("_TintColor", c);
@@ -228,7 +228,7 @@ public class Entrance : Stuff
 
     public virtual void SpawnCritter(CritterType c, CritterModel m, float scoreMod)
 	{
-		if ((bool)infected)
+		if (infected)
 		{
 			Critter a;
 			// The index is the numeric value of c. A value beyond the list length throws.
@@ -244,14 +244,14 @@ public class Entrance : Stuff
     public override bool CanActivate()
 	{
 		// Clean ports never hurry waves. Otherwise the WaveManager decides.
-		return (bool)infected && RuntimeServices.ToBool(RuntimeServices.Invoke(GameObject.FindWithTag("WaveManager").GetComponent(typeof(WaveManager)), "CanHurry", new object[0]));
+		return infected && RuntimeServices.ToBool(RuntimeServices.Invoke(GameObject.FindWithTag("WaveManager").GetComponent(typeof(WaveManager)), "CanHurry", new object[0]));
 	}
 
     public override bool Activate()
 	{
 		// The mouse path goes through the dashboard GUI. Other input asks the wave manager
 		// directly, passing true.
-		if ((bool)Global.mouse)
+		if (Global.mouse)
 		{
 			ScriptDepot.dashGUI.HurryWave();
 		}
@@ -296,7 +296,7 @@ public class Entrance : Stuff
 		for(;;)
 		{
 			// Skips animation when off screen. The coroutine still wakes every 0.03 s.
-			if ((bool)lr.isVisible)
+			if (lr.isVisible)
 			{
 				for (int a = 0;  a < 10; a++)
 				{
@@ -326,7 +326,7 @@ public class Entrance : Stuff
 
     public override string DisplayTitle()
 	{
-		return !(bool)infected ? "DataPort" : "Infected DataPort";
+		return !infected ? "DataPort" : "Infected DataPort";
 	}
 
     public override void MakeScenery (bool sc)
