@@ -104,26 +104,26 @@ public class Interface : MonoBehaviour {
 			otsRot = Quaternion.Euler(45, 0, 0);
 			// Three zoom levels per mode, index 0 nearest; camZoom starts at 1, the default
 			// distance, and Zoom clamps it to 0..2, matching these lists.
-			ots.Add((Vector3)(otsDefault * 0.5f));
-			ots.Add((Vector3)(otsDefault * 1f));
-			ots.Add((Vector3)(otsDefault * 1.5f));
-			td.Add((Vector3)(tdDefault * 0.65f));
-			td.Add((Vector3)(tdDefault * 1f));
-			td.Add((Vector3)(tdDefault * 1.35f));
+			ots.Add(otsDefault * 0.5f);
+			ots.Add(otsDefault * 1f);
+			ots.Add(otsDefault * 1.5f);
+			td.Add(tdDefault * 0.65f);
+			td.Add(tdDefault * 1f);
+			td.Add(tdDefault * 1.35f);
 		} else {
-			ots.Add((Vector3)(otsDefault * 0.5f));
-			ots.Add((Vector3)(otsDefault * 1f));
-			ots.Add((Vector3)(otsDefault * 1.5f));
-			td.Add((Vector3)(tdDefault * 0.5f));
-			td.Add((Vector3)(tdDefault * 1f));
-			td.Add((Vector3)(tdDefault * 1.5f));
+			ots.Add(otsDefault * 0.5f);
+			ots.Add(otsDefault * 1f);
+			ots.Add(otsDefault * 1.5f);
+			td.Add(tdDefault * 0.5f);
+			td.Add(tdDefault * 1f);
+			td.Add(tdDefault * 1.5f);
 		}
 		mouseOn = Global.mouse;
 		// Use the node flagged startNode; if none is flagged, fall back to any MapNode. If the
 		// scene has no MapNode, FindWithTag returns null and this line throws.
 		if(!startingNode) {
 			GameObject[] nodes = GameObject.FindGameObjectsWithTag("MapNode");
-			for (int i = 0; i < ((System.Array)nodes).Length; i = checked(i + 1)) {
+			for (int i = 0; i < nodes.Length; i = checked(i + 1)) {
 				if (Boo.Lang.Runtime.RuntimeServices.ToBool(UnityScript.Lang.UnityRuntimeServices.GetProperty((MapNode)nodes[i].GetComponent(typeof(MapNode)), "startNode"))) {
 					startingNode = (MapNode)nodes[i].GetComponent(typeof(MapNode));
 					break;
@@ -176,7 +176,7 @@ public class Interface : MonoBehaviour {
 			cam.transform.localPosition = camTargPos;
 			// Snaps straight to the pan pose so the first frame does not lerp in from the origin.
 			target.transform.position = new Vector3(0, 4 + 1.75f * Mathf.Sin(Time.time / 5), 0);
-			currentRotationTarget = (Quaternion)(currentRotationTarget * Quaternion.Euler(0, 90, 0));
+			currentRotationTarget = currentRotationTarget * Quaternion.Euler(0, 90, 0);
 			target.transform.rotation = currentRotationTarget;
 			cam.transform.localPosition = camTargPos;
 			rotationTarget.transform.localRotation = targetRot;
@@ -220,7 +220,7 @@ public class Interface : MonoBehaviour {
 	public virtual IEnumerator Pan () {
 		while(true) {
 			currentPositionTarget = new Vector3(0, 4 + 1.75f * Mathf.Sin(Time.time / 5), 0);
-			currentRotationTarget = (Quaternion)(currentRotationTarget * Quaternion.Euler(12.5f * Time.deltaTime, 0, 0));
+			currentRotationTarget = currentRotationTarget * Quaternion.Euler(12.5f * Time.deltaTime, 0, 0);
 			yield return null;
 		}
 	}
@@ -229,10 +229,10 @@ public class Interface : MonoBehaviour {
 	}
 	public virtual void UpdateCamera () {
 		if(camMode == CameraMode.OTS) {
-			camTargPos = (Vector3)ots[(int)camZoom];
+			camTargPos = (Vector3)ots[camZoom];
 			camTargRot = otsRot;
 		} else {
-			camTargPos = (Vector3)td[(int)camZoom];
+			camTargPos = (Vector3)td[camZoom];
 			camTargRot = tdRot;
 		}
 	}
@@ -270,11 +270,11 @@ public class Interface : MonoBehaviour {
 			// oldDir is compared with the current pathDir, which Turn has already updated before
 			// calling here.
 			if(pathDir == oldDir) {
-				if (here.isZNode) currentRotationTarget = (Quaternion)(currentRotationTarget * Quaternion.Euler(0, -90, 0));
-				else currentRotationTarget = (Quaternion)(currentRotationTarget * Quaternion.Euler(0, 90, 0));
+				if (here.isZNode) currentRotationTarget = currentRotationTarget * Quaternion.Euler(0, -90, 0);
+				else currentRotationTarget = currentRotationTarget * Quaternion.Euler(0, 90, 0);
 			} else {
-				if (here.isZNode) currentRotationTarget = (Quaternion)(currentRotationTarget * Quaternion.Euler(0, 90, 0));
-				else currentRotationTarget = (Quaternion)(currentRotationTarget * Quaternion.Euler(0, -90, 0));
+				if (here.isZNode) currentRotationTarget = currentRotationTarget * Quaternion.Euler(0, 90, 0);
+				else currentRotationTarget = currentRotationTarget * Quaternion.Euler(0, -90, 0);
 			}
 		}
 		StartCoroutine_Auto(SelectSlide());
@@ -337,7 +337,7 @@ public class Interface : MonoBehaviour {
 			target.transform.rotation = Quaternion.Slerp(target.transform.rotation, currentRotationTarget, trackSpeed * Time.deltaTime);
 			// Shake is added after the lerp, so it is an offset on this frame's eased position and
 			// does not build up; ShakeCam zeroes it when a shake ends.
-			cam.transform.localPosition = (Vector3)(MathS.Vector3Lerp(cam.transform.localPosition, camTargPos, camTrackSpeed * Time.deltaTime) + camShake);
+			cam.transform.localPosition = MathS.Vector3Lerp(cam.transform.localPosition, camTargPos, camTrackSpeed * Time.deltaTime) + camShake;
 			cam.transform.localRotation = Quaternion.Slerp(cam.transform.localRotation, camTargRot, camRotSpeed * Time.deltaTime);
 			rotationTarget.transform.localRotation = Quaternion.Slerp(rotationTarget.transform.localRotation, targetRot, rotSpeed * Time.deltaTime);
 		}
@@ -353,7 +353,7 @@ public class Interface : MonoBehaviour {
 		float counter = 0;
 		while(pausePanOn) {
 			counter += Time.deltaTime * 0.5f;
-			currentRotationTarget = (Quaternion)(targetStore * Quaternion.Euler(0, 10f * Mathf.Sin(counter), 0));
+			currentRotationTarget = targetStore * Quaternion.Euler(0, 10f * Mathf.Sin(counter), 0);
 			yield return null;
 		}
 	}
@@ -373,7 +373,7 @@ public class Interface : MonoBehaviour {
 			StartCoroutine_Auto(ShakeCam(0f, 0.01f, 0f, true));
 		}
 		while(pausePanOn) {
-			currentRotationTarget = (Quaternion)(currentRotationTarget * Quaternion.Euler(0, mod * sp * Time.deltaTime, 0));
+			currentRotationTarget = currentRotationTarget * Quaternion.Euler(0, mod * sp * Time.deltaTime, 0);
 			yield return null;
 		}
 	}
@@ -383,7 +383,7 @@ public class Interface : MonoBehaviour {
 	public virtual void EndPausePan () {
 		if(!pausePanOn) return;
 		pausePanOn = false;
-		currentRotationTarget = (Quaternion)targetStore;
+		currentRotationTarget = targetStore;
 	}
 	public virtual void ShakeCam () {
 		StartCoroutine_Auto(ShakeCam(0.35f, 0.035f, 0f, false));
@@ -399,7 +399,7 @@ public class Interface : MonoBehaviour {
 		// GameOverPan(lose) starts one with radius 0.01.
 		if(eternal) {
 			while(camInd == index) {
-				camShake = (Vector3)(UnityEngine.Random.insideUnitSphere * start);
+				camShake = UnityEngine.Random.insideUnitSphere * start;
 				yield return null;
 			}
 		} else {
@@ -409,7 +409,7 @@ public class Interface : MonoBehaviour {
 			while(t < 1 && camInd == index) {
 				t += Time.deltaTime / timer;
 				float sca = MathS.Lerp(start, end, t);
-				camShake = (Vector3)(UnityEngine.Random.insideUnitSphere * sca);
+				camShake = UnityEngine.Random.insideUnitSphere * sca;
 				yield return null;
 			}
 		}
@@ -650,14 +650,14 @@ public class Interface : MonoBehaviour {
 		if(colors == ColorMode.DEST) {
 			colors = ColorMode.TYPE;
 			int i = 0;
-			while(i < ((System.Array)critters).Length) {
+			while(i < critters.Length) {
 				critters[i].SendMessage("TypeColor");
 				i = checked(i + 1);
 			}
 		} else if(colors == ColorMode.TYPE) {
 			colors = ColorMode.DEST;
 			int i = 0;
-			while(i < ((System.Array)critters).Length) {
+			while(i < critters.Length) {
 				critters[i].SendMessage("DestColor");
 				i = checked(i + 1);
 			}
