@@ -20,7 +20,7 @@ public class Level : UnityEngine.MonoBehaviour
 	
 	public Level() {
 		money = 25f;
-		moneyscale = (float)1;
+		moneyscale = 1;
 		maxLives = 20;
 		lightLevel = 0.8f;
 		submitScores = true;
@@ -37,8 +37,8 @@ public class Level : UnityEngine.MonoBehaviour
 	public virtual void Awake() {
 		// The light level is clamped to 0..1 and used as the same value for red, green and blue,
 		// so 0.8 gives a gray of (0.8, 0.8, 0.8).
-		float gray = UnityEngine.Mathf.Clamp( lightLevel, (float)0, (float)1);
-		UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color( gray, gray, gray, (float)1 );
+		float gray = UnityEngine.Mathf.Clamp( lightLevel, 0, 1);
+		UnityEngine.RenderSettings.ambientLight = new UnityEngine.Color( gray, gray, gray, 1);
 		ScriptDepot.level = this;
 		// This static flag is shared by all levels and reset on each Awake, so the most recently
 		// woken Level decides its value.
