@@ -52,8 +52,8 @@ public class Preloader : MonoBehaviour
         // The backdrop texture is tinted black, giving a plain terminal background whatever the
         // texture holds.
         sTex.color = Color.black;
-        ((Component)sTex).transform.localScale = new Vector3((float)1, (float)1, (float)0);
-        ((Component)sTex).transform.localPosition = new Vector3((float)0.5f, (float)0.5f, (float)0);
+        sTex.transform.localScale = new Vector3(1, 1, 0);
+        sTex.transform.localPosition = new Vector3((float)0.5f, (float)0.5f, 0);
         var gameObject = new GameObject("Text");
         gameObject.AddComponent(typeof(GUIText));
         sText = (GUIText)gameObject.GetComponent(typeof(GUIText));
@@ -69,8 +69,8 @@ public class Preloader : MonoBehaviour
             sText.font = vtFontSmall;
         }
         sText.material.color = Color.green;
-        ((Component)sText).transform.localScale = new Vector3((float)1, (float)1, (float)0);
-        ((Component)sText).transform.localPosition = new Vector3((float)0.01f, (float)0.99f, (float)1);
+        sText.transform.localScale = new Vector3(1, 1, 0);
+        sText.transform.localPosition = new Vector3((float)0.01f, (float)0.99f, 1);
         RunValidationChecks();
     }
 
@@ -209,7 +209,7 @@ public class Preloader : MonoBehaviour
         // Random.Range with int arguments excludes the upper bound, so with 22 tips the index runs
         // 0 to 21 and every entry can be picked. An empty list would give Range(0, 0), which
         // returns 0 and fails on indexing.
-        return (object)strArray[UnityEngine.Random.Range(0, strArray.length)];
+        return strArray[UnityEngine.Random.Range(0, strArray.length)];
     }
 
     public virtual void MoveAlong()
