@@ -26,8 +26,8 @@ public virtual void Awake()
 {
 // Registers this instance as the shared RAM system before other scripts look it up in Start.
 ScriptDepot.ram = this;
-level = (Level)(((Level)(GameObject.FindWithTag("Level").GetComponent(typeof(Level)))));
-aud = (LevelAudio)(((LevelAudio)(GameObject.FindWithTag("LevelAudio").GetComponent(typeof(LevelAudio)))));
+level = ((Level)(GameObject.FindWithTag("Level").GetComponent(typeof(Level))));
+aud = ((LevelAudio)(GameObject.FindWithTag("LevelAudio").GetComponent(typeof(LevelAudio))));
 // Base capacity comes from the level's program allowance.
 regMax = level.GetPrograms();
 }
@@ -103,7 +103,7 @@ public virtual float GetRAMRatio()
 {
 // Divides by MaxRAM, so a level reporting zero programs with no upgrade gives an infinite or NaN
 // ratio instead of throwing.
-return 0 + (float)allocated / (float)MaxRAM() + 0;
+return 0 + allocated / (float)MaxRAM() + 0;
 }
 
 public virtual void UpdateCues()
@@ -201,7 +201,7 @@ public bool valid;
 
 public virtual int CompareTo(object obj)
 {
-Score s = (Score)((Score)(RuntimeServices.Coerce(obj, typeof(Score))));
+Score s = (Score)(RuntimeServices.Coerce(obj, typeof(Score)));
 // Returns 1 when this score is higher, -1 when lower, so ascending sorts put the lowest score
 // first.
 return (s.score <= score) ? ((s.score >= score) ? 0 : 1) : -1;
@@ -371,7 +371,7 @@ UnityRuntimeServices.Invoke(r, "Result", new object[]{win, score}, typeof(MonoBe
 
 public virtual string VirusTypes()
 {
-return (string)"\nStock:\nOverclocked:\nHardened:\nAdaptive:\nBackground:\nRefurb:\n\nTotal:";
+return "\nStock:\nOverclocked:\nHardened:\nAdaptive:\nBackground:\nRefurb:\n\nTotal:";
 }
 
 public virtual string VirusCounts()
@@ -383,12 +383,12 @@ int kills = 0;
 int total = 0;
 for (int i = 0; i < 6; i++)
 {
-text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)virusKills[i], " / "), (object)virusTotal[i]), "\n"));
+text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(virusKills[i], " / "), virusTotal[i]), "\n"));
 kills += virusKills[i];
 total += virusTotal[i];
 }
-text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("\n", (object)kills), " / "), (object)total));
-return (string)text;
+text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("\n", kills), " / "), total));
+return text;
 }
 
 public virtual string VirusDamage()
@@ -401,7 +401,7 @@ text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition(virusDamage
 total = (float)(total + virusDamage[i]);
 }
 text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", total.ToString("N1")));
-return (string)text;
+return text;
 }
 
 public virtual string VirusCache()
@@ -414,7 +414,7 @@ text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition(virusCache[
 total = (float)(total + virusCache[i]);
 }
 text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", total.ToString("N1")));
-return (string)text;
+return text;
 }
 
 public virtual string VirusPoints()
@@ -427,12 +427,12 @@ text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition(virusScore[
 total = (float)(total + virusScore[i]);
 }
 text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", total.ToString("N2")));
-return (string)text;
+return text;
 }
 
 public virtual string ProgramNames()
 {
-return (string)"\nPing Cannon:\nMultiplexer:\nCompressor:\nPyramid Node:\nSudo Kill Command:\nHoneypot:\nScan Bomb:\nCode Injector:\nCapacitor:\nWall:\n\nTotal:";
+return "\nPing Cannon:\nMultiplexer:\nCompressor:\nPyramid Node:\nSudo Kill Command:\nHoneypot:\nScan Bomb:\nCode Injector:\nCapacitor:\nWall:\n\nTotal:";
 }
 
 public virtual string Built()
@@ -441,11 +441,11 @@ string text = "\n";
 float total = 0;
 for (int i = 0; i < 10; i++)
 {
-text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition((object)programBuilt[i], "\n"));
+text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition(programBuilt[i], "\n"));
 total += programBuilt[i];
 }
-text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", (object)total));
-return (string)text;
+text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", total));
+return text;
 }
 
 public virtual string Damage()
@@ -458,7 +458,7 @@ text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition(programDama
 total = (float)(total + programDamage[i]);
 }
 text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", total.ToString("N1")));
-return (string)text;
+return text;
 }
 
 public virtual string DamageBuilt()
@@ -481,7 +481,7 @@ if (n == 0 || total == 0) text = RuntimeServices.op_Addition(text, "\n-"); else 
 float avg2 = total / n;
 text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", avg2.ToString("N2")));
 }
-return (string)text;
+return text;
 }
 
 public virtual string Kills()
@@ -490,11 +490,11 @@ string text = "\n";
 float total = 0;
 for (int i = 0; i < 10; i++)
 {
-text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition((object)programKills[i], "\n"));
+text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition(programKills[i], "\n"));
 total += programKills[i];
 }
-text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", (object)total));
-return (string)text;
+text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", total));
+return text;
 }
 
 public virtual string KillsBuilt()
@@ -516,7 +516,7 @@ if (n == 0 || total == 0) text = RuntimeServices.op_Addition(text, "\n-"); else 
 float avg2 = total / n;
 text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", avg2.ToString("N2")));
 }
-return (string)text;
+return text;
 }
 
 public virtual string Cache()
@@ -529,7 +529,7 @@ text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition(programCach
 total = (float)(total + programCache[i]);
 }
 text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", total.ToString("N1")));
-return (string)text;
+return text;
 }
 
 public virtual string CacheBuilt()
@@ -550,7 +550,7 @@ if (n == 0 || total == 0) text = RuntimeServices.op_Addition(text, "\n-"); else 
 float avg2 = total / n;
 text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", avg2.ToString("N2")));
 }
-return (string)text;
+return text;
 }
 
 public virtual string Points()
@@ -563,7 +563,7 @@ text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition(programScor
 total = (float)(total + programScore[i]);
 }
 text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", total.ToString("N1")));
-return (string)text;
+return text;
 }
 
 public virtual string PointsBuilt()
@@ -584,7 +584,7 @@ if (n == 0 || total == 0) text = RuntimeServices.op_Addition(text, "\n-"); else 
 float avg2 = total / n;
 text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition("\n", avg2.ToString("N2")));
 }
-return (string)text;
+return text;
 }
 
 }
