@@ -17,12 +17,12 @@ public class ScanBomb : Stuff
 	public virtual void Update()
 	{
 		t += Time.deltaTime;
-		((UnityEngine.Component)curUpgradeModel.model).transform.localRotation = Quaternion.Euler((float)10, 30f * t, 0);
+        curUpgradeModel.model.transform.localRotation = Quaternion.Euler(10, 30f * t, 0);
 		// The model bobs between heights 0.2 and 0.3 around 0.25.
 		var num = 0.25f + 0.05f * Mathf.Sin(t);
-		var localPosition = ((UnityEngine.Component)curUpgradeModel.model).transform.localPosition;
+		var localPosition = curUpgradeModel.model.transform.localPosition;
 		localPosition.y = num;
-		((UnityEngine.Component)curUpgradeModel.model).transform.localPosition = localPosition;
+        curUpgradeModel.model.transform.localPosition = localPosition;
 	}
 
 	public override bool CanActivate() => (status != StuffStatus.OPERATING) ? false : true;
@@ -53,7 +53,7 @@ public class ScanBomb : Stuff
 	{
 		sType = ProgramType.Scan;
 		base.StuffBuilt();
-		if (!((UnityEngine.Object) ScriptDepot.stats) || scenery)
+		if (!ScriptDepot.stats || scenery)
             return;
         ScriptDepot.stats.ProgBuilt(sType);
 	}
@@ -124,7 +124,7 @@ public class ScanBomb : Stuff
 
 		// The model shrinks to half its current scale while the wave contracts, ending just before
 		// the explosion spawns.
-		Vector3 modelScale = ((UnityEngine.Component)curUpgradeModel.model).transform.localScale;
+		Vector3 modelScale = curUpgradeModel.model.transform.localScale;
 		Vector3 halfScale = modelScale / 2f;
 		while (time < 1f)
 		{
@@ -136,12 +136,12 @@ public class ScanBomb : Stuff
 				waveColor = wave.renderer.material.color;
 				waveColor.a = MathS.Lerp(0.5f, 0f, time);
 				wave.renderer.material.color = waveColor;
-				((UnityEngine.Component)curUpgradeModel.model).transform.localScale = MathS.Vector3Lerp(modelScale, halfScale, time);
+                curUpgradeModel.model.transform.localScale = MathS.Vector3Lerp(modelScale, halfScale, time);
 			}
 			yield return null;
 		}
 
-		UnityEngine.Object.Instantiate(explosion, ((UnityEngine.Component)curUpgradeModel.model).transform.position, transform.rotation);
+		UnityEngine.Object.Instantiate(explosion, curUpgradeModel.model.transform.position, transform.rotation);
 		yield return new WaitForSeconds(0.05f);
 		ClearStuff();
 	}
