@@ -50,14 +50,14 @@ public class Selector : MonoBehaviour
         demo = demoMode;
         if (demo)
         {
-            ((Behaviour)this).enabled = false;
-            ((Component)this).renderer.enabled = false;
+            this.enabled = false;
+            this.renderer.enabled = false;
         }
         else if (Global.mouse)
         {
-            ((Behaviour)this).enabled = false;
-            ((Component)this).renderer.enabled = false;
-            ((Component)this).transform.parent = null;
+            this.enabled = false;
+            this.renderer.enabled = false;
+            this.transform.parent = null;
         }
         else
         {
@@ -71,11 +71,11 @@ public class Selector : MonoBehaviour
     {
         if (!Global.mouse)
         {
-            Vector3 pos = ((Component)this).transform.localPosition;
+            Vector3 pos = this.transform.localPosition;
             // Bobs the marker around its current offset with quiver.x as amplitude and quiver.y as
             // angular speed.
             pos.y = curOffset + (quiver.x * Mathf.Sin(quiver.y * (float)Time.time));
-            ((Component)this).transform.localPosition = pos;
+            this.transform.localPosition = pos;
         }
     }
 
@@ -115,8 +115,8 @@ public class Selector : MonoBehaviour
                 // move it then.
                 if (Global.mouse)
                 {
-                    ((Component)this).transform.position = ((Component)curNode).transform.position;
-                    ((Component)this).transform.rotation = ((Component)curNode).transform.rotation;
+                    this.transform.position = curNode.transform.position;
+                    this.transform.rotation = curNode.transform.rotation;
                 }
             }
 
@@ -137,7 +137,7 @@ public class Selector : MonoBehaviour
             curOffset = Mathf.Lerp(curOffset, tarOffset, Time.deltaTime * 10f);
             // Each call starts a new fade from the current scale; overlapping fades may fight
             // until the last one ends.
-            StartCoroutine(FadeScale(((Component)this).transform.localScale, targetScale, 0.15f));
+            StartCoroutine(FadeScale(this.transform.localScale, targetScale, 0.15f));
             SetRange(curNode.GetRange());
         }
         else
@@ -172,7 +172,7 @@ public class Selector : MonoBehaviour
         if ((bool)r)
         {
             rangeBand.Lights(true);
-            rangeBand.SetSize(((Component)r).transform.localScale);
+            rangeBand.SetSize(r.transform.localScale);
         }
         else
         {
@@ -187,7 +187,7 @@ public class Selector : MonoBehaviour
         {
             // Scaling t by 1/timer makes the fade last timer seconds, 0.15 s from UpdateScales.
             t += Time.deltaTime * (1f / timer);
-            ((Component)this).transform.localScale = MathS.Vector3Lerp(start, end, t);
+            this.transform.localScale = MathS.Vector3Lerp(start, end, t);
             yield return null;
         }
     }
