@@ -90,7 +90,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             quitObject.AddComponent(typeof(SystemQuit));
             object quitAction = quitObject.GetComponent(typeof(SystemQuit));
             RuntimeServices.SetProperty(quitAction, "menuText", "Quit to Desktop");
-            UnityEngine.Transform quitParent = ((UnityEngine.Component)this).transform;
+            UnityEngine.Transform quitParent = this.transform;
             object quitTransform = UnityRuntimeServices.GetProperty(quitAction, "transform");
             RuntimeServices.SetProperty(quitTransform, "parent", quitParent);
             // This writes the transform back through the late-bound property path so the parent
@@ -107,7 +107,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
         if (creditsLevel)
         {
             global::UnityEngine.GameObject creditsObject = new global::UnityEngine.GameObject("Credits");
-            creditsObject.transform.parent = ((UnityEngine.Component)this).transform;
+            creditsObject.transform.parent = this.transform;
             object creditsAction = creditsObject.AddComponent(typeof(SystemLevelInfo));
             RuntimeServices.SetProperty(creditsAction, "level", creditsLevel);
             RuntimeServices.SetProperty(creditsAction, "menuText", "About");
@@ -120,7 +120,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             global::UnityEngine.GameObject changeLogObject = new global::UnityEngine.GameObject("Change Log Option");
             object changeLogAction = changeLogObject.AddComponent(typeof(SystemChangeLogAction));
             RuntimeServices.SetProperty(changeLogAction, "menuText", "Beta Change Log");
-            UnityEngine.Transform changeLogParent = ((UnityEngine.Component)this).transform;
+            UnityEngine.Transform changeLogParent = this.transform;
             object changeLogTransform = UnityRuntimeServices.GetProperty(changeLogAction, "transform");
             RuntimeServices.SetProperty(changeLogTransform, "parent", changeLogParent);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -141,7 +141,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                 RuntimeServices.SetProperty(lobbyAction, "menuText", "Back to Menu");
             else
                 RuntimeServices.SetProperty(lobbyAction, "menuText", "Back to Level Select");
-            UnityEngine.Transform lobbyParent = ((UnityEngine.Component)this).transform;
+            UnityEngine.Transform lobbyParent = this.transform;
             object lobbyTransform = UnityRuntimeServices.GetProperty(lobbyAction, "transform");
             RuntimeServices.SetProperty(lobbyTransform, "parent", lobbyParent);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -191,7 +191,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             optionsObject.AddComponent(typeof(MenuAction));
             object optionsAction = optionsObject.GetComponent(typeof(MenuAction));
             RuntimeServices.SetProperty(optionsAction, "menuText", "Options");
-            UnityEngine.Transform optionsParent = ((UnityEngine.Component)this).transform;
+            UnityEngine.Transform optionsParent = this.transform;
             object optionsTransform = UnityRuntimeServices.GetProperty(optionsAction, "transform");
             RuntimeServices.SetProperty(optionsTransform, "parent", optionsParent);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -215,7 +215,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                 optionsMenuObject.AddComponent(typeof(MouseMenu));
                 object optionsMenu = optionsMenuObject.GetComponent(typeof(MouseMenu));
                 UnityRuntimeServices.Invoke(optionsMenu, "SetRoot", new object[] { true }, typeof(UnityEngine.MonoBehaviour));
-                UnityEngine.Transform optionsMenuParent = ((UnityEngine.Component)this).transform;
+                UnityEngine.Transform optionsMenuParent = this.transform;
                 object optionsMenuTransform = UnityRuntimeServices.GetProperty(optionsMenu, "transform");
                 RuntimeServices.SetProperty(optionsMenuTransform, "parent", optionsMenuParent);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -250,7 +250,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             gameOptionsObject.AddComponent(typeof(MenuAction));
             object gameOptionsAction = gameOptionsObject.GetComponent(typeof(MenuAction));
             RuntimeServices.SetProperty(gameOptionsAction, "menuText", "Options");
-            UnityEngine.Transform gameOptionsParent = ((UnityEngine.Component)this).transform;
+            UnityEngine.Transform gameOptionsParent = this.transform;
             object gameOptionsTransform = UnityRuntimeServices.GetProperty(gameOptionsAction, "transform");
             RuntimeServices.SetProperty(gameOptionsTransform, "parent", gameOptionsParent);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -271,7 +271,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                 global::UnityEngine.GameObject gameOptionsMenuObject = new global::UnityEngine.GameObject("In-Game Options Window Menu");
                 gameOptionsMenuObject.AddComponent(typeof(MouseMenu));
                 object gameOptionsMenu = gameOptionsMenuObject.GetComponent(typeof(MouseMenu));
-                UnityEngine.Transform gameOptionsMenuParent = ((UnityEngine.Component)this).transform;
+                UnityEngine.Transform gameOptionsMenuParent = this.transform;
                 object gameOptionsMenuTransform = UnityRuntimeServices.GetProperty(gameOptionsMenu, "transform");
                 RuntimeServices.SetProperty(gameOptionsMenuTransform, "parent", gameOptionsMenuParent);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -303,7 +303,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             global::UnityScript.Lang.Array tutorialActions = new global::UnityScript.Lang.Array();
             global::UnityEngine.GameObject tutorial1Object = new global::UnityEngine.GameObject("Play Tutorial Action");
             tutorial1Object.AddComponent(typeof(SystemLevelInfo));
-            tutorial1Object.transform.parent = ((UnityEngine.Component)this).transform;
+            tutorial1Object.transform.parent = this.transform;
             object tutorial1Action = tutorial1Object.GetComponent(typeof(SystemLevelInfo));
             RuntimeServices.SetProperty(tutorial1Action, "level", tutorialLevel1);
             RuntimeServices.SetProperty(tutorial1Action, "menuText", "Part 1: Moving Around");
@@ -312,7 +312,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             tutorialActions.Add(tutorial1Action);
             global::UnityEngine.GameObject tutorial2Object = new global::UnityEngine.GameObject("Play Tutorial Action");
             tutorial2Object.AddComponent(typeof(SystemLevelInfo));
-            tutorial2Object.transform.parent = ((UnityEngine.Component)this).transform;
+            tutorial2Object.transform.parent = this.transform;
             object tutorial2Action = tutorial2Object.GetComponent(typeof(SystemLevelInfo));
             RuntimeServices.SetProperty(tutorial2Action, "level", tutorialLevel2);
             RuntimeServices.SetProperty(tutorial2Action, "menuText", "Part 2: The Interface");
@@ -321,7 +321,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             tutorialActions.Add(tutorial2Action);
             global::UnityEngine.GameObject tutorial3Object = new global::UnityEngine.GameObject("Play Tutorial Action");
             tutorial3Object.AddComponent(typeof(SystemLevelInfo));
-            tutorial3Object.transform.parent = ((UnityEngine.Component)this).transform;
+            tutorial3Object.transform.parent = this.transform;
             object tutorial3Action = tutorial3Object.GetComponent(typeof(SystemLevelInfo));
             RuntimeServices.SetProperty(tutorial3Action, "level", tutorialLevel3);
             RuntimeServices.SetProperty(tutorial3Action, "menuText", "Part 3: The Dashboard");
@@ -330,7 +330,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             tutorialActions.Add(tutorial3Action);
             global::UnityEngine.GameObject tutorial4Object = new global::UnityEngine.GameObject("Play Tutorial Action");
             tutorial4Object.AddComponent(typeof(SystemLevelInfo));
-            tutorial4Object.transform.parent = ((UnityEngine.Component)this).transform;
+            tutorial4Object.transform.parent = this.transform;
             object tutorial4Action = tutorial4Object.GetComponent(typeof(SystemLevelInfo));
             RuntimeServices.SetProperty(tutorial4Action, "level", tutorialLevel4);
             RuntimeServices.SetProperty(tutorial4Action, "menuText", "Part 4: Viruses");
@@ -339,7 +339,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             tutorialActions.Add(tutorial4Action);
             global::UnityEngine.GameObject tutorial5Object = new global::UnityEngine.GameObject("Play Tutorial Action");
             tutorial5Object.AddComponent(typeof(SystemLevelInfo));
-            tutorial5Object.transform.parent = ((UnityEngine.Component)this).transform;
+            tutorial5Object.transform.parent = this.transform;
             object tutorial5Action = tutorial5Object.GetComponent(typeof(SystemLevelInfo));
             RuntimeServices.SetProperty(tutorial5Action, "level", tutorialLevel5);
             RuntimeServices.SetProperty(tutorial5Action, "menuText", "Tutorial 5: Programs");
@@ -350,7 +350,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             tutorialObject.AddComponent(typeof(MenuAction));
             object tutorialAction = tutorialObject.GetComponent(typeof(MenuAction));
             RuntimeServices.SetProperty(tutorialAction, "menuText", "Tutorial");
-            UnityEngine.Transform tutorialParent = ((UnityEngine.Component)this).transform;
+            UnityEngine.Transform tutorialParent = this.transform;
             object tutorialTransform = UnityRuntimeServices.GetProperty(tutorialAction, "transform");
             RuntimeServices.SetProperty(tutorialTransform, "parent", tutorialParent);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -389,7 +389,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             selectLevelObject.AddComponent(typeof(MenuAction));
             object selectLevelAction = selectLevelObject.GetComponent(typeof(MenuAction));
             RuntimeServices.SetProperty(selectLevelAction, "menuText", "Select Level");
-            UnityEngine.Transform selectLevelParent = ((UnityEngine.Component)this).transform;
+            UnityEngine.Transform selectLevelParent = this.transform;
             object selectLevelTransform = UnityRuntimeServices.GetProperty(selectLevelAction, "transform");
             RuntimeServices.SetProperty(selectLevelTransform, "parent", selectLevelParent);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -476,7 +476,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             {
                 global::UnityEngine.GameObject levelMenuObject = new global::UnityEngine.GameObject("Level Mouse Menu");
                 object levelMenu = levelMenuObject.AddComponent(typeof(MouseMenu));
-                UnityEngine.Transform levelMenuParent = ((UnityEngine.Component)this).transform;
+                UnityEngine.Transform levelMenuParent = this.transform;
                 object levelMenuTransform = UnityRuntimeServices.GetProperty(levelMenu, "transform");
                 RuntimeServices.SetProperty(levelMenuTransform, "parent", levelMenuParent);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -486,7 +486,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                 RuntimeServices.SetProperty(selectLevelAction, "submenu", levelMenu);
                 global::UnityEngine.GameObject easyMenuObject = new global::UnityEngine.GameObject("Easy Level Menu");
                 object easyMenu = easyMenuObject.AddComponent(typeof(MouseMenu));
-                UnityEngine.Transform easyMenuParent = ((UnityEngine.Component)this).transform;
+                UnityEngine.Transform easyMenuParent = this.transform;
                 object easyMenuTransform = UnityRuntimeServices.GetProperty(easyMenu, "transform");
                 RuntimeServices.SetProperty(easyMenuTransform, "parent", easyMenuParent);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -498,7 +498,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                     .Invoke(easyMenu, "Prep", new object[] { easyMenus.ToBuiltin(typeof(GameAction)) }, typeof(UnityEngine.MonoBehaviour));
                 global::UnityEngine.GameObject mediumMenuObject = new global::UnityEngine.GameObject("Med Level Menu");
                 object mediumMenu = mediumMenuObject.AddComponent(typeof(MouseMenu));
-                UnityEngine.Transform mediumMenuParent = ((UnityEngine.Component)this).transform;
+                UnityEngine.Transform mediumMenuParent = this.transform;
                 object mediumMenuTransform = UnityRuntimeServices.GetProperty(mediumMenu, "transform");
                 RuntimeServices.SetProperty(mediumMenuTransform, "parent", mediumMenuParent);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -510,7 +510,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                     .Invoke(mediumMenu, "Prep", new object[] { mediumMenus.ToBuiltin(typeof(GameAction)) }, typeof(UnityEngine.MonoBehaviour));
                 global::UnityEngine.GameObject hardMenuObject = new global::UnityEngine.GameObject("Hard Level Menu");
                 object hardMenu = hardMenuObject.AddComponent(typeof(MouseMenu));
-                UnityEngine.Transform hardMenuParent = ((UnityEngine.Component)this).transform;
+                UnityEngine.Transform hardMenuParent = this.transform;
                 object hardMenuTransform = UnityRuntimeServices.GetProperty(hardMenu, "transform");
                 RuntimeServices.SetProperty(hardMenuTransform, "parent", hardMenuParent);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -522,7 +522,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                     .Invoke(hardMenu, "Prep", new object[] { hardMenus.ToBuiltin(typeof(GameAction)) }, typeof(UnityEngine.MonoBehaviour));
                 global::UnityEngine.GameObject specialMenuObject = new global::UnityEngine.GameObject("Special Level Menu");
                 object specialMenu = specialMenuObject.AddComponent(typeof(MouseMenu));
-                UnityEngine.Transform specialMenuParent = ((UnityEngine.Component)this).transform;
+                UnityEngine.Transform specialMenuParent = this.transform;
                 object specialMenuTransform = UnityRuntimeServices.GetProperty(specialMenu, "transform");
                 RuntimeServices.SetProperty(specialMenuTransform, "parent", specialMenuParent);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -541,7 +541,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                 global::UnityEngine.GameObject levelMenuObject = new global::UnityEngine.GameObject("Level VertMenu");
                 levelMenuObject.AddComponent(typeof(VertMenu));
                 object levelMenu = levelMenuObject.GetComponent(typeof(VertMenu));
-                UnityEngine.Transform levelMenuParent = ((UnityEngine.Component)this).transform;
+                UnityEngine.Transform levelMenuParent = this.transform;
                 object levelMenuTransform = UnityRuntimeServices.GetProperty(levelMenu, "transform");
                 RuntimeServices.SetProperty(levelMenuTransform, "parent", levelMenuParent);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -552,7 +552,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                 levelMenuObject = new global::UnityEngine.GameObject("Easy Levels VertMenu");
                 levelMenuObject.AddComponent(typeof(VertMenu));
                 object easyMenu = levelMenuObject.GetComponent(typeof(VertMenu));
-                UnityEngine.Transform easyMenuParent = ((UnityEngine.Component)this).transform;
+                UnityEngine.Transform easyMenuParent = this.transform;
                 object easyMenuTransform = UnityRuntimeServices.GetProperty(easyMenu, "transform");
                 RuntimeServices.SetProperty(easyMenuTransform, "parent", easyMenuParent);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -565,7 +565,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                 levelMenuObject = new global::UnityEngine.GameObject("Medium Levels VertMenu");
                 levelMenuObject.AddComponent(typeof(VertMenu));
                 object mediumMenu = levelMenuObject.GetComponent(typeof(VertMenu));
-                UnityEngine.Transform mediumMenuParent = ((UnityEngine.Component)this).transform;
+                UnityEngine.Transform mediumMenuParent = this.transform;
                 object mediumMenuTransform = UnityRuntimeServices.GetProperty(mediumMenu, "transform");
                 RuntimeServices.SetProperty(mediumMenuTransform, "parent", mediumMenuParent);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -578,7 +578,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                 levelMenuObject = new global::UnityEngine.GameObject("Hard Levels VertMenu");
                 levelMenuObject.AddComponent(typeof(VertMenu));
                 object hardMenu = levelMenuObject.GetComponent(typeof(VertMenu));
-                UnityEngine.Transform hardMenuParent = ((UnityEngine.Component)this).transform;
+                UnityEngine.Transform hardMenuParent = this.transform;
                 object hardMenuTransform = UnityRuntimeServices.GetProperty(hardMenu, "transform");
                 RuntimeServices.SetProperty(hardMenuTransform, "parent", hardMenuParent);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -591,7 +591,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                 levelMenuObject = new global::UnityEngine.GameObject("Special Levels VertMenu");
                 levelMenuObject.AddComponent(typeof(VertMenu));
                 object specialMenu = levelMenuObject.GetComponent(typeof(VertMenu));
-                UnityEngine.Transform specialMenuParent = ((UnityEngine.Component)this).transform;
+                UnityEngine.Transform specialMenuParent = this.transform;
                 object specialMenuTransform = UnityRuntimeServices.GetProperty(specialMenu, "transform");
                 RuntimeServices.SetProperty(specialMenuTransform, "parent", specialMenuParent);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -611,7 +611,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             reloadObject.AddComponent(typeof(SystemReload));
             object reloadAction = reloadObject.GetComponent(typeof(SystemReload));
             RuntimeServices.SetProperty(reloadAction, "menuText", "Restart Level");
-            UnityEngine.Transform reloadParent = ((UnityEngine.Component)this).transform;
+            UnityEngine.Transform reloadParent = this.transform;
             object reloadTransform = UnityRuntimeServices.GetProperty(reloadAction, "transform");
             RuntimeServices.SetProperty(reloadTransform, "parent", reloadParent);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -628,7 +628,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             resumeObject.AddComponent(typeof(SystemResume));
             object resumeAction = resumeObject.GetComponent(typeof(SystemResume));
             RuntimeServices.SetProperty(resumeAction, "menuText", "Resume Game");
-            UnityEngine.Transform resumeParent = ((UnityEngine.Component)this).transform;
+            UnityEngine.Transform resumeParent = this.transform;
             object resumeTransform = UnityRuntimeServices.GetProperty(resumeAction, "transform");
             RuntimeServices.SetProperty(resumeTransform, "parent", resumeParent);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -661,7 +661,7 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             // options, tutorial, select level, restart, resume. So with quit, restart and resume
             // enabled (3 entries), menuOpenAt is 2 and resume is highlighted. With no flags set,
             // actions is empty and the value is -1.
-            menuOpenAt = (int)actions.length - 1;
+            menuOpenAt = actions.length - 1;
         }
     }
     /// <summary>
@@ -675,10 +675,10 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             RuntimeServices.op_Addition(forLevel.levelName, " Play Action")
         );
         levelObject.AddComponent(typeof(SystemLevelInfo));
-        levelObject.transform.parent = ((UnityEngine.Component)this).transform;
+        levelObject.transform.parent = this.transform;
         var levelAction = levelObject.GetComponent(typeof(SystemLevelInfo));
-        RuntimeServices.SetProperty(levelAction, "level", (object)forLevel);
-        RuntimeServices.SetProperty(levelAction, "menuText", (object)forLevel.levelName);
+        RuntimeServices.SetProperty(levelAction, "level", forLevel);
+        RuntimeServices.SetProperty(levelAction, "menuText", forLevel.levelName);
         UnityRuntimeServices
             .Invoke(levelAction, "PrepAction", new object[] { mtype }, typeof(UnityEngine.MonoBehaviour));
         return (GameAction)RuntimeServices
@@ -791,12 +791,12 @@ public class SystemGUI : UnityEngine.MonoBehaviour
             {
                 curMouseMenu.BackOut();
                 SetCurMouseMenu(
-                    (MouseMenu)RuntimeServices.Coerce(breadcrumbs[(int)breadcrumbs.Count - 1], typeof(MouseMenu)),
+                    (MouseMenu)RuntimeServices.Coerce(breadcrumbs[breadcrumbs.Count - 1], typeof(MouseMenu)),
                     false
                 );
                 // The mouse path keeps no selection index, so only the menu itself is restored and
                 // popped.
-                breadcrumbs.RemoveAt((int)breadcrumbs.Count - 1);
+                breadcrumbs.RemoveAt(breadcrumbs.Count - 1);
             }
             else if (!lobbyMode)
             {
@@ -828,8 +828,8 @@ public class SystemGUI : UnityEngine.MonoBehaviour
                 }
                 // The entries are popped only after SetCurMenu has used them. Popping first would
                 // restore the wrong parent and index.
-                breadcrumbs.RemoveAt((int)breadcrumbs.Count - 1);
-                breadindex.RemoveAt((int)breadindex.Count - 1);
+                breadcrumbs.RemoveAt(breadcrumbs.Count - 1);
+                breadindex.RemoveAt(breadindex.Count - 1);
             }
             else if (!lobbyMode)
             {
@@ -852,13 +852,13 @@ public class SystemGUI : UnityEngine.MonoBehaviour
         quitObject = new global::UnityEngine.GameObject("GO Quit Action");
         global::UnityEngine.GameObject retryObject;
         retryObject = new global::UnityEngine.GameObject("Retry Action");
-        lobbyObject.transform.parent = ((UnityEngine.Component)this).transform;
+        lobbyObject.transform.parent = this.transform;
         var lobbyAction = lobbyObject.AddComponent(typeof(SystemLobby));
         RuntimeServices
             .SetProperty(lobbyAction, "menuText", "Main Menu");
         UnityRuntimeServices
             .Invoke(lobbyAction, "PrepAction", new object[] { mtype }, typeof(UnityEngine.MonoBehaviour));
-        quitObject.transform.parent = ((UnityEngine.Component)this).transform;
+        quitObject.transform.parent = this.transform;
         var quitAction = quitObject.AddComponent(typeof(SystemQuit));
         RuntimeServices.SetProperty(quitAction, "menuText", "Quit to Desktop");
         UnityRuntimeServices
