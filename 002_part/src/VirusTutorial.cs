@@ -40,27 +40,27 @@ public class VirusTutorial : Tutorial
 		// opens.
 		yield return new WaitForSeconds(1.5f);
 		yield return StartCoroutine(OpenGuide("STOCK VIRUSES\nOK, so if hackers were ice cream men –stick with me, it makes sense– then these guys would be vanilla. I suppose they could be strawberry, since they’re red, but whatever. Vanilla. Stock viruses are generic templates, the best-of-breed basic viral agent upon which all others are more or less built. They’re cheap, so you tend to see them in numbers."));
-		yield return new WaitForSeconds((float)(1));
+		yield return new WaitForSeconds(1);
 		Port(over, true);
 		yield return new WaitForSeconds(1.5f);
         yield return StartCoroutine(OpenGuide("OVERCLOCKED VIRUSES\nThese are the hotrods of the virus world. Streamlined and heavily optimized, they move through the system quite a bit faster than other viruses. The plus side is that this is largely because a fair chunk of their defenses has been stripped away. As a result, they’re a lot like glass racecars; pretty to look at but a bit fragile."));
-        yield return new WaitForSeconds((float)(1));
+        yield return new WaitForSeconds(1);
 		Port(hard, true);
 		yield return new WaitForSeconds(1.5f);
         yield return StartCoroutine(OpenGuide("HARDENED VIRUSES\nThe polar opposite of Overclocked Vectors, these tanks are slow but durable. They’ll shrug off some of the damage you dish out to them; more powerful variants may ignore weaker attacks entirely."));
-        yield return new WaitForSeconds((float)(1));
+        yield return new WaitForSeconds(1);
 		Port(adap, true);
 		yield return new WaitForSeconds(1.5f);
 		yield return StartCoroutine(OpenGuide("ADAPTIVE VIRUSES\nThese viruses take the full brunt of your attack- it just doesn’t last. Their code is designed to continuously restore itself. If you leave them alone for too long, they will rebuild their virus core to full strength."));
-        yield return new WaitForSeconds((float)(1));
+        yield return new WaitForSeconds(1);
 		Port(refurb, true);
 		yield return new WaitForSeconds(1.5f);
 		yield return StartCoroutine(OpenGuide("REFURB VIRUSES\nPart junk code, part duct tape, Refurb viruses exist to act as decoys. Each Refurb virus can withstand a fixed number of hits. They could be the the weakest Multiplexer laser you've got, or a fully charged Compressor blast - it's the number of hits that counts, not the quality.  Think of them as noise, distracting your defenses from more powerful viruses."));
-        yield return new WaitForSeconds((float)(1));
+        yield return new WaitForSeconds(1);
 		Port(stealth, true);
 		yield return new WaitForSeconds(1.5f);
         yield return StartCoroutine(OpenGuide("BACKGROUND VIRUSES\nThe spies of the virus world, these are disguised to look like commonplace ping packets. As a result, Ping Cannons and Firewalls generally ignore them. This is pretty annoying, given how useful Ping Cannons are the rest of the time."));
-        yield return new WaitForSeconds((float)(1));
+        yield return new WaitForSeconds(1);
 		Port(mess, true);
 		// A longer pause than the others, so the mixed viruses spread out before the colour-view
 		// panel.
@@ -71,7 +71,7 @@ public class VirusTutorial : Tutorial
 		// Blocks until Update sees the Toggle Colors button. The interface is unlocked just before
 		// this so the player can press it, and locked again after the two-second pause.
 		yield return StartCoroutine(CheckTilde());
-		yield return new WaitForSeconds((float)(2));
+		yield return new WaitForSeconds(2);
 		LockInterface();
 		yield return StartCoroutine(OpenGuide("It’s a neat trick- especially useful on servers with lots of different streams of viruses.", Dir.DOWN));
         yield return StartCoroutine(OpenGuide("SO: VIRUSES\nThere you have it. Our enemy, our employment. If not for the omnipresent threat of hacker infiltration, neither of us would have a job. Well, have *this* job, anyway. Personally, I wouldn’t mind: I always wanted to be a lumberjack."
