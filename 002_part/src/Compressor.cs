@@ -57,10 +57,9 @@ public class Compressor : Stuff
         // primed hammer fires. Height is averaged with 1, e.g. rangeScale.y 3 gives (0.9*3+1)/2 =
         // 1.85.
         triggerRange.transform.localScale = rangeSkew * currentModel.rangeScale;
-        float temp = (rangeSkew * currentModel.rangeScale.y + 1) / 2f;
-        Vector3 temp2 = triggerRange.transform.localScale;
-        temp2.y = temp;
-        triggerRange.transform.localScale = temp2;
+        Vector3 scale = triggerRange.transform.localScale;
+        scale.y = (rangeSkew * currentModel.rangeScale.y + 1) / 2f;
+        triggerRange.transform.localScale = scale;
 
         triggerRange.transform.parent = myRange.transform.parent;
 
@@ -182,9 +181,9 @@ public class Compressor : Stuff
             {
                 // Drugged state is read before the damage, while the critter is still alive.
                 bool drugRes = critter.Drugged();
-                var thigh = critter.TakeDamage(d);
+                var hp = critter.TakeDamage(d);
 
-                if (thigh <= 0)
+                if (hp <= 0)
                 {
                     ++achieveTest;
                     if (drugRes && ScriptDepot.achMon) ScriptDepot.achMon.YouLineEmUp();
@@ -209,10 +208,9 @@ public class Compressor : Stuff
         if (hammerState == HammerState.PRIMED && hammerCharge < 1f) hammerState = HammerState.CHARGING;
 
         triggerRange.transform.localScale = rangeSkew * currentModel.rangeScale;
-        float temp = (rangeSkew * currentModel.rangeScale.y + 1) / 2f;
-        Vector3 temp2 = triggerRange.transform.localScale;
-        temp2.y = temp;
-        triggerRange.transform.localScale = temp2;
+        Vector3 scale = triggerRange.transform.localScale;
+        scale.y = (rangeSkew * currentModel.rangeScale.y + 1) / 2f;
+        triggerRange.transform.localScale = scale;
     }
 
     public override void UpgradeModel()
