@@ -302,7 +302,7 @@ public class Entrance : Stuff
 				{
 					// Sine with a period of 2 s, mapped to 0..1. For example, with offset 0.5 at
 					// time 0, the mod is 0.5 + 0.5·sin(π/2) = 1.
-					mods[a] = 0.5f + (0.5f * Mathf.Sin((Time.time + offSets[a]) * 3.1415927f));
+					mods[a] = 0.5f + (0.5f * Mathf.Sin((Time.time + offSets[a]) * Mathf.PI));
 				}
 				for (int b = 0;  b < points.Length; b++)
 				{
