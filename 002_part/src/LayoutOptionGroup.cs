@@ -72,18 +72,18 @@ public class LayoutOptionGroup : OptionGroup
 			layoutOptions.InterfaceSpread.Value = spread;
 		}
 		lastSpread = spread;
-		int num = 0;
+		int statEdge = 0;
 		// Spread 0 puts the status panel at the left edge and resources at the right edge; spread
 		// 1 moves each to 128 px either side of centre. At width 1920 with a 300-wide status panel
 		// the status x goes from 0 to 532.
-		float num2 = (float)Screen.width / 2f - statDisp.Rect.width - 128f;
-		float num3 = (float)Screen.width - resDisp.Rect.width;
-		float num4 = (float)Screen.width / 2f + 128f;
+		float statCenter = (float)Screen.width / 2f - statDisp.Rect.width - 128f;
+		float resEdge = (float)Screen.width - resDisp.Rect.width;
+		float resCenter = (float)Screen.width / 2f + 128f;
 		Rect rect = statDisp.Rect;
-		rect.x = MathS.Lerp(num, num2, spread);
+		rect.x = MathS.Lerp(statEdge, statCenter, spread);
 		statDisp.Rect = rect;
 		rect = resDisp.Rect;
-		rect.x = MathS.Lerp(num3, num4, spread);
+		rect.x = MathS.Lerp(resEdge, resCenter, spread);
 		resDisp.Rect = rect;
 		base.Prep();
 		// Set last so Process, OnGUI and Fade ignore the page until every field exists.
@@ -152,15 +152,15 @@ public class LayoutOptionGroup : OptionGroup
 			{
 				ScriptDepot.dashGUI.UpdateSpread();
 			}
-			int num = 0;
-			float num2 = (float)Screen.width / 2f - statDisp.Rect.width - 128f;
-			float num3 = (float)Screen.width - resDisp.Rect.width;
-			float num4 = (float)Screen.width / 2f + 128f;
+			int statEdge = 0;
+			float statCenter = (float)Screen.width / 2f - statDisp.Rect.width - 128f;
+			float resEdge = (float)Screen.width - resDisp.Rect.width;
+			float resCenter = (float)Screen.width / 2f + 128f;
 			Rect rect = statDisp.Rect;
-			rect.x = MathS.Lerp(num, num2, spread);
+			rect.x = MathS.Lerp(statEdge, statCenter, spread);
 			statDisp.Rect = rect;
 			rect = resDisp.Rect;
-			rect.x = MathS.Lerp(num3, num4, spread);
+			rect.x = MathS.Lerp(resEdge, resCenter, spread);
 			resDisp.Rect = rect;
 		}
 	}
