@@ -30,8 +30,8 @@ public class LobbyMousescan : MonoBehaviour {
 		orientFar = cam.transform.rotation;
 		// The factor is (width/2000)^2, so a 1000 px wide screen gives 0.25 and a 2000 px screen
 		// gives 1. It sets the sideways offset of the zoomed camera.
-		float offer = MathS.Lerp(1.0f, 0f, (float)Screen.width/2000f*(float)Screen.width/2000f);
-		cameraZoom = new Vector3(offer, 2.25f, -1f);
+		float sideOffset = MathS.Lerp(1.0f, 0f, (float)Screen.width/2000f*(float)Screen.width/2000f);
+		cameraZoom = new Vector3(sideOffset, 2.25f, -1f);
 		orientClose = Quaternion.Euler(70f,0f,0f);
 
 		options = new LobbyFunctions();
