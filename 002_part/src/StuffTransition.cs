@@ -30,7 +30,7 @@ public class StuffTransition : MonoBehaviour
 	public void Awake ()
 	{	}
 
-	public void B ()
+	public void BeginBuild ()
 	{
 		Align();
 
@@ -69,7 +69,7 @@ public class StuffTransition : MonoBehaviour
 	}
 
 
-	public void S ()
+	public void BeginSell ()
 	{
 		Align();
 			
@@ -91,7 +91,7 @@ public class StuffTransition : MonoBehaviour
 		on = true;
 	}
 
-	public void U ()
+	public void BeginUpgrade ()
 	{
 		Align();
 		
@@ -268,34 +268,34 @@ public class StuffTransition : MonoBehaviour
 #region usage
 	public static void Build (Stuff something, MapNode here)
 	{
-		StuffTransition temp = (StuffTransition)Instantiate(Global.tx);
-		temp.stuff = something;
-		temp.loc = here;
+		StuffTransition transition = (StuffTransition)Instantiate(Global.tx);
+		transition.stuff = something;
+		transition.loc = here;
 		
 		// The unit keeps a link to its running transition before the effect starts.
-		something.transition = temp;
+		something.transition = transition;
 		
-		temp.B();
+		transition.BeginBuild();
 	}
 	public static void Upgrade (Stuff something, MapNode here)
 	{
-		StuffTransition temp = (StuffTransition)Instantiate(Global.tx);
-		temp.stuff = something;
-		temp.loc = here;
+		StuffTransition transition = (StuffTransition)Instantiate(Global.tx);
+		transition.stuff = something;
+		transition.loc = here;
 		
-		something.transition = temp;
+		something.transition = transition;
 		
-		temp.U();
+		transition.BeginUpgrade();
 	}
 	public static void Sell (Stuff something, MapNode here)
 	{
-		StuffTransition temp = (StuffTransition)Instantiate(Global.tx);
-		temp.stuff = something;
-		temp.loc = here;
+		StuffTransition transition = (StuffTransition)Instantiate(Global.tx);
+		transition.stuff = something;
+		transition.loc = here;
 		
-		something.transition = temp;
+		something.transition = transition;
 		
-		temp.S();
+		transition.BeginSell();
 	}
 	#endregion
 }
