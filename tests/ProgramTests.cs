@@ -269,7 +269,7 @@ public class ProgramTests : GameTest
         Run(220);                                           // the snippet grows for 4 s
         var c = Virus();                                    // 10 hp; the snippet's poison is 10 over 3 s
         RunUntil(() => c.Drugged(), 200);
-        var snippet = (CodeBomb)UnityEngine.Object.FindObjectsOfType(typeof(CodeBomb)).Cast<CodeBomb>().First(b => b.attached);
+        var snippet = UnityEngine.Object.FindObjectsOfType(typeof(CodeBomb)).Cast<CodeBomb>().First(b => b.attached);
         Assert.Same(c.transform, snippet.transform.parent);
         RunUntil(() => c.GetHP() < 10, 100);
         Vector3 at = c.transform.position;

@@ -84,14 +84,12 @@ public class StuffDescription : MonoBehaviour {
 	public virtual void SetAlph(float a) {
 		// Text alpha runs at twice the panel's, so at alphaMax of 0.5 the text is fully opaque
 		// while the panel stays half transparent.
-		float a2 = a*2f;
 		Color c = gText.material.color;
-		c.a = a2;
+		c.a = a*2f;
 		gText.material.color = c;
 		
-		float a3 = a;
 		Color c2 = gTexture.color;
-		c2.a = a3;
+		c2.a = a;
 		gTexture.color = c2;
 	}
 	

@@ -287,8 +287,7 @@ public class WaveManager : MonoBehaviour {
 		if(curPacket + wavesAhead < numPackets)
 			return packets[curPacket + wavesAhead].GetPreview();
 
-		int[] nada = new int[6];
-		return nada;
+		return new int[6];
 	}
 
 	public virtual void RegisterProcMon ( bool on  ) {

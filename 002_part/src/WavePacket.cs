@@ -62,10 +62,10 @@ public class WavePacket : MonoBehaviour
 		}
 		foreach(Entrance i in doomed) {
 			entrances.Add(i);
-			GameObject foo = new GameObject("Wave - "+i.name);
-			foo.AddComponent<Wave>();
-			foo.transform.parent = transform;
-			waves.Add(foo.GetComponent<Wave>());
+			GameObject waveObject = new GameObject("Wave - "+i.name);
+			waveObject.AddComponent<Wave>();
+			waveObject.transform.parent = transform;
+			waves.Add(waveObject.GetComponent<Wave>());
 							//Off the top of my head, you'd simply only put existing objects in the entrances & waves lists.
 							//when it comes to pass that entrances are still empty, they can always tweak the packet at runtime
 		}
