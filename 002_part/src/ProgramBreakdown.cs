@@ -346,7 +346,7 @@ public class ProgramBreakdown : GUIX.Canvas
 		PointsTitle.ElementName = "PointsTitle";
 		PointsTitle.Rect = new Rect (78f, 12f, 15f, 20f);
 		PointsTitle.LayoutMode = GUIX.ElementBase.ElementLayoutMode.Calc;
-		PointsTitle.Text = "Cache";
+		PointsTitle.Text = "PointsEarned";
 		PointsTitle.ClickEvent = _logicHandler.PointsTitle_Click;
 		PointsTitle.MouseOverEvent = _logicHandler.PointsTitle_MouseOver;
 		PointsTitle.MouseOutEvent = _logicHandler.PointsTitle_MouseOut;

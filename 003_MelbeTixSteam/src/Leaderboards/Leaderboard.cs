@@ -93,8 +93,7 @@ namespace MelbeTix.Steam.Leaderboards {
 		}
 
 		/// <summary>
-		/// Wires every event except LeaderboardScoresLoadFailed, which has to be subscribed to
-		/// directly.
+		/// Wires every event to the listener.
 		/// </summary>
 		public void RegisterListener(ISteamLeaderboardListener listener) {
 			LeaderboardLoaded += new LeaderboardDelegate(listener.LeaderboardLoaded);
@@ -102,6 +101,7 @@ namespace MelbeTix.Steam.Leaderboards {
 			LeaderboardStored += new LeaderboardStoredDelegate(listener.LeaderboardStored);
 			LeaderboardStoreFailed += new LeaderboardDelegate(listener.LeaderboardStoreFailed);
 			LeaderboardScoresLoaded += new LeaderboardEntriesDelegate(listener.LeaderboardScoresLoaded);
+			LeaderboardScoresLoadFailed += new LeaderboardDelegate(listener.LeaderboardScoresLoadFailed);
 		}
 
 		/// <summary>
@@ -114,6 +114,7 @@ namespace MelbeTix.Steam.Leaderboards {
 			LeaderboardStored -= new LeaderboardStoredDelegate(listener.LeaderboardStored);
 			LeaderboardStoreFailed -= new LeaderboardDelegate(listener.LeaderboardStoreFailed);
 			LeaderboardScoresLoaded -= new LeaderboardEntriesDelegate(listener.LeaderboardScoresLoaded);
+			LeaderboardScoresLoadFailed -= new LeaderboardDelegate(listener.LeaderboardScoresLoadFailed);
 		}
 
 		/// <summary>
